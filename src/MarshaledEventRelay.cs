@@ -1,0 +1,69 @@
+using System;
+using System.ComponentModel;
+using System.Threading;
+
+using Voice2Phone.Library.Helpers;
+
+internal sealed class MarshaledEventRelay : IDisposable {
+    private readonly ISynchronizeInvoke synchronizingObject;
+
+    private readonly DispatchQueue dispatchQueue = new DispatchQueue();
+    private readonly PlaybackDevice playbackDevice;
+    private readonly EventChannel eventChannel;
+
+    private ViewCommand pendingCommand;
+
+    public MarshaledEventRelay(string operatorName, ISynchronizeInvoke synchronizingObject) {
+        Guard.ArgumentNotNullOrWhiteString(operatorName, "operatorName");
+        Guard.ArgumentNotNull(synchronizingObject, "synchronizingObject");
+
+        this.playbackDevice = PlaybackDevice.Create(this.dispatchQueue);
+        this.eventChannel = new EventChannel(this.dispatchQueue, operatorName);
+        this.synchronizingObject = synchronizingObject;
+
+        this.eventChannel.Subscribe(new EventHandler<EventArgs>(this.OnApplicationStateChanged));
+    }
+
+    public void OnSourceRaised(ViewCommand command) {
+        if (Interlocked.CompareExchange(ref this.pendingCommand, command, null) != null) {
+            throw new InvalidOperationException("An application state change event is already being processed.");
+        }
+
+        this.dispatchQueue.TryDispatch(this.eventChannel.GetWorkItem(), new WorkResult[] { this.playbackDevice.GetStream() });
+    }
+
+    #region IDisposable Members
+
+    /// <summary>
+    /// Disposes resources used by this relay.
+    /// </summary>
+    public void Dispose() {
+        GC.SuppressFinalize(this);
+        this.Dispose(true);
+    }
+
+    /// <summary>
+    /// Disposes resources used by this relay.
+    /// </summary>
+    /// <param name="disposing">An indication whether this relay is being disposed explicitly by a call to <see cref="Dispose()"/>.</param>
+    protected void Dispose(bool disposing) {
+        if (disposing) {
+            this.dispatchQueue.Shutdown();
+            this.playbackDevice.Dispose();
+            this.eventChannel.Dispose();
+        }
+    }
+
+    ~MarshaledEventRelay() {
+        this.Dispose(false);
+    }
+
+    #endregion
+
+    private void OnApplicationStateChanged(object sender, EventArgs e) {
+        ViewCommand command = this.pendingCommand;
+        if (command != null) {
+            this.synchronizingObject.Invoke(command, null);
+        }
+    }
+}

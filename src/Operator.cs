@@ -1,0 +1,134 @@
+using System;
+using System.Net;
+using System.Threading;
+using Voice2Phone.Library;
+
+/// <summary>
+/// Используется для чтения фразы в строке по 500 символов
+/// </summary>
+internal sealed class SentenceReader
+{
+    private readonly string text;
+    private int position;
+    private readonly char[] del = { '.', '!', '?' };
+
+    public SentenceReader(string text)
+    {
+        Validator.CheckStringForNull(text, "текст для чтения");
+        
+        // Trimming keeps trailing whitespace after the last delimiter from becoming an extra empty
+        // portion.
+        this.text = text.Trim();
+    }
+
+    /// <summary>
+    /// Возвращает следующую фразу, не длиннее 500 символов
+    /// </summary>
+    public string NextSentence()
+    {
+        // The delimiter is counted in the portion, so "Hi. Bye." from position 0 yields "Hi." and
+        // moves position to 3. With no delimiter left, the rest of the text is taken.
+        int lastPos = Text().IndexOfAny( this.del, this.position);
+        int count = lastPos == -1 ? this.Text().Length - this.position : lastPos - this.position + 1;
+        // A sentence over 500 characters is cut here, and the next call resumes mid-sentence.
+        count = Math.Min( count, 500);
+        string resTxt = this.Text().Substring(this.position, count);
+        this.position += count;
+
+        return resTxt.Trim();
+    }
+
+    public string Text()
+    {
+        return this.text;
+    }
+
+    /// <summary>
+    /// Метод говорит закончился ли считываемый текст
+    /// </summary>
+    /// <returns>true - закончился, иначе false</returns>
+    public bool IsAtEnd()
+    {
+        return position == this.Text().Length; 
+    }
+}
+
+public abstract class OutgoingTransaction: Transaction
+{
+    protected System.Threading.Timer PrimaryTimer;
+
+    protected System.Threading.Timer KeepAliveTimer;
+
+    protected System.Threading.Timer RetryTimer;
+
+    protected int InitialDelay = 500;
+
+    public OutgoingTransaction( SipRequest request, Connection connection, IPEndPoint remoteEndPoint): 
+        base( request, connection, remoteEndPoint)
+    {
+    }
+
+    public bool IsMatchingPeer(SipResponse response)
+    {
+        ArgumentGuard.RequireValidResponse(response);
+            
+        return response.TopVia.Branch.Trim() == Request.TopVia.Branch.Trim() &&
+               response.CSeq.Method.Trim() == Request.CSeq.Method.Trim();
+    }
+
+    protected override void OnStart()
+    {
+        SendMessage(Request);
+
+        // Only unreliable links need retransmission. The null checks keep a repeated start from
+        // creating second timers.
+        if (!Connection.IsReliable() && PrimaryTimer == null)
+        {
+            PrimaryTimer = new Timer(PrimaryTimerCallback, this, InitialDelay, Timeout.Infinite);
+        }
+
+        if (KeepAliveTimer == null)
+        {
+            // One-shot 32-second limit for the whole transaction.
+            KeepAliveTimer = new Timer(KeepAliveTimerCallback, this, 32000, Timeout.Infinite);
+        }
+    }
+
+    protected override void OnStop()
+    {
+        DisposeAndNull(ref PrimaryTimer);    
+        DisposeAndNull(ref KeepAliveTimer);    
+        DisposeAndNull(ref RetryTimer); 
+    }
+
+    private void PrimaryTimerCallback(Object state)
+    {
+        // Timer callbacks run on pool threads, so they take the transaction lock.
+        Monitor.Enter(lockObject);
+        try
+        {
+            RunPrimaryCheck();
+        }
+        finally
+        {
+            Monitor.Exit(lockObject);
+        }
+    }
+
+    protected abstract void RunPrimaryCheck();
+
+    private void KeepAliveTimerCallback(Object state)
+    {
+        Monitor.Enter(lockObject);
+        try
+        {
+            RunKeepAlive();
+        }
+        finally
+        {
+            Monitor.Exit(lockObject);
+        }
+    }
+
+    protected abstract void RunKeepAlive();
+}

@@ -1,0 +1,67 @@
+using Sip.Messaging;
+
+public sealed class ProxyAuthenticateHeader : HeaderBase<ValueProxyAuthenticate>
+{
+    public ProxyAuthenticateHeader(string name) : base(name)
+    {
+    }
+
+    public string FirstParameter
+    {
+        get
+        {
+            return this.GetValueFromParameterName(StringTable.Get(995278881));
+        }
+    }
+
+    public string SecondParameter
+    {
+        get
+        {
+            return this.GetValueFromParameterName(StringTable.Get(995278854));
+        }
+    }
+
+    public string ThirdParameter
+    {
+        get
+        {
+            return this.GetValueFromParameterName(StringTable.Get(995278874));
+        }
+    }
+
+    public string FourthParameter
+    {
+        get
+        {
+            return this.GetValueFromParameterName(StringTable.Get(995279880));
+        }
+    }
+
+    public string FifthParameter
+    {
+        get
+        {
+            return this.GetValueFromParameterName(StringTable.Get(995278914));
+        }
+    }
+
+    /// <summary>
+    /// Returns the Data of the first parameter whose name matches, ignoring case and surrounding
+    /// whitespace. Null or nameless entries are skipped. Returns null when nothing matches, so null
+    /// can mean either missing or a null Data. The array copy means the loop does not enumerate the
+    /// live list.
+    /// </summary>
+    private string GetValueFromParameterName(string name)
+    {
+        ValueProxyAuthenticate[] parameters = this.GetValues().ToArray();
+
+        foreach(ValueProxyAuthenticate param in parameters)
+        {
+            if (param != null && !string.IsNullOrEmpty(param.Name) && param.Name.Trim().ToLower() == name.Trim().ToLower())
+                return param.Data;
+        }
+
+        return null;
+    }
+}

@@ -1,0 +1,76 @@
+using System;
+
+#region QuantityItemSpec
+public sealed class QuantityItemSpec : ItemSpec
+{
+    #region Fields
+    private int quantity;
+    private Dimensions dimensions;
+    #endregion
+
+    #region Constructors
+    public QuantityItemSpec(int quantity,
+        Dimensions dimensions)
+            : base(StringTable.Get(995286894))
+    {
+        // Zero is allowed; only negative quantities are rejected.
+        Require.NotNegative(quantity, StringTable.Get(995286909));
+        Require.NotNull(dimensions, "link");
+
+        SetQuantity(quantity);
+        SetDimensions(dimensions);
+    }
+
+    internal QuantityItemSpec(string param)
+        : base(StringTable.Get(995286894), param)
+    {
+        Require.NotEmpty(param, StringTable.Get(995286657));
+
+        // Needs exactly four space-separated terms: a quantity and three dimensions, e.g. "2 10 20
+        // 30". Repeated spaces are ignored.
+        string[] terms = param.Split(new char[] { ' ' },
+            StringSplitOptions.RemoveEmptyEntries);
+        if (terms == null || terms.Length != 4)
+        {
+            throw new ArgumentException();
+        }
+
+        // int.Parse throws FormatException or OverflowException for non-numeric or out-of-range
+        // text, and it accepts negatives that the public constructor rejects.
+        SetQuantity(int.Parse(terms[0].Trim()));
+        SetDimensions(new Dimensions(
+            terms[1].Trim(), terms[2].Trim(), terms[3].Trim()));
+    }
+    #endregion
+
+    #region Public methods
+    public int GetQuantity()
+    {
+        return quantity;
+    }
+
+    private void SetQuantity(int quantity)
+    {
+        this.quantity = quantity;
+    }
+
+    public Dimensions GetDimensions()
+    {
+        return dimensions;
+    }
+
+    private void SetDimensions(Dimensions dimensions)
+    {
+        this.dimensions = dimensions;
+    }
+
+    public override string BuildDisplayName()
+    {
+        // Formats the type name, quantity and dimensions; how the dimensions appear depends on
+        // their ToString.
+        return string.Format(StringTable.Get(995286703),
+            GetTypeName(), GetQuantity(), GetDimensions());
+    }
+    #endregion
+}
+#endregion

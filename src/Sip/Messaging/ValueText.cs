@@ -1,0 +1,32 @@
+namespace Sip.Messaging
+{
+	/// <summary>
+	/// Summary description for ValueText.
+	/// </summary>
+	public class ValueText : HeaderValue
+	{
+		/// <summary>
+		/// Constructor
+		/// </summary>
+		public ValueText(string data) : base(data)
+		{
+			// Blank
+		}
+
+		/// <summary>
+		/// The text inside the header
+		/// </summary>
+		public string Value
+		{
+			get
+			{
+				// The text is kept in the headerName field, which HeaderValue provides.
+				return headerName;
+			}
+			set
+			{
+				headerName = value;
+			}
+		}
+	}
+}
