@@ -70,7 +70,7 @@ public sealed class ConfigFile {
     private readonly EntryCollection entries = new EntryCollection();
     
     public ConfigFile(string text) {
-        Require.NotNull(text, StringTable.Get(995279182));
+        ArgumentGuard.RequireNotNull(text, StringTable.Get(995279182));
         string source = text;
         string[] separators = new string[] {
                 System.Environment.NewLine};
@@ -107,7 +107,7 @@ public sealed class ConfigFile {
     }
     
     public ConfigFile(System.Net.IPEndPoint endPoint) {
-        Require.NotNull(endPoint, StringTable.Get(995279204));
+        ArgumentGuard.RequireNotNull(endPoint, StringTable.Get(995279204));
         this.GetEntries().Add(new Attribute(StringTable.Get(995279223), 0.ToString()));
         this.GetEntries().Add(new OriginField(((Dimensions)(endPoint.Address))));
         this.GetEntries().Add(new Attribute(StringTable.Get(995278991), StringTable.Get(995278983)));
@@ -192,8 +192,8 @@ public sealed class SocketPair {
     private System.Net.IPEndPoint secondaryEndPoint;
     
     public SocketPair(System.Net.IPEndPoint primary, System.Net.IPEndPoint secondary) {
-        ArgumentChecks.RequireNotNull(primary, StringTable.Get(995281583));
-        ArgumentChecks.RequireNotNull(secondary, StringTable.Get(995281597));
+        ArgumentGuard.RequireNotNull(primary, StringTable.Get(995281583));
+        ArgumentGuard.RequireNotNull(secondary, StringTable.Get(995281597));
         this.SetPrimaryClient(new System.Net.Sockets.UdpClient(primary));
         this.SetSecondaryClient(new System.Net.Sockets.UdpClient(secondary));
         this.SetPrimaryEndPoint(primary);
@@ -244,7 +244,7 @@ public static class SocketFactory {
     }
     
     public static SocketPair Create(System.Net.IPAddress address) {
-        ArgumentChecks.RequireNotNull(address, StringTable.Get(995279716));
+        ArgumentGuard.RequireNotNull(address, StringTable.Get(995279716));
         if (((SocketFactory.nextPort % 2) 
                     != 0)) {
             SocketFactory.nextPort++;
@@ -310,9 +310,9 @@ public sealed class UdpChannel : MediaChannelBase {
     private int payloadType = MediaFormat.Pcmu.GetNumber();
     
     public UdpChannel(DispatchQueue queue, SocketPair sockets) {
-        ArgumentChecks.RequireNotNull(queue, StringTable.Get(995268183));
-        ArgumentChecks.RequireNotNull(sockets, StringTable.Get(995279204));
-        ArgumentChecks.RequireNotNull(sockets.PrimaryClient(), StringTable.Get(995281624));
+        ArgumentGuard.RequireNotNull(queue, StringTable.Get(995268183));
+        ArgumentGuard.RequireNotNull(sockets, StringTable.Get(995279204));
+        ArgumentGuard.RequireNotNull(sockets.PrimaryClient(), StringTable.Get(995281624));
         this.source = new WorkItem(queue, queue.GetSampleRate(), queue.GetChannelCount(), queue.GetBitsPerSample(), new System.Action<AudioBuffer>(this.ReadAudio));
         this.sender = new WorkResult(queue, queue.GetSampleRate(), queue.GetChannelCount(), queue.GetBitsPerSample(), new System.Action<AudioBuffer>(this.WriteAudio));
         this.client = sockets.PrimaryClient();
@@ -325,7 +325,7 @@ public sealed class UdpChannel : MediaChannelBase {
     }
     
     public void Connect(System.Net.IPEndPoint endPoint) {
-        ArgumentChecks.RequireNotNull(endPoint, StringTable.Get(995279204));
+        ArgumentGuard.RequireNotNull(endPoint, StringTable.Get(995279204));
         this.remoteEndPoint = endPoint;
         this.timer = new System.Threading.Timer(new System.Threading.TimerCallback(this.OnTimer), this, 20, -1);
     }
@@ -372,7 +372,7 @@ public sealed class UdpChannel : MediaChannelBase {
     }
     
     protected void OnDataReceived(KeyPressedEventArgs args) {
-        EventRaiser.Raise(this.dataReceived, this, args);
+        EventRaiser2.RaiseEvent(this.dataReceived, this, args);
     }
     
     protected override void ReleaseResources() {
@@ -750,19 +750,19 @@ public sealed class SessionHost {
     }
     
     protected void OnRequestReceived(RequestEventArgs args) {
-        EventRaiser.Raise(this.requestReceived, this, args);
+        EventRaiser2.RaiseEvent(this.requestReceived, this, args);
     }
     
     protected void OnResponseReceived(ResponseEventArgs args) {
-        EventRaiser.Raise(this.responseReceived, this, args);
+        EventRaiser2.RaiseEvent(this.responseReceived, this, args);
     }
     
     protected void OnResponseSent(ResponseEventArgs args) {
-        EventRaiser.Raise(this.responseSent, this, args);
+        EventRaiser2.RaiseEvent(this.responseSent, this, args);
     }
     
     protected void OnRequestSent(RequestEventArgs args) {
-        EventRaiser.Raise(this.requestSent, this, args);
+        EventRaiser2.RaiseEvent(this.requestSent, this, args);
     }
     
     private void OnTransportRequest(object source, RequestEventArgs args) {

@@ -18,7 +18,7 @@ internal sealed class AudioFileBrowser : PresenterBase<WelcomeView>
     /// </summary>
     public override Type ViewType
     {
-        get { return typeof(AudioFileView); }
+        get { return typeof(WelcomeView); }
     }
 
     /// <summary>

@@ -148,6 +148,17 @@ public abstract class Connection
 		EventRaiser2.RaiseEvent(receivedPrefixed, this, e);
 	}
 
+	public void AddHandler(EventHandler<RequestEventArgs> value)
+	{
+		throw new NotImplementedException("SIP transport, transactions and calls, and a SIP peer stand-in to call");
+	}
+
+	public void AddHandler(EventHandler<ResponseEventArgs> value)
+	{
+		throw new NotImplementedException("SIP transport, transactions and calls, and a SIP peer stand-in to call");
+	}
+
+	public abstract bool IsReliable();
 	public abstract IAsyncResult BeginTransmit(byte[] buffer, IPEndPoint endPoint, AsyncCallback callback, object asyncState);
 	public abstract void EndTransmit(IAsyncResult ar);
 	protected virtual void OnPacketReceived(byte[] buffer, IPEndPoint endPoint, Exception exception)

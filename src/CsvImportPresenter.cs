@@ -48,24 +48,24 @@ sealed class CsvImportPresenter : ViewPresenter<SettingsForm>
 
 	public bool HasValidSelection()
 	{
-		return GetView().SkipDuplicates();
+		return GetView().GetColumnsEnabled();
 	}
 
 	private int GetPhoneColumnIndex()
 	{
 		// The view uses 1-based column numbers; a value of 1 maps to index 0, and anything below 1
 		// is clamped to 0.
-		return Math.Max(0, (int)GetView().PhoneColumnValue() - 1);
+		return Math.Max(0, (int)GetView().GetColumnsLimit() - 1);
 	}
 
 	private int GetNameColumnIndex()
 	{
-		return Math.Max(0, (int)GetView().NameColumnValue() - 1);
+		return Math.Max(0, (int)GetView().GetColumnsCount() - 1);
 	}
 
 	private int GetDataStartRow()
 	{
-		return Math.Max(0, (int)GetView().DataStartRowValue() - 1);
+		return Math.Max(0, (int)GetView().GetOrderCodeRepeatCount() - 1);
 	}
 
 	private string GetColumnText(int column)
@@ -90,7 +90,7 @@ sealed class CsvImportPresenter : ViewPresenter<SettingsForm>
 		if (rowdata.Length - 1 >= e.ColumnIndex) // CELL
 		{
 			string displayText = rowdata[e.ColumnIndex] == null ? string.Empty : rowdata[e.ColumnIndex].Trim();
-			e.Value = GetView().FormatPhoneNumbers() && !string.IsNullOrEmpty(displayText) ? SessionManager.FormatPhoneNumber(displayText) : displayText;
+			e.Value = GetView().GetOrderCodeRequired() && !string.IsNullOrEmpty(displayText) ? SessionManager.FormatPhoneNumber(displayText) : displayText;
 		}
 	}
 
@@ -133,7 +133,7 @@ sealed class CsvImportPresenter : ViewPresenter<SettingsForm>
 		GetView().SecondValue(1);
 		GetView().ThirdValue(1);
 		GetView().SecondEnabled(columns > 1);
-		GetView().ThirdEnabled(columns > 1 && GetView().ImportNames());
+		GetView().ThirdEnabled(columns > 1 && GetView().GetVerificationRequired());
 
 		loading = false;
 	}
@@ -186,13 +186,13 @@ sealed class CsvImportPresenter : ViewPresenter<SettingsForm>
 			if (string.IsNullOrEmpty(phonenumber))
 				continue;
 
-			if (GetView().FormatPhoneNumbers())
+			if (GetView().GetOrderCodeRequired())
 				phonenumber = SessionManager.FormatPhoneNumber(phonenumber);
 
 			// The duplicate check compares the value after trimming, lowercasing and optional
 			// formatting, so numbers written differently that format the same count as duplicates.
 			// Each check scans the whole result list.
-			if (GetView().SkipDuplicates() && rdata.Find(e => e[0] == phonenumber) != null)
+			if (GetView().GetColumnsEnabled() && rdata.Find(e => e[0] == phonenumber) != null)
 				continue; // Phone number already exists and duplicates should be skipped.
 
 			string[] dr = new string[]
@@ -203,7 +203,7 @@ sealed class CsvImportPresenter : ViewPresenter<SettingsForm>
 
 			// The name cell is used only when that row is long enough; otherwise the name stays
 			// empty.
-			if (GetView().ImportNames() && s.Length > GetNameColumnIndex())
+			if (GetView().GetVerificationRequired() && s.Length > GetNameColumnIndex())
 			{
 				dr[1] = s[GetNameColumnIndex()] ?? string.Empty;
 			}
@@ -224,7 +224,7 @@ sealed class CsvImportPresenter : ViewPresenter<SettingsForm>
 
 		// Column management
 		int columnMax = Math.Max(1, GetMaxColumnCount());
-		GetView().ThirdEnabled(columnMax > 1 && GetView().ImportNames());
+		GetView().ThirdEnabled(columnMax > 1 && GetView().GetVerificationRequired());
 
 		if (data == null)
 			return;

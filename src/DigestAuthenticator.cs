@@ -39,8 +39,8 @@ public static class DigestAuthenticator
 			}
 		} 
 
-		string username = preferredProofChallenge.ThirdParameter();
-		string realm = preferredProofChallenge.SecondParameter();
+		string username = preferredProofChallenge.ThirdParameter;
+		string realm = preferredProofChallenge.SecondParameter;
 		if (string.IsNullOrEmpty( username ) ||
 			string.IsNullOrEmpty( realm )) {
 			return false;
@@ -53,7 +53,7 @@ public static class DigestAuthenticator
 			return false;
 		}
 
-		string opaque = preferredProofChallenge.FirstParameter();
+		string opaque = preferredProofChallenge.FirstParameter;
 		if (!IdGenerator.IsBlank(opaque) && !string.Equals(opaque, StringTable.Get(995279100), StringComparison.InvariantCultureIgnoreCase)) {
 			return false;
 		}
@@ -68,7 +68,7 @@ public static class DigestAuthenticator
 		Guid cnonceValue = Guid.NewGuid();
 		string cnonce = cnonceValue.ToString().Replace(StringTable.Get(995270543), string.Empty).ToLower();
 
-		string nonce = preferredProofChallenge.FifthParameter();
+		string nonce = preferredProofChallenge.FifthParameter;
 
 		string response2 = ComputeResponse(credential, username, request.Method(),
 			request.Uri(), realm, nonce, cnonce);
@@ -95,7 +95,7 @@ public static class DigestAuthenticator
 
 		// Increment CSeq.
 		CSeqHeader cseq = request.CSeq();
-		cseq.Number(cseq.Number() + 1);
+		cseq.Number = cseq.Number + 1;
 
 		request.Via().Branch(IdGenerator.NewBranch());
 

@@ -42,7 +42,7 @@ internal sealed class EntryListView : DialerViewBase
         this.InitializeComponent();
         // The grid's cancel notification is passed on as this view's Closing event, so subscribers
         // of Closing can veto it through the CancelEventArgs.
-        _DataGridView.AddCancelHandler(new EventHandler<CancelEventArgs>(DataGridView_Cancel));
+        _DataGridView.AddRowDeleting(new EventHandler<CancelEventArgs>(DataGridView_Cancel));
         // Created after InitializeComponent because it needs the grid to already exist.
         _Positioner = new RowPopupPositioner(_DataGridView, Program.GetMainForm());
     }

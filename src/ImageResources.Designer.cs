@@ -447,4 +447,188 @@ internal sealed class ImageResources {
     internal static string TextResource80() {
         return GetResourceManager().GetString("", resourceCulture);
     }
+    
+    internal static string GetAppTitle() {
+        return "GetAppTitle";
+    }
+    
+    internal static string GetLicenseWarning() {
+        return "GetLicenseWarning";
+    }
+    
+    internal static string GetCallsRunningMessage() {
+        return "GetCallsRunningMessage";
+    }
+    
+    internal static string GetAudioFileFilter() {
+        return "Wave files (*.wav)|*.wav|All files (*.*)|*.*";
+    }
+    
+    internal static string ColumnHeaderFormat() {
+        return "ColumnHeaderFormat {0}";
+    }
+    
+    internal static string GetLogSnKey() {
+        return "GetLogSnKey";
+    }
+    
+    internal static string GetLogTrainingKey() {
+        return "GetLogTrainingKey";
+    }
+    
+    internal static string GetAboutSnProductTitle() {
+        return "GetAboutSnProductTitle";
+    }
+    
+    internal static string GetAboutAddTrainingTitle() {
+        return "GetAboutAddTrainingTitle";
+    }
+    
+    internal static string DefaultAgentName() {
+        return "DefaultAgentName";
+    }
+    
+    internal static string IdleText() {
+        return "IdleText";
+    }
+    
+    internal static string ElapsedFormat() {
+        return "ElapsedFormat {0}";
+    }
+    
+    internal static string GetProductName() {
+        return "GetProductName";
+    }
+    
+    internal static string GetNotImplementedText() {
+        return "GetNotImplementedText";
+    }
+    
+    internal static string GetCaptionText() {
+        return "GetCaptionText";
+    }
+    
+    internal static global::System.Drawing.Bitmap GetBannerImage() {
+        return Blank(220, 15);
+    }
+    
+    internal static global::System.Drawing.Bitmap GetHeaderImage() {
+        return Blank(220, 15);
+    }
+    
+    internal static global::System.Drawing.Bitmap GetBusyImage() {
+        return Blank(115, 12);
+    }
+    
+    internal static global::System.Drawing.Bitmap GetAboutSnImage() {
+        return Blank(220, 15);
+    }
+    
+    internal static global::System.Drawing.Bitmap GetAboutAddTrainingImage() {
+        return Blank(220, 15);
+    }
+    
+    internal static global::System.Drawing.Bitmap GetSplashImage() {
+        return Blank(440, 192);
+    }
+    
+    internal static global::System.Drawing.Bitmap GetHeader() {
+        return Blank(220, 15);
+    }
+    
+    internal static byte[] GetOperationStartAudio() {
+        throw new global::System.NotImplementedException("Media: the audio dispatch queue, RTP and G.711, audio sources, sound devices and their stand-in");
+    }
+    
+    internal static string ServerStoppedToast {
+        get {
+            return "ServerStoppedToast";
+        }
+    }
+    
+    internal static string DialerToastCaption {
+        get {
+            return "DialerToastCaption";
+        }
+    }
+    
+    internal static string SynthesisStatusChanged {
+        get {
+            return "SynthesisStatusChanged {0}";
+        }
+    }
+    
+    internal static string StartConfirmation {
+        get {
+            return "StartConfirmation";
+        }
+    }
+    
+    internal static string OutputFileFilter {
+        get {
+            return "CSV files (*.csv)|*.csv|All files (*.*)|*.*";
+        }
+    }
+    
+    internal static string SaveBtnToolTip {
+        get {
+            return "SaveBtnToolTip";
+        }
+    }
+    
+    internal static string DialerBtnToolTip {
+        get {
+            return "DialerBtnToolTip";
+        }
+    }
+    
+    internal static string AboutAppStart {
+        get {
+            return "AboutAppStart {0} {1}";
+        }
+    }
+    
+    internal static string ProductName {
+        get {
+            return "ProductName";
+        }
+    }
+    
+    internal static string NoServerKeyDefined {
+        get {
+            return "NoServerKeyDefined";
+        }
+    }
+    
+    internal static string ApplicationName {
+        get {
+            return "ApplicationName";
+        }
+    }
+    
+    internal static global::System.Drawing.Image img_cancel32x32 {
+        get {
+            return Blank(32, 32);
+        }
+    }
+    
+    internal static global::System.Drawing.Image img_close32x32 {
+        get {
+            return Blank(32, 32);
+        }
+    }
+    
+    internal static global::System.Drawing.Bitmap img_full {
+        get {
+            return Blank(265, 127);
+        }
+    }
+    
+    private static global::System.Drawing.Bitmap Blank(int width, int height) {
+        global::System.Drawing.Bitmap bitmap = new global::System.Drawing.Bitmap(width, height);
+        using (global::System.Drawing.Graphics graphics = global::System.Drawing.Graphics.FromImage(bitmap)) {
+            graphics.Clear(global::System.Drawing.Color.White);
+        }
+        return bitmap;
+    }
 }

@@ -72,7 +72,7 @@ public class ItemSpec : Attribute
 
     internal static Attribute Parse(string text)
     {
-        Require.NotEmpty(text, "text");
+        ArgumentGuard.RequireNotEmpty(text, "text");
 
         // Splits only at the first colon, so the argument may itself contain colons, e.g. "a:b:c"
         // gives "a" and "b:c". Empty pieces are dropped, so ":x" or "x:" leave one term.

@@ -61,7 +61,7 @@ internal static class LicenseValidator
             return false;
         }
 
-        if (status.IsRegistered())
+        if (status.IsActive())
         {
             // Save if registered for next time, so we don't have to try to
             // connect to the server when we don't need to. Only do so if on valid state
@@ -69,7 +69,7 @@ internal static class LicenseValidator
             ValidatorRegistered(false);
         }
 
-        return status.IsRegistered();
+        return status.IsActive();
     }
 
     public static void CheckTrial()
@@ -105,7 +105,7 @@ internal static class LicenseValidator
                                     NetworkHelper.MachineId);
 
             var status = GetStatuses(url);
-            if (status != null && status.IsRegistered())
+            if (status != null && status.IsActive())
             {
                 // The credential provider was validated from the server so write the key to the
                 // registry for future references. 

@@ -68,7 +68,7 @@ internal sealed class MainPresenter2 : PresenterBase<EntryListView>
 
         // The view's closing hook is used to delete the selected rows; OnAdd always cancels the
         // event so the grid never removes rows itself.
-        GetView().AddClosingHandler(new EventHandler<CancelEventArgs>(OnAdd));
+        GetView().Closing += new EventHandler<CancelEventArgs>(OnAdd);
 
         ContactData.Default.ColumnChanged += new DataColumnChangeEventHandler(OnColumnChanged);
 
@@ -199,7 +199,7 @@ internal sealed class MainPresenter2 : PresenterBase<EntryListView>
         {
             // While running, the same button sends a stop request instead of starting a second
             // run.
-            CallEngine.Instance.SendStopRequest(CallEngine.Instance.IsRunning && Licensing2.IsRegistered());
+            CallEngine.Instance.SendStopRequest(CallEngine.Instance.IsRunning && LicenseValidator.IsLicensed());
 
             return;
         }
@@ -222,7 +222,7 @@ internal sealed class MainPresenter2 : PresenterBase<EntryListView>
         }
 
         // get the logging entity
-        LoggingEntity logging = ContactData.Default.Logging;
+        LoggingEntity logging = ContactData.Default.GetLoggingEntity();
         if (logging == null)
         {
             throw new InvalidOperationException(StringTable.SerializationExceptionMsg);
@@ -267,7 +267,7 @@ internal sealed class MainPresenter2 : PresenterBase<EntryListView>
     private void OnColumnChanged(object sender, DataColumnChangeEventArgs e)
     {
         // Only edits to the phone number column outside a run affect the Start button.
-        if ((e == null) || !(e.Row is ContactRow) || !(object.ReferenceEquals(e.Column, ContactData.Default.ColumnHeaderPhoneNumber)) || CallEngine.Instance.IsRunning)
+        if ((e == null) || !(e.Row is ContactRow) || !(object.ReferenceEquals(e.Column, ContactData.Default.UriColumn())) || CallEngine.Instance.IsRunning)
         {
             return;
         }
@@ -382,7 +382,7 @@ internal sealed class MainPresenter2 : PresenterBase<EntryListView>
                     string name = value.Length > 1 ? value[1] : string.Empty;
 
                     // Dont permit Duplicates
-                    if (!m_phoneList.HasValidSelection() || !ContactData.Default.ContainsPhoneNumber(number))
+                    if (!m_phoneList.HasValidSelection() || !ContactData.Default.ContainsUri(number))
                     {
                         ContactRow dataRow = ContactData.Default.NewRow() as ContactRow;
                         dataRow.HeaderPhoneNumber = number;

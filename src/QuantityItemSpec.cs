@@ -15,7 +15,7 @@ public sealed class QuantityItemSpec : ItemSpec
     {
         // Zero is allowed; only negative quantities are rejected.
         Require.NotNegative(quantity, StringTable.Get(995286909));
-        Require.NotNull(dimensions, "link");
+        ArgumentGuard.RequireNotNull(dimensions, "link");
 
         SetQuantity(quantity);
         SetDimensions(dimensions);
@@ -24,7 +24,7 @@ public sealed class QuantityItemSpec : ItemSpec
     internal QuantityItemSpec(string param)
         : base(StringTable.Get(995286894), param)
     {
-        Require.NotEmpty(param, StringTable.Get(995286657));
+        ArgumentGuard.RequireNotEmpty(param, StringTable.Get(995286657));
 
         // Needs exactly four space-separated terms: a quantity and three dimensions, e.g. "2 10 20
         // 30". Repeated spaces are ignored.

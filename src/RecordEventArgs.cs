@@ -7,7 +7,7 @@ public class RecordEventArgs : System.EventArgs
 
     internal RecordEventArgs(SipContext call)
     {
-        ArgumentChecks.RequireNotNull(call, StringTable.bdf(995268258));
+        ArgumentGuard.RequireNotNull(call, StringTable.bdf(995268258));
         this._call = call;
     }
 

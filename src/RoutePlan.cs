@@ -43,13 +43,13 @@ public sealed class RoutePlan
 		}
 
 		UpdateContactUri(final);
-		CSeq(request.CSeq().Number());
+		CSeq(request.CSeq().Number);
 		ResponseCode(-1);
 		CallId(request.CallId().Value());
-		FromTag(request.From().Tag());
-		ToTag(final.To().Tag());
-		ToUri(request.Headers().To().Uri().Clone());
-		FromUri(request.Headers().From().Uri().Clone());
+		FromTag(request.From().Tag);
+		ToTag(final.To().Tag);
+		ToUri(request.Headers().To().Uri.Clone());
+		FromUri(request.Headers().From().Uri.Clone());
 
 		SecurityMode((SecurityMode)(StatusCode.IsSuccess(final) ? 1 : 0));
 	}
@@ -196,7 +196,7 @@ public sealed class RoutePlan
 			return false;
 		}
 
-		if (final.From().Tag() != FromTag()) {
+		if (final.From().Tag != FromTag()) {
 			return false;
 		}
 
@@ -227,7 +227,7 @@ public sealed class RoutePlan
 		ContactHeader[] headers = response.Headers().Get<ContactHeader>(StringTable.Get(995279847));
 		if (headers != null &&
 			headers.Length > 0) {
-			ContactUri(headers[0].Uri().Clone());
+			ContactUri(headers[0].Uri.Clone());
 		}
 	}
 }

@@ -16,7 +16,7 @@ public sealed class SipContextManager
 
     public SipContextManager(SessionHost host)
     {
-        ArgumentChecks.RequireNotNull(host, StringTable.GetString(995268905));
+        ArgumentGuard.RequireNotNull(host, StringTable.GetString(995268905));
         this.host = host;
     }
 
@@ -46,29 +46,29 @@ public sealed class SipContextManager
     {
         // These overloads use host.Transport as the connection and pass null for whatever is not
         // supplied.
-        return CreateContext(from, to, host.Transport, null, null, null);
+        return CreateContext(from, to, host.Transport(), null, null, null);
     }
 
     public SipContext CreateContext(SipContact from, SipContact to, AuthChallenge[] challenges)
     {
-        return CreateContext(from, to, host.Transport, challenges, null, null);
+        return CreateContext(from, to, host.Transport(), challenges, null, null);
     }
 
     public SipContext CreateContext(SipContact from, SipContact to, AuthChallenge[] challenges, object userData)
     {
-        return CreateContext(from, to, host.Transport, challenges, userData, null);
+        return CreateContext(from, to, host.Transport(), challenges, userData, null);
     }
 
     public SipContext CreateContext(SipContact from, SipContact to, AuthChallenge[] challenges, object userData, Sip.SipUri target)
     {
-        return CreateContext(from, to, host.Transport, challenges, userData, target);
+        return CreateContext(from, to, host.Transport(), challenges, userData, target);
     }
 
     public SipContext CreateContext(SipContact from, SipContact to, Connection connection, AuthChallenge[] challenges, object userData, Sip.SipUri target)
     {
-        ArgumentChecks.RequireNotNull(from, StringTable.GetString(995280995));
-        ArgumentChecks.RequireNotNull(to, StringTable.GetString(995280980));
-        ArgumentChecks.RequireNotNull(connection, StringTable.GetString(995280925));
+        ArgumentGuard.RequireNotNull(from, StringTable.GetString(995280995));
+        ArgumentGuard.RequireNotNull(to, StringTable.GetString(995280980));
+        ArgumentGuard.RequireNotNull(connection, StringTable.GetString(995280925));
         SipContext context = new SipContext(host, from, to, connection, challenges, target);
         context.UserData = userData;
         lock (contexts)
@@ -170,26 +170,26 @@ public sealed class SipContextManager
 
     internal void RaiseContextStarted(SipContext context)
     {
-        ArgumentChecks.RequireNotNull(context, StringTable.GetString(995268258));
-        EventRaiser.Raise(ContextStarted, this, new RecordEventArgs(context));
+        ArgumentGuard.RequireNotNull(context, StringTable.GetString(995268258));
+        EventRaiser2.RaiseEvent(ContextStarted, this, new RecordEventArgs(context));
     }
 
     internal void RaiseContextUpdated(SipContext context)
     {
-        ArgumentChecks.RequireNotNull(context, StringTable.GetString(995268258));
-        EventRaiser.Raise(ContextUpdated, this, new RecordEventArgs(context));
+        ArgumentGuard.RequireNotNull(context, StringTable.GetString(995268258));
+        EventRaiser2.RaiseEvent(ContextUpdated, this, new RecordEventArgs(context));
     }
 
     internal void RemoveContext(SipContext context, Exception error)
     {
-        ArgumentChecks.RequireNotNull(context, StringTable.GetString(995268258));
+        ArgumentGuard.RequireNotNull(context, StringTable.GetString(995268258));
         // The context is removed before ContextEnded is raised, so event handlers no longer see it
         // in GetActiveContexts. The event is raised after the lock is released.
         lock (contexts)
         {
             contexts.Remove(context);
         }
-        EventRaiser.Raise(ContextEnded, this, new RecordEndedEventArgs(context, error));
+        EventRaiser2.RaiseEvent(ContextEnded, this, new RecordEndedEventArgs(context, error));
     }
 
     /// <summary>
@@ -199,9 +199,9 @@ public sealed class SipContextManager
     /// </summary>
     internal bool DispatchRequest(SipRequest request, Connection connection, IPEndPoint remoteEndPoint)
     {
-        ArgumentChecks.RequireNotNull(request, StringTable.GetString(995269359));
-        ArgumentChecks.RequireNotNull(connection, StringTable.GetString(995280925));
-        ArgumentChecks.RequireNotNull(remoteEndPoint, StringTable.GetString(995279204));
+        ArgumentGuard.RequireNotNull(request, StringTable.GetString(995269359));
+        ArgumentGuard.RequireNotNull(connection, StringTable.GetString(995280925));
+        ArgumentGuard.RequireNotNull(remoteEndPoint, StringTable.GetString(995279204));
         lock (contexts)
         {
             // The loop runs over a copy, so a handler that removes a context on this same thread
@@ -225,7 +225,7 @@ public sealed class SipContextManager
     /// </summary>
     internal bool DispatchResponse(SipResponse response)
     {
-        ArgumentChecks.RequireNotNull(response, StringTable.GetString(995278894));
+        ArgumentGuard.RequireNotNull(response, StringTable.GetString(995278894));
         lock (contexts)
         {
             SipContext[] all = contexts.ToArray();

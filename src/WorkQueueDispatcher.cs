@@ -18,12 +18,12 @@ internal sealed class WorkQueueDispatcher {
     }
 
     public void Post(Delegate method, Object[] args) {
-        ArgumentChecks.RequireNotNull((Object)method, StringTable.Get(995279796));
+        ArgumentGuard.RequireNotNull((Object)method, StringTable.Get(995279796));
         Enqueue(this.primaryQueue, method, args);
     }
 
     public void PostSecondary(Delegate method, Object[] args) {
-        ArgumentChecks.RequireNotNull((Object)method, StringTable.Get(995279796));
+        ArgumentGuard.RequireNotNull((Object)method, StringTable.Get(995279796));
         Enqueue(this.secondaryQueue, method, args);
     }
 
@@ -55,7 +55,7 @@ internal sealed class WorkQueueDispatcher {
     }
 
     protected void OnError(ErrorEventArgs e) {
-        EventRaiser.Raise<ErrorEventArgs>(this.errorHandlers, this, e);
+        EventRaiser2.RaiseEvent<ErrorEventArgs>(this.errorHandlers, this, e);
     }
 
     private void Enqueue(Queue<QueuedInvocation> queue, Delegate method, Object[] args) {
@@ -135,9 +135,9 @@ internal sealed class QueuedInvocation {
     private readonly Object[] arguments;
 
     public QueuedInvocation(Delegate method, Object[] args) {
-        ArgumentChecks.RequireNotNull((Object)method, StringTable.Get(995279796));
+        ArgumentGuard.RequireNotNull((Object)method, StringTable.Get(995279796));
         // A null args array is rejected. Parameterless delegates need an empty array.
-        ArgumentChecks.RequireNotNull((Object)args, StringTable.Get(995286307));
+        ArgumentGuard.RequireNotNull((Object)args, StringTable.Get(995286307));
         this.method = method;
         this.arguments = args;
     }

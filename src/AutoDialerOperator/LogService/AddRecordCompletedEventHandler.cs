@@ -1,0 +1,4 @@
+namespace AutoDialerOperator.LogService
+{
+    public delegate void AddRecordCompletedEventHandler(object sender, System.ComponentModel.AsyncCompletedEventArgs e);
+}

@@ -1,0 +1,7 @@
+/// <summary>
+/// A media channel: the audio source it feeds into the dispatch queue.
+/// </summary>
+public abstract class MediaChannelBase : DisposableBase
+{
+    protected object source;
+}

@@ -1,0 +1,23 @@
+using System;
+using System.Runtime.Serialization;
+
+/// <summary>
+/// The calling session, the phone-number format and the reading of stored settings.
+/// </summary>
+internal static class SessionManager
+{
+    public static Session GetCurrentSession()
+    {
+        throw new NotImplementedException("The dialer: start and stop a calling run over the list, with progress, dispositions, log, and the operator popup");
+    }
+
+    public static string FormatPhoneNumber(string number)
+    {
+        throw new NotImplementedException("Calling list page: import a CSV list through the preview dialog, edit, delete, save, help");
+    }
+
+    public static T Get<T>(SerializationInfo info, string name, T defaultValue)
+    {
+        throw new NotImplementedException("Calling list page: import a CSV list through the preview dialog, edit, delete, save, help");
+    }
+}

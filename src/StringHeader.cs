@@ -1,0 +1,17 @@
+/// <summary>
+/// A header holding plain text.
+/// </summary>
+public sealed class StringHeader : Header
+{
+    private readonly string value;
+
+    public StringHeader(string name, string value) : base(name)
+    {
+        this.value = value;
+    }
+
+    public string Value()
+    {
+        return this.value;
+    }
+}
