@@ -872,6 +872,10 @@ internal sealed class MainPresenter : ViewPresenter<MainForm> {
         this.inputPresenter.ConfirmAndSave(this.GetView());
     }
     
+    public void ShowOptions() {
+        this.FindPage(typeof(OptionsPage)).Activate(false);
+    }
+    
     public void LoadPageData(string path, bool start) {
         this.ShowPage(typeof(MainPresenter2));
         MainPresenter2 page = (this.GetCurrentPresenter() as MainPresenter2);

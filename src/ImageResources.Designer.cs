@@ -449,186 +449,189 @@ internal sealed class ImageResources {
     }
     
     internal static string GetAppTitle() {
-        return "GetAppTitle";
+        return GetResourceManager().GetString("GetAppTitle", resourceCulture);
     }
     
     internal static string GetLicenseWarning() {
-        return "GetLicenseWarning";
+        return GetResourceManager().GetString("GetLicenseWarning", resourceCulture);
     }
     
     internal static string GetCallsRunningMessage() {
-        return "GetCallsRunningMessage";
+        return GetResourceManager().GetString("GetCallsRunningMessage", resourceCulture);
     }
     
     internal static string GetAudioFileFilter() {
-        return "Wave files (*.wav)|*.wav|All files (*.*)|*.*";
+        return GetResourceManager().GetString("GetAudioFileFilter", resourceCulture);
     }
     
     internal static string ColumnHeaderFormat() {
-        return "ColumnHeaderFormat {0}";
+        return GetResourceManager().GetString("ColumnHeaderFormat", resourceCulture);
     }
     
     internal static string GetLogSnKey() {
-        return "GetLogSnKey";
+        return GetResourceManager().GetString("GetLogSnKey", resourceCulture);
     }
     
     internal static string GetLogTrainingKey() {
-        return "GetLogTrainingKey";
+        return GetResourceManager().GetString("GetLogTrainingKey", resourceCulture);
     }
     
     internal static string GetAboutSnProductTitle() {
-        return "GetAboutSnProductTitle";
+        return GetResourceManager().GetString("GetAboutSnProductTitle", resourceCulture);
     }
     
     internal static string GetAboutAddTrainingTitle() {
-        return "GetAboutAddTrainingTitle";
+        return GetResourceManager().GetString("GetAboutAddTrainingTitle", resourceCulture);
     }
     
     internal static string DefaultAgentName() {
-        return "DefaultAgentName";
+        return GetResourceManager().GetString("DefaultAgentName", resourceCulture);
     }
     
     internal static string IdleText() {
-        return "IdleText";
+        return GetResourceManager().GetString("IdleText", resourceCulture);
     }
     
     internal static string ElapsedFormat() {
-        return "ElapsedFormat {0}";
+        return GetResourceManager().GetString("ElapsedFormat", resourceCulture);
     }
     
     internal static string GetProductName() {
-        return "GetProductName";
+        return GetResourceManager().GetString("GetProductName", resourceCulture);
     }
     
     internal static string GetNotImplementedText() {
-        return "GetNotImplementedText";
+        return GetResourceManager().GetString("GetNotImplementedText", resourceCulture);
     }
     
     internal static string GetCaptionText() {
-        return "GetCaptionText";
+        return GetResourceManager().GetString("GetCaptionText", resourceCulture);
     }
     
     internal static global::System.Drawing.Bitmap GetBannerImage() {
-        return Blank(220, 15);
+        object obj = GetResourceManager().GetObject("GetBannerImage", resourceCulture);
+        return ((global::System.Drawing.Bitmap)(obj));
     }
     
     internal static global::System.Drawing.Bitmap GetHeaderImage() {
-        return Blank(220, 15);
+        object obj = GetResourceManager().GetObject("GetHeaderImage", resourceCulture);
+        return ((global::System.Drawing.Bitmap)(obj));
     }
     
     internal static global::System.Drawing.Bitmap GetBusyImage() {
-        return Blank(115, 12);
+        object obj = GetResourceManager().GetObject("GetBusyImage", resourceCulture);
+        return ((global::System.Drawing.Bitmap)(obj));
     }
     
     internal static global::System.Drawing.Bitmap GetAboutSnImage() {
-        return Blank(220, 15);
+        object obj = GetResourceManager().GetObject("GetAboutSnImage", resourceCulture);
+        return ((global::System.Drawing.Bitmap)(obj));
     }
     
     internal static global::System.Drawing.Bitmap GetAboutAddTrainingImage() {
-        return Blank(220, 15);
+        object obj = GetResourceManager().GetObject("GetAboutAddTrainingImage", resourceCulture);
+        return ((global::System.Drawing.Bitmap)(obj));
     }
     
     internal static global::System.Drawing.Bitmap GetSplashImage() {
-        return Blank(440, 192);
+        object obj = GetResourceManager().GetObject("GetSplashImage", resourceCulture);
+        return ((global::System.Drawing.Bitmap)(obj));
     }
     
     internal static global::System.Drawing.Bitmap GetHeader() {
-        return Blank(220, 15);
+        object obj = GetResourceManager().GetObject("GetHeader", resourceCulture);
+        return ((global::System.Drawing.Bitmap)(obj));
     }
     
     internal static byte[] GetOperationStartAudio() {
-        throw new global::System.NotImplementedException("Media: the audio dispatch queue, RTP and G.711, audio sources, sound devices and their stand-in");
+        object obj = GetResourceManager().GetObject("GetOperationStartAudio", resourceCulture);
+        return ((byte[])(obj));
     }
     
     internal static string ServerStoppedToast {
         get {
-            return "ServerStoppedToast";
+            return GetResourceManager().GetString("ServerStoppedToast", resourceCulture);
         }
     }
     
     internal static string DialerToastCaption {
         get {
-            return "DialerToastCaption";
+            return GetResourceManager().GetString("DialerToastCaption", resourceCulture);
         }
     }
     
     internal static string SynthesisStatusChanged {
         get {
-            return "SynthesisStatusChanged {0}";
+            return GetResourceManager().GetString("SynthesisStatusChanged", resourceCulture);
         }
     }
     
     internal static string StartConfirmation {
         get {
-            return "StartConfirmation";
+            return GetResourceManager().GetString("StartConfirmation", resourceCulture);
         }
     }
     
     internal static string OutputFileFilter {
         get {
-            return "CSV files (*.csv)|*.csv|All files (*.*)|*.*";
+            return GetResourceManager().GetString("OutputFileFilter", resourceCulture);
         }
     }
     
     internal static string SaveBtnToolTip {
         get {
-            return "SaveBtnToolTip";
+            return GetResourceManager().GetString("SaveBtnToolTip", resourceCulture);
         }
     }
     
     internal static string DialerBtnToolTip {
         get {
-            return "DialerBtnToolTip";
+            return GetResourceManager().GetString("DialerBtnToolTip", resourceCulture);
         }
     }
     
     internal static string AboutAppStart {
         get {
-            return "AboutAppStart {0} {1}";
+            return GetResourceManager().GetString("AboutAppStart", resourceCulture);
         }
     }
     
     internal static string ProductName {
         get {
-            return "ProductName";
+            return GetResourceManager().GetString("ProductName", resourceCulture);
         }
     }
     
     internal static string NoServerKeyDefined {
         get {
-            return "NoServerKeyDefined";
+            return GetResourceManager().GetString("NoServerKeyDefined", resourceCulture);
         }
     }
     
     internal static string ApplicationName {
         get {
-            return "ApplicationName";
+            return GetResourceManager().GetString("ApplicationName", resourceCulture);
         }
     }
     
-    internal static global::System.Drawing.Image img_cancel32x32 {
+    internal static global::System.Drawing.Bitmap img_cancel32x32 {
         get {
-            return Blank(32, 32);
+            object obj = GetResourceManager().GetObject("img_cancel32x32", resourceCulture);
+            return ((global::System.Drawing.Bitmap)(obj));
         }
     }
     
-    internal static global::System.Drawing.Image img_close32x32 {
+    internal static global::System.Drawing.Bitmap img_close32x32 {
         get {
-            return Blank(32, 32);
+            object obj = GetResourceManager().GetObject("img_close32x32", resourceCulture);
+            return ((global::System.Drawing.Bitmap)(obj));
         }
     }
     
     internal static global::System.Drawing.Bitmap img_full {
         get {
-            return Blank(265, 127);
+            object obj = GetResourceManager().GetObject("img_full", resourceCulture);
+            return ((global::System.Drawing.Bitmap)(obj));
         }
-    }
-    
-    private static global::System.Drawing.Bitmap Blank(int width, int height) {
-        global::System.Drawing.Bitmap bitmap = new global::System.Drawing.Bitmap(width, height);
-        using (global::System.Drawing.Graphics graphics = global::System.Drawing.Graphics.FromImage(bitmap)) {
-            graphics.Clear(global::System.Drawing.Color.White);
-        }
-        return bitmap;
     }
 }

@@ -1,13 +1,13 @@
-using System;
 using System.Windows.Forms;
 
 /// <summary>
-/// Asks the user to confirm and saves the current document.
+/// Asks the user for the serial-number request: the message dialog shows the program's version,
+/// and its send button records what the user confirms there.
 /// </summary>
 internal sealed class InputPresenter
 {
     public void ConfirmAndSave(IWin32Window owner)
     {
-        throw new NotImplementedException("The other pages and dialogs: welcome, project, options, call settings, message dialog, settings and help");
+        MessagePresenter.ShowMessage(DialogKind.ProductSerialNumber, Program.GetVersionTitle(), owner);
     }
 }

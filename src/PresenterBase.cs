@@ -8,65 +8,109 @@ using AutoDialerOperator.UI;
 /// </summary>
 internal abstract class PresenterBase<T> : ViewPresenter<T>, ICallEvents where T : Control, IView
 {
+    private bool initialized;
+    private bool modified;
+    private EventHandler<EventArgs> modifiedChanged;
+    private EventHandler<EventArgs> failed;
+
     public virtual Type ViewType
     {
-        get { throw new NotImplementedException("Build, start and CI: make the whole program compile, start it, and give it its README and .ci/run"); }
+        get { return typeof(T); }
     }
 
     public virtual Type ControllerType
     {
-        get { throw new NotImplementedException("Build, start and CI: make the whole program compile, start it, and give it its README and .ci/run"); }
+        get { return this.GetType(); }
     }
 
     public bool IsEditable { get; set; }
 
+    /// <summary>
+    /// The page's view, created from ViewType and bound to this presenter on the first call.
+    /// </summary>
     public Control GetControl()
     {
-        throw new NotImplementedException("Build, start and CI: make the whole program compile, start it, and give it its README and .ci/run");
+        if (this.GetView() == null)
+        {
+            this.SetView((T)Activator.CreateInstance(this.ViewType));
+        }
+        return this.GetView();
     }
 
+    /// <summary>
+    /// No page of the program carries a toolbar of its own.
+    /// </summary>
     public Control GetToolbar()
     {
-        throw new NotImplementedException("Build, start and CI: make the whole program compile, start it, and give it its README and .ci/run");
+        return null;
     }
 
     public bool IsModified()
     {
-        throw new NotImplementedException("Build, start and CI: make the whole program compile, start it, and give it its README and .ci/run");
+        return this.modified;
     }
 
+    /// <summary>
+    /// Runs OnLoad until the page marks itself initialized, then tells the page its controls are
+    /// shown; added is true when the view has just been put on the main window.
+    /// </summary>
     public void Activate(bool added)
     {
-        throw new NotImplementedException("Build, start and CI: make the whole program compile, start it, and give it its README and .ci/run");
+        if (!this.initialized)
+        {
+            this.OnLoad();
+        }
+        this.OnUserControlsLoaded(added);
     }
 
     public void AddModifiedChanged(EventHandler<EventArgs> handler)
     {
-        throw new NotImplementedException("Build, start and CI: make the whole program compile, start it, and give it its README and .ci/run");
+        this.modifiedChanged += handler;
     }
 
     public void AddFailed(EventHandler<EventArgs> handler)
     {
-        throw new NotImplementedException("Build, start and CI: make the whole program compile, start it, and give it its README and .ci/run");
+        this.failed += handler;
     }
 
     public virtual void OnUserControlsLoaded(bool state)
     {
-        throw new NotImplementedException("Build, start and CI: make the whole program compile, start it, and give it its README and .ci/run");
+    }
+
+    protected override void OnInitialized()
+    {
+        base.OnInitialized();
+        this.OnInitialize();
     }
 
     protected virtual void OnInitialize()
     {
-        throw new NotImplementedException("Build, start and CI: make the whole program compile, start it, and give it its README and .ci/run");
     }
 
     protected virtual void OnLoad()
     {
-        throw new NotImplementedException("Build, start and CI: make the whole program compile, start it, and give it its README and .ci/run");
     }
 
     protected void SetInitialized(bool value)
     {
-        throw new NotImplementedException("Build, start and CI: make the whole program compile, start it, and give it its README and .ci/run");
+        this.initialized = value;
+    }
+
+    protected void SetModified(bool value)
+    {
+        if (this.modified != value)
+        {
+            this.modified = value;
+            EventRaiser2.RaiseEvent(this.modifiedChanged, this, EventArgs.Empty);
+        }
+    }
+
+    /// <summary>
+    /// A failed command is reported to the main window before the error is shown.
+    /// </summary>
+    protected override void HandleException(Exception ex)
+    {
+        EventRaiser2.RaiseEvent(this.failed, this, EventArgs.Empty);
+        base.HandleException(ex);
     }
 }

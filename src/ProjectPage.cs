@@ -1,6 +1,6 @@
 /// <summary>
-/// The project page, shown when a file has been loaded.
+/// The project page, shown when a file has been loaded: the page MainWindow presents.
 /// </summary>
-internal sealed class ProjectPage : PresenterBase<DialerSettingsView>
+internal sealed class ProjectPage : MainWindow
 {
 }

@@ -79,6 +79,20 @@ public abstract partial class ViewPresenter<T0> where T0 : Control, IView
             MessageBoxButtons.OK,
             MessageBoxIcon.Warning);
     }
+
+    /// <summary>
+    /// Shows the error a command met to the user.
+    /// </summary>
+    protected virtual void HandleException(
+        Exception ex)
+    {
+        MessageBox.Show(
+            GetView(),
+            ex.Message,
+            ImageResources.GetCaptionText(),
+            MessageBoxButtons.OK,
+            MessageBoxIcon.Error);
+    }
     #endregion
 
     /// <summary>

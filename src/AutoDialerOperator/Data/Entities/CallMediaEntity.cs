@@ -8,5 +8,12 @@ namespace AutoDialerOperator.Data.Entities
     [Serializable]
     internal sealed class CallMediaEntity
     {
+        public bool PlayFile { get; set; }
+
+        public string FileName { get; set; }
+
+        public bool VolumeEnabled { get; set; }
+
+        public int Volume { get; set; } = 1;
     }
 }

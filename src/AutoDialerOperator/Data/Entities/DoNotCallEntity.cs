@@ -8,5 +8,12 @@ namespace AutoDialerOperator.Data.Entities
     [Serializable]
     internal sealed class DoNotCallEntity
     {
+        public bool Enabled { get; set; }
+
+        public string[] Items { get; set; }
+
+        public bool SelectionEnabled { get; set; }
+
+        public bool OptionEnabled { get; set; }
     }
 }

@@ -16,5 +16,7 @@ namespace AutoDialerOperator.Data.Entities
         public FileShare FileShare { get; set; }
 
         public bool OverwriteFile { get; set; }
+
+        public bool DialOnFile { get; set; }
     }
 }

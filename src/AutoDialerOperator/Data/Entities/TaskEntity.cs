@@ -8,5 +8,12 @@ namespace AutoDialerOperator.Data.Entities
     [Serializable]
     internal sealed class TaskEntity
     {
+        public int RepeatCount { get; set; } = 3;
+
+        public int RetryCount { get; set; } = 3;
+
+        public int Interval { get; set; } = 30;
+
+        public int Rate { get; set; }
     }
 }
