@@ -320,7 +320,9 @@ public sealed class UdpChannel : MediaChannelBase {
         byte[] inValue = input;
         byte[] output = new byte[4];
         byte[] outValue = output;
-        this.client.Client.IOControl(-1744830452, inValue, outValue);
+        if ((System.Environment.OSVersion.Platform == System.PlatformID.Win32NT)) {
+            this.client.Client.IOControl(-1744830452, inValue, outValue);
+        }
         this.client.BeginReceive(new System.AsyncCallback(this.OnReceive), null);
     }
     

@@ -1,22 +1,29 @@
-using System;
-
 /// <summary>
 /// A buffer of audio of one period and the length of it in use.
 /// </summary>
 public sealed class AudioBuffer
 {
+    private readonly byte[] data;
+
+    private int length;
+
+    public AudioBuffer(int capacity)
+    {
+        this.data = new byte[capacity];
+    }
+
     public byte[] GetData()
     {
-        throw new NotImplementedException("Media: the audio dispatch queue, RTP and G.711, audio sources, sound devices and their stand-in");
+        return this.data;
     }
 
     public int GetLength()
     {
-        throw new NotImplementedException("Media: the audio dispatch queue, RTP and G.711, audio sources, sound devices and their stand-in");
+        return this.length;
     }
 
     public void SetLength(int length)
     {
-        throw new NotImplementedException("Media: the audio dispatch queue, RTP and G.711, audio sources, sound devices and their stand-in");
+        this.length = length;
     }
 }

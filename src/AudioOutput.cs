@@ -1,12 +1,17 @@
-using System;
-
 /// <summary>
 /// An audio output a call's sound can be routed to.
 /// </summary>
 internal sealed class AudioOutput
 {
+    private readonly WorkResult sink;
+
+    public AudioOutput(WorkResult sink)
+    {
+        this.sink = sink;
+    }
+
     public WorkResult GetSink()
     {
-        throw new NotImplementedException("Media: the audio dispatch queue, RTP and G.711, audio sources, sound devices and their stand-in");
+        return this.sink;
     }
 }

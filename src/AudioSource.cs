@@ -5,10 +5,25 @@ using System;
 /// </summary>
 internal abstract class AudioSource : IDisposable
 {
+    private EventHandler<EventArgs> completed;
+
     public void Dispose()
     {
         this.Dispose(true);
         GC.SuppressFinalize(this);
+    }
+
+    /// <summary>
+    /// Starts playing into the call on the queue.
+    /// </summary>
+    public void Open(DispatchQueue queue, SipContext context)
+    {
+        this.OnOpen(queue, context);
+    }
+
+    public void AddCompleted(EventHandler<EventArgs> handler)
+    {
+        this.completed += handler;
     }
 
     protected abstract void OnOpen(DispatchQueue queue, SipContext context);
@@ -19,6 +34,6 @@ internal abstract class AudioSource : IDisposable
 
     protected void OnCompleted(EventArgs e)
     {
-        throw new NotImplementedException("Media: the audio dispatch queue, RTP and G.711, audio sources, sound devices and their stand-in");
+        EventRaiser2.RaiseEvent(this.completed, this, e);
     }
 }

@@ -1,57 +1,199 @@
 using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.Threading;
 
 /// <summary>
-/// Moves audio from sources to sinks every buffer period.
+/// Moves audio from sources to sinks every buffer period: 8 kHz, mono, 16 bits, 20 ms.
 /// </summary>
 public sealed class DispatchQueue
 {
+    private readonly Dictionary<WorkItem, List<WorkResult>> routes = new Dictionary<WorkItem, List<WorkResult>>();
+
+    private readonly Stopwatch clock = Stopwatch.StartNew();
+
+    private readonly Timer timer;
+
+    private long ticks;
+
+    private bool shutdown;
+
     public DispatchQueue()
     {
-        throw new NotImplementedException("Media: the audio dispatch queue, RTP and G.711, audio sources, sound devices and their stand-in");
+        this.timer = new Timer(new TimerCallback(this.OnTimer), null, this.GetBufferMilliseconds(), Timeout.Infinite);
     }
 
     public int GetSampleRate()
     {
-        throw new NotImplementedException("Media: the audio dispatch queue, RTP and G.711, audio sources, sound devices and their stand-in");
+        return 8000;
     }
 
     public int GetChannels()
     {
-        throw new NotImplementedException("Media: the audio dispatch queue, RTP and G.711, audio sources, sound devices and their stand-in");
+        return 1;
     }
 
     public int GetChannelCount()
     {
-        throw new NotImplementedException("Media: the audio dispatch queue, RTP and G.711, audio sources, sound devices and their stand-in");
+        return this.GetChannels();
     }
 
     public int GetBitsPerSample()
     {
-        throw new NotImplementedException("Media: the audio dispatch queue, RTP and G.711, audio sources, sound devices and their stand-in");
+        return 16;
     }
 
     public int GetBufferMilliseconds()
     {
-        throw new NotImplementedException("Media: the audio dispatch queue, RTP and G.711, audio sources, sound devices and their stand-in");
+        return 20;
     }
 
     public void Connect(WorkItem source, WorkResult[] sinks)
     {
-        throw new NotImplementedException("Media: the audio dispatch queue, RTP and G.711, audio sources, sound devices and their stand-in");
+        ArgumentGuard.RequireNotNull(source, StringTable.Get(995268183));
+        lock (this.routes)
+        {
+            List<WorkResult> targets;
+            if (!this.routes.TryGetValue(source, out targets))
+            {
+                targets = new List<WorkResult>();
+                this.routes.Add(source, targets);
+            }
+
+            foreach (WorkResult sink in sinks)
+            {
+                if (sink != null && !targets.Contains(sink))
+                {
+                    targets.Add(sink);
+                }
+            }
+        }
     }
 
     public void Disconnect(WorkItem source, WorkResult[] sinks)
     {
-        throw new NotImplementedException("Media: the audio dispatch queue, RTP and G.711, audio sources, sound devices and their stand-in");
+        lock (this.routes)
+        {
+            List<WorkResult> targets;
+            if (source == null || !this.routes.TryGetValue(source, out targets))
+            {
+                return;
+            }
+
+            foreach (WorkResult sink in sinks)
+            {
+                targets.Remove(sink);
+            }
+
+            if (targets.Count == 0)
+            {
+                this.routes.Remove(source);
+            }
+        }
     }
 
+    /// <summary>
+    /// Connects the source unless it is connected already.
+    /// </summary>
     public void TryDispatch(WorkItem source, WorkResult[] sinks)
     {
-        throw new NotImplementedException("Media: the audio dispatch queue, RTP and G.711, audio sources, sound devices and their stand-in");
+        lock (this.routes)
+        {
+            if (!this.routes.ContainsKey(source))
+            {
+                this.Connect(source, sinks);
+            }
+        }
     }
 
     public void Shutdown()
     {
-        throw new NotImplementedException("Media: the audio dispatch queue, RTP and G.711, audio sources, sound devices and their stand-in");
+        lock (this.routes)
+        {
+            this.shutdown = true;
+            this.routes.Clear();
+            this.timer.Dispose();
+        }
+    }
+
+    private void OnTimer(object state)
+    {
+        try
+        {
+            this.Pump();
+        }
+        finally
+        {
+            lock (this.routes)
+            {
+                if (!this.shutdown)
+                {
+                    // Keeps to the period on average; after a long stall it starts afresh.
+                    long period = this.GetBufferMilliseconds();
+                    long now = this.clock.ElapsedMilliseconds;
+                    this.ticks = Math.Max(this.ticks + 1, (now / period) - 2);
+                    this.timer.Change(Math.Max(0, ((this.ticks + 1) * period) - now), Timeout.Infinite);
+                }
+            }
+        }
+    }
+
+    private void Pump()
+    {
+        List<KeyValuePair<WorkItem, WorkResult[]>> snapshot = new List<KeyValuePair<WorkItem, WorkResult[]>>();
+        lock (this.routes)
+        {
+            foreach (KeyValuePair<WorkItem, List<WorkResult>> route in new List<KeyValuePair<WorkItem, List<WorkResult>>>(this.routes))
+            {
+                route.Value.RemoveAll(sink => sink.IsDisposed());
+                if (route.Key.IsDisposed() || route.Value.Count == 0)
+                {
+                    this.routes.Remove(route.Key);
+                }
+                else
+                {
+                    snapshot.Add(new KeyValuePair<WorkItem, WorkResult[]>(route.Key, route.Value.ToArray()));
+                }
+            }
+        }
+
+        Dictionary<WorkResult, List<AudioBuffer>> inputs = new Dictionary<WorkResult, List<AudioBuffer>>();
+        foreach (KeyValuePair<WorkItem, WorkResult[]> route in snapshot)
+        {
+            AudioBuffer buffer = null;
+            try
+            {
+                buffer = route.Key.Read();
+            }
+            catch (Exception)
+            {
+            }
+
+            foreach (WorkResult sink in route.Value)
+            {
+                List<AudioBuffer> list;
+                if (!inputs.TryGetValue(sink, out list))
+                {
+                    list = new List<AudioBuffer>();
+                    inputs.Add(sink, list);
+                }
+
+                if (buffer != null)
+                {
+                    list.Add(buffer);
+                }
+            }
+        }
+
+        foreach (KeyValuePair<WorkResult, List<AudioBuffer>> input in inputs)
+        {
+            try
+            {
+                input.Key.Write(input.Value.ToArray());
+            }
+            catch (Exception)
+            {
+            }
+        }
     }
 }

@@ -1,17 +1,25 @@
-using System;
-
 /// <summary>
-/// A telephone-event carried in RTP.
+/// A telephone-event carried in RTP (RFC 4733).
 /// </summary>
 internal sealed class DtmfEvent
 {
+    private readonly char digit;
+
+    private readonly int duration;
+
+    public DtmfEvent(char digit, int duration)
+    {
+        this.digit = digit;
+        this.duration = duration;
+    }
+
     public char GetDigit()
     {
-        throw new NotImplementedException("Media: the audio dispatch queue, RTP and G.711, audio sources, sound devices and their stand-in");
+        return this.digit;
     }
 
     public int GetDuration()
     {
-        throw new NotImplementedException("Media: the audio dispatch queue, RTP and G.711, audio sources, sound devices and their stand-in");
+        return this.duration;
     }
 }

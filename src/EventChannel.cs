@@ -1,37 +1,43 @@
 using System;
+using System.IO;
 
 /// <summary>
 /// Plays a sound file into the dispatch queue.
 /// </summary>
 internal sealed class EventChannel : IDisposable
 {
+    private readonly StreamPlayer player;
+
     public EventChannel(DispatchQueue queue, string name)
     {
-        throw new NotImplementedException("Media: the audio dispatch queue, RTP and G.711, audio sources, sound devices and their stand-in");
+        using (Stream stream = File.OpenRead(name))
+        {
+            this.player = new StreamPlayer(queue, stream);
+        }
     }
 
     public WorkItem GetSource()
     {
-        throw new NotImplementedException("Media: the audio dispatch queue, RTP and G.711, audio sources, sound devices and their stand-in");
+        return this.player.GetSource();
     }
 
     public WorkItem GetWorkItem()
     {
-        throw new NotImplementedException("Media: the audio dispatch queue, RTP and G.711, audio sources, sound devices and their stand-in");
+        return this.player.GetSource();
     }
 
     public void AddCompleted(EventHandler<EventArgs> handler)
     {
-        throw new NotImplementedException("Media: the audio dispatch queue, RTP and G.711, audio sources, sound devices and their stand-in");
+        this.player.AddCompleted(handler);
     }
 
     public void Subscribe(EventHandler<EventArgs> handler)
     {
-        throw new NotImplementedException("Media: the audio dispatch queue, RTP and G.711, audio sources, sound devices and their stand-in");
+        this.player.AddCompleted(handler);
     }
 
     public void Dispose()
     {
-        throw new NotImplementedException("Media: the audio dispatch queue, RTP and G.711, audio sources, sound devices and their stand-in");
+        this.player.Dispose();
     }
 }

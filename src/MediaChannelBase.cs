@@ -4,4 +4,13 @@
 public abstract class MediaChannelBase : DisposableBase
 {
     protected object source;
+
+    protected override void ReleaseResources()
+    {
+        WorkItem item = this.source as WorkItem;
+        if (item != null)
+        {
+            item.Dispose();
+        }
+    }
 }

@@ -129,7 +129,7 @@ public sealed class RecordingDevice : WaveDevice
             Headers[i] = handle;
         }
 
-        Channel = new WorkItem(queue, sampleRate, bits, channels, new Action<AudioBuffer>(ReadBuffer));
+        Channel = new WorkItem(queue, sampleRate, channels, bits, new Action<AudioBuffer>(ReadBuffer));
     }
 
     /// <summary>
@@ -210,7 +210,7 @@ public sealed class RecordingDevice : WaveDevice
     /// <param name="instance">インスタンス データ。</param>
     /// <param name="param1">録音が完了したバッファのアドレス。</param>
     /// <param name="param2">予備のパラメータ。</param>
-    private void OnWaveMessage(IntPtr device, int message, int instance, int param1, int param2)
+    private void OnWaveMessage(IntPtr device, int message, IntPtr instance, IntPtr param1, IntPtr param2)
     {
         // 録音完了のコールバック以外は取らない。
         if (message != MM_WIM_DATA || completedHeaders.Count >= 5)
@@ -219,7 +219,7 @@ public sealed class RecordingDevice : WaveDevice
         }
 
         // 送出されたバッファオブジェクトと同じものをキューに積む。
-        IntPtr bufferAddress = new IntPtr(param1);
+        IntPtr bufferAddress = param1;
         for (int i = 0; i < 5; i++)
         {
             SafeStructHandle<WaveHeader> handle = Headers[i];
@@ -341,7 +341,7 @@ public sealed class PlaybackDevice : WaveDevice
             Headers[i] = handle;
         }
 
-        Channel = new WorkResult(queue, sampleRate, bits, channels, new Action<AudioBuffer>(WriteBuffer));
+        Channel = new WorkResult(queue, sampleRate, channels, bits, new Action<AudioBuffer>(WriteBuffer));
     }
 
     /// <summary>

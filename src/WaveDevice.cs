@@ -34,13 +34,22 @@ public abstract class WaveDevice : NativeBufferHolder
 
     public bool IsClosed()
     {
-        throw new NotImplementedException("Media: the audio dispatch queue, RTP and G.711, audio sources, sound devices and their stand-in");
+        return this.IsInvalid();
     }
 
     protected abstract void OnClose();
 
+    /// <summary>
+    /// Stops the queue's callbacks before the device and its buffers go.
+    /// </summary>
     protected override void CloseHandle()
     {
+        IDisposable channel = this.Channel as IDisposable;
+        if (channel != null)
+        {
+            channel.Dispose();
+        }
+
         this.OnClose();
     }
 }

@@ -7,21 +7,33 @@ internal static class WaveGuard
 {
     public static void ArgumentNotNull(object value, string name)
     {
-        throw new NotImplementedException("Media: the audio dispatch queue, RTP and G.711, audio sources, sound devices and their stand-in");
+        if (value == null)
+        {
+            throw new ArgumentNullException(name);
+        }
     }
 
     public static void ArgumentPositive(int value)
     {
-        throw new NotImplementedException("Media: the audio dispatch queue, RTP and G.711, audio sources, sound devices and their stand-in");
+        if (value <= 0)
+        {
+            throw new ArgumentOutOfRangeException(nameof(value));
+        }
     }
 
     public static void ArgumentValidBits(int bits)
     {
-        throw new NotImplementedException("Media: the audio dispatch queue, RTP and G.711, audio sources, sound devices and their stand-in");
+        if (bits != 8 && bits != 16)
+        {
+            throw new ArgumentOutOfRangeException(nameof(bits));
+        }
     }
 
     public static void ArgumentValidChannels(int channels)
     {
-        throw new NotImplementedException("Media: the audio dispatch queue, RTP and G.711, audio sources, sound devices and their stand-in");
+        if (channels != 1 && channels != 2)
+        {
+            throw new ArgumentOutOfRangeException(nameof(channels));
+        }
     }
 }

@@ -1,92 +1,162 @@
 using System;
+using System.Runtime.InteropServices;
 
 /// <summary>
 /// The winmm.dll wave functions.
 /// </summary>
 internal static class WaveInterop
 {
+    private const int CallbackFunction = 0x30000;
+
     public static int GetInDeviceCount()
     {
-        throw new NotImplementedException("Media: the audio dispatch queue, RTP and G.711, audio sources, sound devices and their stand-in");
+        return waveInGetNumDevs();
     }
 
     public static int GetOutDeviceCount()
     {
-        throw new NotImplementedException("Media: the audio dispatch queue, RTP and G.711, audio sources, sound devices and their stand-in");
+        return waveOutGetNumDevs();
     }
 
     public static WaveDeviceCaps GetInDeviceCaps(int deviceId)
     {
-        throw new NotImplementedException("Media: the audio dispatch queue, RTP and G.711, audio sources, sound devices and their stand-in");
+        WaveDeviceCaps caps = new WaveDeviceCaps();
+        Check(waveInGetDevCaps(new UIntPtr(unchecked((uint)deviceId)), ref caps, Marshal.SizeOf(typeof(WaveDeviceCaps))));
+        return caps;
     }
 
     public static WaveDeviceCaps GetOutDeviceCaps(int deviceId)
     {
-        throw new NotImplementedException("Media: the audio dispatch queue, RTP and G.711, audio sources, sound devices and their stand-in");
+        WaveDeviceCaps caps = new WaveDeviceCaps();
+        Check(waveOutGetDevCaps(new UIntPtr(unchecked((uint)deviceId)), ref caps, Marshal.SizeOf(typeof(WaveDeviceCaps))));
+        return caps;
     }
 
     public static IntPtr OpenWaveIn(int deviceId, WaveCallback format, WaveFormat callback)
     {
-        throw new NotImplementedException("Media: the audio dispatch queue, RTP and G.711, audio sources, sound devices and their stand-in");
+        IntPtr device;
+        Check(waveInOpen(out device, deviceId, ref format, callback, IntPtr.Zero, CallbackFunction));
+        return device;
     }
 
     public static IntPtr OpenWaveOut(int deviceId, WaveCallback format)
     {
-        throw new NotImplementedException("Media: the audio dispatch queue, RTP and G.711, audio sources, sound devices and their stand-in");
+        IntPtr device;
+        Check(waveOutOpen(out device, deviceId, ref format, IntPtr.Zero, IntPtr.Zero, 0));
+        return device;
     }
 
     public static void StartInput(IntPtr device)
     {
-        throw new NotImplementedException("Media: the audio dispatch queue, RTP and G.711, audio sources, sound devices and their stand-in");
+        Check(waveInStart(device));
     }
 
     public static void ResetInput(IntPtr device)
     {
-        throw new NotImplementedException("Media: the audio dispatch queue, RTP and G.711, audio sources, sound devices and their stand-in");
+        Check(waveInReset(device));
     }
 
     public static void ResetOutput(IntPtr device)
     {
-        throw new NotImplementedException("Media: the audio dispatch queue, RTP and G.711, audio sources, sound devices and their stand-in");
+        Check(waveOutReset(device));
     }
 
     public static void CloseInput(IntPtr device)
     {
-        throw new NotImplementedException("Media: the audio dispatch queue, RTP and G.711, audio sources, sound devices and their stand-in");
+        Check(waveInClose(device));
     }
 
     public static void CloseOutput(IntPtr device)
     {
-        throw new NotImplementedException("Media: the audio dispatch queue, RTP and G.711, audio sources, sound devices and their stand-in");
+        Check(waveOutClose(device));
     }
 
     public static void PrepareInHeader(IntPtr device, SafeStructHandle<WaveHeader> header)
     {
-        throw new NotImplementedException("Media: the audio dispatch queue, RTP and G.711, audio sources, sound devices and their stand-in");
+        Check(waveInPrepareHeader(device, header.DangerousGetHandle(), Marshal.SizeOf(typeof(WaveHeader))));
     }
 
     public static void UnprepareInHeader(IntPtr device, SafeStructHandle<WaveHeader> header)
     {
-        throw new NotImplementedException("Media: the audio dispatch queue, RTP and G.711, audio sources, sound devices and their stand-in");
+        Check(waveInUnprepareHeader(device, header.DangerousGetHandle(), Marshal.SizeOf(typeof(WaveHeader))));
     }
 
     public static void PrepareOutHeader(IntPtr device, SafeStructHandle<WaveHeader> header)
     {
-        throw new NotImplementedException("Media: the audio dispatch queue, RTP and G.711, audio sources, sound devices and their stand-in");
+        Check(waveOutPrepareHeader(device, header.DangerousGetHandle(), Marshal.SizeOf(typeof(WaveHeader))));
     }
 
     public static void UnprepareOutHeader(IntPtr device, SafeStructHandle<WaveHeader> header)
     {
-        throw new NotImplementedException("Media: the audio dispatch queue, RTP and G.711, audio sources, sound devices and their stand-in");
+        Check(waveOutUnprepareHeader(device, header.DangerousGetHandle(), Marshal.SizeOf(typeof(WaveHeader))));
     }
 
     public static void AddInBuffer(IntPtr device, SafeStructHandle<WaveHeader> header)
     {
-        throw new NotImplementedException("Media: the audio dispatch queue, RTP and G.711, audio sources, sound devices and their stand-in");
+        Check(waveInAddBuffer(device, header.DangerousGetHandle(), Marshal.SizeOf(typeof(WaveHeader))));
     }
 
     public static void WriteOutBuffer(IntPtr device, SafeStructHandle<WaveHeader> header)
     {
-        throw new NotImplementedException("Media: the audio dispatch queue, RTP and G.711, audio sources, sound devices and their stand-in");
+        Check(waveOutWrite(device, header.DangerousGetHandle(), Marshal.SizeOf(typeof(WaveHeader))));
     }
+
+    private static void Check(int result)
+    {
+        if (result != 0)
+        {
+            throw new WaveDeviceException(result.ToString(System.Globalization.CultureInfo.InvariantCulture));
+        }
+    }
+
+    [DllImport("winmm.dll")]
+    private static extern int waveInGetNumDevs();
+
+    [DllImport("winmm.dll")]
+    private static extern int waveOutGetNumDevs();
+
+    [DllImport("winmm.dll", EntryPoint = "waveInGetDevCapsA", CharSet = CharSet.Ansi)]
+    private static extern int waveInGetDevCaps(UIntPtr deviceId, ref WaveDeviceCaps caps, int size);
+
+    [DllImport("winmm.dll", EntryPoint = "waveOutGetDevCapsA", CharSet = CharSet.Ansi)]
+    private static extern int waveOutGetDevCaps(UIntPtr deviceId, ref WaveDeviceCaps caps, int size);
+
+    [DllImport("winmm.dll")]
+    private static extern int waveInOpen(out IntPtr device, int deviceId, ref WaveCallback format, WaveFormat callback, IntPtr instance, int flags);
+
+    [DllImport("winmm.dll")]
+    private static extern int waveOutOpen(out IntPtr device, int deviceId, ref WaveCallback format, IntPtr callback, IntPtr instance, int flags);
+
+    [DllImport("winmm.dll")]
+    private static extern int waveInStart(IntPtr device);
+
+    [DllImport("winmm.dll")]
+    private static extern int waveInReset(IntPtr device);
+
+    [DllImport("winmm.dll")]
+    private static extern int waveOutReset(IntPtr device);
+
+    [DllImport("winmm.dll")]
+    private static extern int waveInClose(IntPtr device);
+
+    [DllImport("winmm.dll")]
+    private static extern int waveOutClose(IntPtr device);
+
+    [DllImport("winmm.dll")]
+    private static extern int waveInPrepareHeader(IntPtr device, IntPtr header, int size);
+
+    [DllImport("winmm.dll")]
+    private static extern int waveInUnprepareHeader(IntPtr device, IntPtr header, int size);
+
+    [DllImport("winmm.dll")]
+    private static extern int waveOutPrepareHeader(IntPtr device, IntPtr header, int size);
+
+    [DllImport("winmm.dll")]
+    private static extern int waveOutUnprepareHeader(IntPtr device, IntPtr header, int size);
+
+    [DllImport("winmm.dll")]
+    private static extern int waveInAddBuffer(IntPtr device, IntPtr header, int size);
+
+    [DllImport("winmm.dll")]
+    private static extern int waveOutWrite(IntPtr device, IntPtr header, int size);
 }
