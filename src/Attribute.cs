@@ -17,9 +17,19 @@ public class Attribute
         this.value = value;
     }
 
+    /// <summary>
+    /// The entry a line of that name reads as: media, connection and attribute lines get their own
+    /// kinds, the rest stay plain.
+    /// </summary>
     public static Attribute Create(string name, string value)
     {
-        throw new NotImplementedException("SIP messages, headers and the SIP helpers: parse, build, authorise, route, describe sessions");
+        if (name == StringTable.Get(995286793))
+            return new ParsedRecord(value);
+        if (name == StringTable.Get(995287025))
+            return new ResourceEntry(Dimensions.Parse(value));
+        if (name == StringTable.Get(995286801))
+            return ItemSpec.Parse(value);
+        return new Attribute(name, value);
     }
 
     public string GetName()
@@ -32,8 +42,16 @@ public class Attribute
         return this.value;
     }
 
+    /// <summary>
+    /// The text after the "=".
+    /// </summary>
     public virtual string BuildDisplayName()
     {
-        throw new NotImplementedException("SIP messages, headers and the SIP helpers: parse, build, authorise, route, describe sessions");
+        return this.value;
+    }
+
+    public override string ToString()
+    {
+        return this.name + "=" + this.BuildDisplayName();
     }
 }

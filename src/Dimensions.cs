@@ -1,23 +1,49 @@
 using System;
 using System.Net;
+using System.Net.Sockets;
 
 /// <summary>
-/// A network address of a session description.
+/// A network address of a session description: network type, address type and address.
 /// </summary>
 public sealed class Dimensions
 {
+    private readonly string networkType;
+    private readonly string addressType;
+    private readonly string address;
+
     public Dimensions(string a, string b, string c)
     {
-        throw new NotImplementedException("SIP messages, headers and the SIP helpers: parse, build, authorise, route, describe sessions");
+        this.networkType = a;
+        this.addressType = b;
+        this.address = c;
     }
 
     public static explicit operator Dimensions(IPAddress address)
     {
-        throw new NotImplementedException("SIP messages, headers and the SIP helpers: parse, build, authorise, route, describe sessions");
+        return new Dimensions("IN", address.AddressFamily == AddressFamily.InterNetworkV6 ? "IP6" : "IP4", address.ToString());
     }
 
+    /// <summary>
+    /// Reads "network-type address-type address".
+    /// </summary>
+    internal static Dimensions Parse(string text)
+    {
+        string[] terms = text.Split(new char[] { ' ' }, StringSplitOptions.RemoveEmptyEntries);
+        if (terms.Length != 3)
+            throw new ArgumentException(text);
+        return new Dimensions(terms[0], terms[1], terms[2]);
+    }
+
+    /// <summary>
+    /// The address alone.
+    /// </summary>
     public string GetText()
     {
-        throw new NotImplementedException("SIP messages, headers and the SIP helpers: parse, build, authorise, route, describe sessions");
+        return this.address;
+    }
+
+    public override string ToString()
+    {
+        return this.networkType + " " + this.addressType + " " + this.address;
     }
 }

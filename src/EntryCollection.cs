@@ -1,4 +1,3 @@
-using System;
 using System.Collections;
 using System.Collections.Generic;
 
@@ -26,17 +25,30 @@ public sealed class EntryCollection : IEnumerable<Attribute>
 
     public Attribute[] GetByName(string name)
     {
-        throw new NotImplementedException("SIP messages, headers and the SIP helpers: parse, build, authorise, route, describe sessions");
+        return this.entries.FindAll(entry => entry.GetName() == name).ToArray();
     }
 
+    /// <summary>
+    /// The attribute lines whose type name is the one given.
+    /// </summary>
     public ItemSpec[] GetTypedByName(string name)
     {
-        throw new NotImplementedException("SIP messages, headers and the SIP helpers: parse, build, authorise, route, describe sessions");
+        List<ItemSpec> found = new List<ItemSpec>();
+        foreach (Attribute entry in this.entries)
+        {
+            ItemSpec spec = entry as ItemSpec;
+            if (spec != null && spec.GetTypeName() == name)
+                found.Add(spec);
+        }
+        return found.ToArray();
     }
 
+    /// <summary>
+    /// -1 when no entry has that name.
+    /// </summary>
     public int IndexOfName(string name)
     {
-        throw new NotImplementedException("SIP messages, headers and the SIP helpers: parse, build, authorise, route, describe sessions");
+        return this.entries.FindIndex(entry => entry.GetName() == name);
     }
 
     public IEnumerator<Attribute> GetEnumerator()

@@ -14,4 +14,14 @@ public abstract class Header
     {
         return this.name;
     }
+
+    /// <summary>
+    /// The header line as a message carries it, without the line end.
+    /// </summary>
+    public override string ToString()
+    {
+        return this.name + ": " + this.GetText();
+    }
+
+    protected abstract string GetText();
 }

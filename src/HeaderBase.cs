@@ -1,4 +1,4 @@
-using System;
+using System.Collections.Generic;
 
 /// <summary>
 /// A header holding a list of values of one kind.
@@ -21,8 +21,19 @@ public abstract class HeaderBase<T> : Header
         return this.values;
     }
 
+    /// <summary>
+    /// The first value, or the default when there is none.
+    /// </summary>
     public T GetValue()
     {
-        throw new NotImplementedException("SIP messages, headers and the SIP helpers: parse, build, authorise, route, describe sessions");
+        return this.values.Count() > 0 ? this.values.Item(0) : default(T);
+    }
+
+    protected override string GetText()
+    {
+        List<string> texts = new List<string>();
+        foreach (T value in this.values.ToArray())
+            texts.Add(value.ToString());
+        return string.Join(", ", texts.ToArray());
     }
 }

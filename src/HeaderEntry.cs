@@ -1,4 +1,4 @@
-using System;
+using Sip.Messaging;
 
 /// <summary>
 /// A route header: a list of URIs.
@@ -7,11 +7,17 @@ public sealed class HeaderEntry : HeaderBase<HeaderValue2>
 {
     public HeaderEntry(string name, Sip.SipUri uri) : base(name)
     {
-        throw new NotImplementedException("SIP messages, headers and the SIP helpers: parse, build, authorise, route, describe sessions");
+        ArgumentGuard.RequireNotNull(uri, "uri");
+        this.GetValues().Add(new ValueContact(uri, null));
+    }
+
+    internal HeaderEntry(string name) : base(name)
+    {
     }
 
     public Sip.SipUri FirstUri()
     {
-        throw new NotImplementedException("SIP messages, headers and the SIP helpers: parse, build, authorise, route, describe sessions");
+        HeaderValue2 value = this.GetValue();
+        return value == null ? null : value.Uri;
     }
 }

@@ -44,7 +44,7 @@ public abstract class HeaderValue2 : ValueUri
         {
             return base.ToString();
         }
-        // Same "name <address" form the string constructor reads.
-        return GetDisplayName() + " <" + base.ToString();
+        // Same "name <address" form the string constructor reads; base.ToString() brings the '<'.
+        return GetDisplayName() + " " + base.ToString();
     }
 }

@@ -1,12 +1,10 @@
-using System;
-
 /// <summary>
-/// The origin line of a session description.
+/// The origin line of a session description. No existing line names it, so its name is the one
+/// RFC 4566 gives.
 /// </summary>
 public sealed class OriginField : Attribute
 {
-    public OriginField(Dimensions address) : base(null, null)
+    public OriginField(Dimensions address) : base("o", "- 0 0 " + address)
     {
-        throw new NotImplementedException("SIP messages, headers and the SIP helpers: parse, build, authorise, route, describe sessions");
     }
 }

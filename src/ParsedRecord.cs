@@ -2,22 +2,44 @@ using System;
 using System.Collections.Generic;
 
 /// <summary>
-/// The media line of a session description: port and payload formats.
+/// The media line of a session description: "audio port RTP/AVP formats...".
 /// </summary>
 public sealed class ParsedRecord : Attribute
 {
-    public ParsedRecord(int port, MediaFormat[] formats) : base(null, null)
+    private readonly int port;
+    private readonly List<int> values = new List<int>();
+
+    public ParsedRecord(int port, MediaFormat[] formats)
+        : base(StringTable.Get(995286793), "audio " + port + " RTP/AVP " + string.Join(" ", MediaFormat.ToNumbers(formats)))
     {
-        throw new NotImplementedException("SIP messages, headers and the SIP helpers: parse, build, authorise, route, describe sessions");
+        this.port = port;
+        this.values.AddRange(MediaFormat.ToNumbers(formats));
     }
 
+    internal ParsedRecord(string value) : base(StringTable.Get(995286793), value)
+    {
+        string[] terms = value.Split(new char[] { ' ' }, StringSplitOptions.RemoveEmptyEntries);
+        if (terms.Length < 3)
+            throw new ArgumentException(value);
+
+        this.port = int.Parse(terms[1]);
+        for (int i = 3; i < terms.Length; i++)
+            this.values.Add(int.Parse(terms[i]));
+    }
+
+    /// <summary>
+    /// The port.
+    /// </summary>
     public int Code()
     {
-        throw new NotImplementedException("SIP messages, headers and the SIP helpers: parse, build, authorise, route, describe sessions");
+        return this.port;
     }
 
+    /// <summary>
+    /// The payload type numbers, in order of preference.
+    /// </summary>
     public List<int> Values()
     {
-        throw new NotImplementedException("SIP messages, headers and the SIP helpers: parse, build, authorise, route, describe sessions");
+        return this.values;
     }
 }

@@ -1,22 +1,35 @@
 using System;
 
 /// <summary>
-/// The payload-format line of a session description.
+/// The attribute line that maps a payload type to its format ("rtpmap").
 /// </summary>
 public sealed class PositionedEntry : Attribute
 {
-    public PositionedEntry(MediaFormat format) : base(null, null)
+    private readonly MediaFormat format;
+
+    // ':' is where ItemSpec.Parse splits the type name from the argument.
+    public PositionedEntry(MediaFormat format) : base(StringTable.Get(995286801), StringTable.Get(995286877) + ":" + format)
     {
-        throw new NotImplementedException("SIP messages, headers and the SIP helpers: parse, build, authorise, route, describe sessions");
+        this.format = format;
     }
 
-    public PositionedEntry(string text) : base(null, null)
+    /// <summary>
+    /// Reads the argument "number detail".
+    /// </summary>
+    public PositionedEntry(string text) : this(Parse(text))
     {
-        throw new NotImplementedException("SIP messages, headers and the SIP helpers: parse, build, authorise, route, describe sessions");
     }
 
-    public object Detail()
+    public MediaFormat Detail()
     {
-        throw new NotImplementedException("SIP messages, headers and the SIP helpers: parse, build, authorise, route, describe sessions");
+        return this.format;
+    }
+
+    private static MediaFormat Parse(string text)
+    {
+        string[] terms = text.Split(new char[] { ' ' }, 2, StringSplitOptions.RemoveEmptyEntries);
+        if (terms.Length != 2)
+            throw new ArgumentException(text);
+        return new MediaFormat(int.Parse(terms[0]), terms[1].Trim());
     }
 }

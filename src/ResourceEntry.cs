@@ -1,17 +1,17 @@
-using System;
-
 /// <summary>
 /// The connection line of a session description.
 /// </summary>
 public sealed class ResourceEntry : Attribute
 {
-    public ResourceEntry(Dimensions address) : base(null, null)
+    private readonly Dimensions address;
+
+    public ResourceEntry(Dimensions address) : base(StringTable.Get(995287025), address.ToString())
     {
-        throw new NotImplementedException("SIP messages, headers and the SIP helpers: parse, build, authorise, route, describe sessions");
+        this.address = address;
     }
 
     public Dimensions Target()
     {
-        throw new NotImplementedException("SIP messages, headers and the SIP helpers: parse, build, authorise, route, describe sessions");
+        return this.address;
     }
 }

@@ -14,4 +14,9 @@ public sealed class StringHeader : Header
     {
         return this.value;
     }
+
+    protected override string GetText()
+    {
+        return this.value;
+    }
 }

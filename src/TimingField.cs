@@ -1,12 +1,10 @@
-using System;
-
 /// <summary>
-/// The timing line of a session description.
+/// The timing line of a session description: a session without bounds. Its name is the one
+/// RFC 4566 gives.
 /// </summary>
 public sealed class TimingField : Attribute
 {
-    public TimingField() : base(null, null)
+    public TimingField() : base("t", "0 0")
     {
-        throw new NotImplementedException("SIP messages, headers and the SIP helpers: parse, build, authorise, route, describe sessions");
     }
 }

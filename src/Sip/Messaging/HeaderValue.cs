@@ -1,5 +1,3 @@
-using System;
-
 namespace Sip.Messaging
 {
     /// <summary>
@@ -8,15 +6,18 @@ namespace Sip.Messaging
     public abstract class HeaderValue
     {
         protected string headerName;
-        private ParameterList parameters;
+        private ParameterList parameters = new ParameterList(null);
 
         protected HeaderValue()
         {
         }
 
+        /// <summary>
+        /// Keeps the text as it is; subclasses read it from headerName.
+        /// </summary>
         protected HeaderValue(string data)
         {
-            throw new NotImplementedException("SIP messages, headers and the SIP helpers: parse, build, authorise, route, describe sessions");
+            this.headerName = data;
         }
 
         public ParameterList GetParameters()
@@ -27,6 +28,11 @@ namespace Sip.Messaging
         public void SetParameters(ParameterList value)
         {
             this.parameters = value;
+        }
+
+        public override string ToString()
+        {
+            return this.headerName;
         }
     }
 }
