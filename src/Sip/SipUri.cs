@@ -120,12 +120,10 @@ namespace Sip
         {
             string hostPort = text.Trim();
             int colon = hostPort.LastIndexOf(':');
+            int number;
             // A colon inside an IPv6 reference "[...]" is no port separator.
-            if (colon > hostPort.LastIndexOf(']'))
+            if (colon > hostPort.LastIndexOf(']') && int.TryParse(hostPort.Substring(colon + 1), out number) && number > 0 && number <= ushort.MaxValue)
             {
-                int number;
-                if (!int.TryParse(hostPort.Substring(colon + 1), out number) || number <= 0 || number > ushort.MaxValue)
-                    throw new ArgumentException(text);
                 this.port = number;
                 hostPort = hostPort.Substring(0, colon);
             }

@@ -46,6 +46,7 @@ public class SipMessageTests
         SipRequest parsed = new SipRequest(request.ToString());
 
         Assert.True(parsed.IsValid());
+        Assert.Contains("\r\n" + FromName + ": Alice <sip:alice@127.0.0.1>;tag=a1\r\n", request.ToString());
         Assert.Equal(request.ToString(), parsed.ToString());
         Assert.Equal(7, parsed.CSeq().Number);
         Assert.Equal("a1", parsed.From().Tag);
