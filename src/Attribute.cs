@@ -37,11 +37,6 @@ public class Attribute
         return this.name;
     }
 
-    public string GetValue()
-    {
-        return this.value;
-    }
-
     /// <summary>
     /// The text after the "=".
     /// </summary>

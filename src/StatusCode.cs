@@ -41,11 +41,6 @@ public sealed class StatusCode
         }
     }
 
-    public int GetCode()
-    {
-        return this.code;
-    }
-
     public static bool IsValid(StatusCode code)
     {
         return code != null && code.code >= 100 && code.code <= 699;

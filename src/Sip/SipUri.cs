@@ -100,7 +100,9 @@ namespace Sip
 
         public SipUri Clone()
         {
-            return Parse(this.ToString());
+            SipUri copy = (SipUri)this.MemberwiseClone();
+            copy.parameters = new ParameterList(this.parameters.ToString());
+            return copy;
         }
 
         public override string ToString()
