@@ -83,8 +83,7 @@ public class MediaTests
     [Fact]
     public void DelayAudioSourceCompletesAfterItsDelay()
     {
-        DelayAudioSource source = new DelayAudioSource(300);
-        Assert.InRange(TimeToComplete(source, new DispatchQueue(), null), 250, 1500);
+        Assert.InRange(TimeToComplete(new DelayAudioSource(300), null, null), 250, 1500);
     }
 
     [Fact]
@@ -114,8 +113,8 @@ public class MediaTests
     public void SoundDevicesOpenThroughWinmmAndCarryRecordedBuffersToPlayback()
     {
         DispatchQueue queue = new DispatchQueue();
-        Assert.NotEmpty(RecordingDevice.CreateDevices().Select(device => device.GetDeviceName()).Where(name => name.Length > 0));
-        Assert.NotEmpty(PlaybackDevice.CreateAll().Select(device => device.GetDeviceName()).Where(name => name.Length > 0));
+        Assert.Contains(RecordingDevice.CreateDevices(), device => device.GetDeviceName().Length > 0);
+        Assert.Contains(PlaybackDevice.CreateAll(), device => device.GetDeviceName().Length > 0);
         RecordingDevice recording = RecordingDevice.Create(queue);
         PlaybackDevice playback = PlaybackDevice.Create(queue);
         List<short> recorded = Capture(queue, recording.GetStream());
@@ -186,7 +185,6 @@ public class MediaTests
         source.Open(queue, context);
         Assert.True(completed.WaitOne(5000));
         source.Dispose();
-        queue.Shutdown();
         return watch.ElapsedMilliseconds;
     }
 
