@@ -81,6 +81,20 @@ public class MediaTests
     }
 
     [Fact]
+    public void DispatchQueueMixesTheSourcesOfOneSinkIntoOneBufferAPeriod()
+    {
+        DispatchQueue queue = new DispatchQueue();
+        List<short> heard = Capture(queue, null);
+        WorkResult sink = Sink(queue, heard);
+        queue.Connect(Tone(queue, 1000), new[] { sink });
+        queue.Connect(Tone(queue, -3000), new[] { sink });
+        Thread.Sleep(300);
+        queue.Shutdown();
+        Assert.All(Snapshot(heard), sample => Assert.Equal(-2000, sample));
+        Assert.InRange(Snapshot(heard).Count, 160 * 5, 160 * 20);
+    }
+
+    [Fact]
     public void DelayAudioSourceCompletesAfterItsDelay()
     {
         Assert.InRange(TimeToComplete(new DelayAudioSource(300), null, null), 250, 1500);
