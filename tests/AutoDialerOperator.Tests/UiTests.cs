@@ -10,31 +10,22 @@ public class UiTests
     private const BindingFlags Hidden = BindingFlags.NonPublic | BindingFlags.Static | BindingFlags.Instance;
 
     [Fact]
-    public void MainPresenterShowsTheWelcomePageOnTheMainForm()
-    {
-        using (MainForm form = new MainForm())
-        {
-            new MainPresenter().SetView(form);
-
-            Assert.IsType<WelcomeView>(form.GetCurrentView());
-            Assert.IsType<AudioFileBrowser>(form.GetCurrentView().GetPresenter());
-            Assert.Equal(ImageResources.GetAppTitle(), form.Text);
-        }
-    }
-
-    [Fact]
-    public void LoadedAudioFileShowsTheProjectPage()
+    public void MainFormShowsTheWelcomePageThenTheProjectPageOfALoadedFile()
     {
         string path = Path.GetTempFileName();
         File.WriteAllBytes(path, ImageResources.GetOperationStartAudio());
         using (MainForm form = new MainForm())
         {
             new MainPresenter().SetView(form);
+            Assert.IsType<WelcomeView>(form.GetCurrentView());
+            Assert.IsType<AudioFileBrowser>(form.GetCurrentView().GetPresenter());
+            Assert.Equal(ImageResources.GetAppTitle(), form.Text);
 
             ContactData.SetAudioFile(path);
 
             Assert.IsType<DialerSettingsView>(form.GetCurrentView());
             Assert.IsType<ProjectPage>(form.GetCurrentView().GetPresenter());
+            Assert.EndsWith(Path.GetFileName(path), form.Text);
         }
         File.Delete(path);
     }
