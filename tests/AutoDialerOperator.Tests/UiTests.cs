@@ -126,7 +126,8 @@ public class UiTests
     {
         using (MainForm form = new MainForm())
         {
-            typeof(Program).GetMethod("SetMainForm", Hidden).Invoke(null, new object[] { form });
+            MethodInfo setMainForm = typeof(Program).GetMethod("SetMainForm", Hidden);
+            setMainForm.Invoke(null, new object[] { form });
             TrayController tray = new TrayController();
             object icon = typeof(TrayController).GetField("icon", Hidden).GetValue(tray);
             ToolStripMenuItem show = (ToolStripMenuItem)typeof(AppIcon).GetField("showToolStripMenuItem", Hidden).GetValue(icon);
@@ -138,6 +139,7 @@ public class UiTests
             exit.PerformClick();
             Assert.True(form.Visible);
             tray.Shutdown();
+            setMainForm.Invoke(null, new object[] { null });
         }
     }
 }
