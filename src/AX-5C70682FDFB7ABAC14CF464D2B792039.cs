@@ -619,7 +619,7 @@ public sealed class SessionHost {
     
     private readonly DispatchQueue registry;
     
-    private readonly RequestDispatcher dispatcher;
+    private readonly SipContextManager dispatcher;
     
     public SessionHost() {
         for (int port = 5060; (port < 65535); port = (port + 2)) {
@@ -638,7 +638,7 @@ public sealed class SessionHost {
             this.transport.AddHandler(new System.EventHandler<RequestEventArgs>(this.OnTransportRequest));
             this.transport.AddHandler(new System.EventHandler<ResponseEventArgs>(this.OnTransportResponse));
             this.registry = new DispatchQueue();
-            this.dispatcher = new RequestDispatcher(this);
+            this.dispatcher = new SipContextManager(this);
         }
         catch {
             DispatchQueue queue = this.Registry();
@@ -657,7 +657,7 @@ public sealed class SessionHost {
         return this.registry;
     }
     
-    public RequestDispatcher Dispatcher() {
+    public SipContextManager Dispatcher() {
         return this.dispatcher;
     }
     
@@ -779,7 +779,7 @@ public sealed class SessionHost {
             return;
         }
         if ((TextMatcher.MatchesQuaternaryKeyword(args.GetMessage()) 
-                    && this.Dispatcher().Handle(args.GetMessage(), connection, args.GetRemoteEndPoint()))) {
+                    && this.Dispatcher().DispatchRequest(args.GetMessage(), connection, args.GetRemoteEndPoint()))) {
             return;
         }
         if (((false == TextMatcher.MatchesSecondaryKeyword(args.GetMessage())) 
@@ -801,7 +801,7 @@ public sealed class SessionHost {
             this.OnResponseReceived(args);
             return;
         }
-        if (this.Dispatcher().Handle(response)) {
+        if (this.Dispatcher().DispatchResponse(response)) {
             return;
         }
         this.OnResponseSent(args);

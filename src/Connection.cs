@@ -1,6 +1,8 @@
 using System;
 using System.Net;
 using System.Text;
+using PlainMessageEventArgs = RequestEventArgs;
+using PrefixedMessageEventArgs = ResponseEventArgs;
 public abstract class Connection
 {
 	private EventHandler<Packet> sending;
@@ -150,15 +152,16 @@ public abstract class Connection
 
 	public void AddHandler(EventHandler<RequestEventArgs> value)
 	{
-		throw new NotImplementedException("SIP transport, transactions and calls, and a SIP peer stand-in to call");
+		AddReceivedPlain(value);
 	}
 
 	public void AddHandler(EventHandler<ResponseEventArgs> value)
 	{
-		throw new NotImplementedException("SIP transport, transactions and calls, and a SIP peer stand-in to call");
+		AddReceivedPrefixed(value);
 	}
 
 	public abstract bool IsReliable();
+	public abstract IPEndPoint GetLocalEndPoint();
 	public abstract IAsyncResult BeginTransmit(byte[] buffer, IPEndPoint endPoint, AsyncCallback callback, object asyncState);
 	public abstract void EndTransmit(IAsyncResult ar);
 	protected virtual void OnPacketReceived(byte[] buffer, IPEndPoint endPoint, Exception exception)

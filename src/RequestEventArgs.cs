@@ -10,11 +10,17 @@ public sealed class RequestEventArgs : EventArgs
     private readonly IPEndPoint remoteEndPoint;
     private readonly Exception error;
 
-    public RequestEventArgs(SipRequest message, IPEndPoint remoteEndPoint, Exception error)
+    public RequestEventArgs(string text, IPEndPoint remoteEndPoint)
     {
-        this.message = message;
         this.remoteEndPoint = remoteEndPoint;
-        this.error = error;
+        try
+        {
+            this.message = new SipRequest(text);
+        }
+        catch (Exception ex)
+        {
+            this.error = ex;
+        }
     }
 
     public SipRequest GetMessage()

@@ -1,4 +1,5 @@
 using System;
+using System.Net;
 
 /// <summary>
 /// A response received by a connection, or the error met while reading it.
@@ -8,10 +9,16 @@ public sealed class ResponseEventArgs : EventArgs
     private readonly SipResponse message;
     private readonly Exception error;
 
-    public ResponseEventArgs(SipResponse message, Exception error)
+    public ResponseEventArgs(string text, IPEndPoint remoteEndPoint)
     {
-        this.message = message;
-        this.error = error;
+        try
+        {
+            this.message = new SipResponse(text);
+        }
+        catch (Exception ex)
+        {
+            this.error = ex;
+        }
     }
 
     public SipResponse GetMessage()

@@ -1,70 +1,388 @@
 using System;
 using System.Net;
+using System.Threading.Tasks;
 
 /// <summary>
-/// A call: its INVITE dialog, its state and its audio.
+/// A call: its INVITE dialog, its state and its audio. Its state changes under its own lock; the
+/// events that tell of them run one after another outside it, so handlers may call back.
 /// </summary>
 public sealed class SipContext
 {
+    internal const string InviteMethod = "INVITE";
+    internal const string CancelMethod = "CANCEL";
+    internal const string MaxForwards = "Max-Forwards";
+    internal const string ContentType = "Content-Type";
+    internal const string SessionType = "application/sdp";
+    // The keywords existing code compares: SessionHost hands requests of the hang-up keyword to the
+    // calls and answers none of the acknowledgement keyword; RoutePlan keeps the sequence number for it.
+    internal static readonly string AckMethod = StringTable.GetString(995279968);
+    internal static readonly string ByeMethod = StringTable.GetString(995280779);
+
+    private readonly object sync = new object();
+    private readonly SessionHost host;
+    private readonly SipContact from;
+    private readonly SipContact to;
+    private readonly Connection connection;
+    private readonly AuthChallenge[] challenges;
+    private readonly Sip.SipUri target;
+    private readonly string callId = IdGenerator.GetRandomTag();
+    private readonly string localTag = IdGenerator.GetRandomTag();
+    private Task notifications = Task.FromResult(true);
+    private SipContextState state = SipContextState.Idle;
+    private CallState callState = CallState.Idle;
+    private CallState deliveredCallState = CallState.Idle;
+    private string statusText = string.Empty;
+    private string deliveredStatusText = string.Empty;
+    private Exception error;
+    private bool failureDelivered;
+    private SocketPair sockets;
+    private UdpChannel channel;
+    private IPEndPoint localEndPoint;
+    private IPEndPoint remoteEndPoint;
+    private SipRequest invite;
+    private InviteTransaction inviteTransaction;
+    private RequestTransaction endTransaction;
+    private RoutePlan dialog;
+    private SipRequest ack;
+    private bool authorized;
+    private bool cancelling;
+
     public SipContext(SessionHost host, SipContact from, SipContact to, Connection connection, AuthChallenge[] challenges, Sip.SipUri target)
     {
-        throw new NotImplementedException("SIP transport, transactions and calls, and a SIP peer stand-in to call");
+        this.host = host;
+        this.from = from;
+        this.to = to;
+        this.connection = connection;
+        this.challenges = challenges;
+        this.target = target;
     }
 
     public object UserData { get; set; }
 
     public SipContextState State
     {
-        get { throw new NotImplementedException("SIP transport, transactions and calls, and a SIP peer stand-in to call"); }
+        get { return this.state; }
     }
 
+    /// <summary>
+    /// Opens the call's RTP channel and sends the INVITE that offers it. A failure ends the call
+    /// with that error.
+    /// </summary>
     public void Start()
     {
-        throw new NotImplementedException("SIP transport, transactions and calls, and a SIP peer stand-in to call");
+        this.Post(delegate { this.host.Dispatcher().RaiseContextStarted(this); });
+        lock (this.sync)
+        {
+            try
+            {
+                this.sockets = SocketFactory.Create();
+                this.channel = new UdpChannel(this.host.Registry(), this.sockets);
+                this.localEndPoint = new IPEndPoint(this.sockets.PrimaryEndPoint().Address, this.connection.GetLocalEndPoint().Port);
+                SipRequest request = new SipRequest(InviteMethod, (this.target ?? this.to.Uri()).Clone());
+                request.Headers().Add(new Header[] {
+                    this.NewVia(),
+                    new FromToHeader(StringTable.Get(995279817), this.from.Uri(), this.localTag, this.from.DisplayName()),
+                    new FromToHeader(StringTable.Get(995279836), this.to.Uri(), null, this.to.DisplayName()),
+                    new StringHeader(StringTable.Get(995279829), this.callId),
+                    new CSeqHeader(IdGenerator.NewSequenceNumber(), InviteMethod),
+                    new ContactHeader(new Sip.SipUri(this.from.Uri().User, this.localEndPoint.ToString())),
+                    new MaxForwardsHeader(MaxForwards, 70),
+                    new StringHeader(ContentType, SessionType) });
+                request.Body(new ConfigFile(this.sockets.PrimaryEndPoint()).ToString());
+                this.remoteEndPoint = EndPointResolver.GetEndPoint(request);
+                this.Update(SipContextState.Calling, CallState.Idle, null);
+                this.SendInvite(request);
+            }
+            catch (Exception ex)
+            {
+                this.End(ex);
+            }
+        }
     }
 
+    /// <summary>
+    /// Cancels a call not yet answered (once a provisional response has come) or hangs up an
+    /// answered one.
+    /// </summary>
     public void Terminate()
     {
-        throw new NotImplementedException("SIP transport, transactions and calls, and a SIP peer stand-in to call");
+        lock (this.sync)
+        {
+            switch (this.state)
+            {
+                case SipContextState.Idle:
+                    this.End(null);
+                    break;
+                case SipContextState.Calling:
+                case SipContextState.Proceeding:
+                case SipContextState.Ringing:
+                    this.cancelling = true;
+                    if (this.state != SipContextState.Calling)
+                    {
+                        this.SendCancel();
+                    }
+                    this.Update(SipContextState.Disconnecting, this.callState, null);
+                    break;
+                case SipContextState.Connected:
+                    this.SendBye();
+                    this.Update(SipContextState.Disconnecting, this.callState, null);
+                    break;
+            }
+        }
     }
 
     public bool Matches(ISipMessage message)
     {
-        throw new NotImplementedException("SIP transport, transactions and calls, and a SIP peer stand-in to call");
+        SipResponse response = message as SipResponse;
+        if (response != null)
+        {
+            return (this.inviteTransaction != null && this.inviteTransaction.IsMatchingPeer(response))
+                || (this.endTransaction != null && this.endTransaction.IsMatchingPeer(response));
+        }
+        SipRequest request = (SipRequest)message;
+        return request.CallId().Value() == this.callId && request.Headers().To().Tag == this.localTag;
     }
 
+    /// <summary>
+    /// The far end's hang-up is answered and ends the call; other requests are left alone.
+    /// </summary>
     public void HandleRequest(SipRequest request, Connection connection, IPEndPoint remoteEndPoint)
     {
-        throw new NotImplementedException("SIP transport, transactions and calls, and a SIP peer stand-in to call");
+        if (!TextMatcher.MatchesQuaternaryKeyword(request))
+        {
+            return;
+        }
+        connection.BeginSend(request.CreateResponse(StatusCode.Ok), remoteEndPoint, null, null);
+        lock (this.sync)
+        {
+            this.End(null);
+        }
     }
 
     public void HandleResponse(SipResponse response)
     {
-        throw new NotImplementedException("SIP transport, transactions and calls, and a SIP peer stand-in to call");
+        lock (this.sync)
+        {
+            if (this.endTransaction != null && this.endTransaction.IsMatchingPeer(response))
+            {
+                if (this.endTransaction.HandleResponse(response) && this.dialog != null && !this.IsProvisional(response))
+                {
+                    this.End(null);
+                }
+            }
+            else if (this.inviteTransaction.HandleResponse(response))
+            {
+                if (StatusCode.IsSuccess(response))
+                {
+                    this.OnAnswered(response);
+                }
+                else if (StatusCode.IsFailure(response))
+                {
+                    this.OnRejected(response);
+                }
+                else if (this.cancelling)
+                {
+                    this.SendCancel();
+                }
+                else if (this.state != SipContextState.Disconnecting && this.state != SipContextState.Terminated)
+                {
+                    bool trying = response.Status() <= StatusCode.Trying;
+                    this.Update(trying ? SipContextState.Proceeding : SipContextState.Ringing, trying ? CallState.Idle : CallState.Ringing, response.Status().ToString());
+                }
+            }
+        }
     }
 
     public CallState GetState()
     {
-        throw new NotImplementedException("SIP transport, transactions and calls, and a SIP peer stand-in to call");
+        return this.callState;
     }
 
     public string GetStatusText()
     {
-        throw new NotImplementedException("SIP transport, transactions and calls, and a SIP peer stand-in to call");
+        return this.statusText;
     }
 
     public object GetLine()
     {
-        throw new NotImplementedException("SIP transport, transactions and calls, and a SIP peer stand-in to call");
+        return this.UserData;
     }
 
     public WorkItem GetReceiveSource()
     {
-        throw new NotImplementedException("SIP transport, transactions and calls, and a SIP peer stand-in to call");
+        return this.channel.Outbound();
     }
 
     public WorkResult GetSendSink()
     {
-        throw new NotImplementedException("SIP transport, transactions and calls, and a SIP peer stand-in to call");
+        return this.channel.SecondarySender();
+    }
+
+    private bool IsProvisional(SipResponse response)
+    {
+        return !StatusCode.IsSuccess(response) && !StatusCode.IsFailure(response);
+    }
+
+    private void OnAnswered(SipResponse response)
+    {
+        if (this.ack != null)
+        {
+            // A repeated answer: the far end has not had the ACK.
+            this.connection.BeginSend(this.ack, EndPointResolver.GetEndPoint(this.ack), null, null);
+            return;
+        }
+        this.dialog = new RoutePlan(this.invite, response);
+        this.ack = this.dialog.BuildRequest(AckMethod);
+        this.ack.Headers().Add(new Header[] { this.NewVia(), new MaxForwardsHeader(MaxForwards, 70) });
+        this.connection.BeginSend(this.ack, EndPointResolver.GetEndPoint(this.ack), null, null);
+        if (this.state == SipContextState.Terminated)
+        {
+            return;
+        }
+        if (this.cancelling)
+        {
+            // Answered while being cancelled: the call is hung up at once.
+            this.SendBye();
+            return;
+        }
+        Section media = new ConfigFile(response.Body()).SplitSections()[0];
+        this.channel.SelectCodec(media.GetIdentityValues());
+        this.channel.Connect(new IPEndPoint(IPAddress.Parse(media.GetAddress()), media.FirstValue()));
+        this.Update(SipContextState.Connected, CallState.Connected, response.Status().ToString());
+    }
+
+    private void OnRejected(SipResponse response)
+    {
+        if (!this.authorized && !this.cancelling && this.challenges != null
+            && (response.Headers().ProxyAuthenticate() != null || response.Headers().WwwAuthenticate() != null))
+        {
+            this.authorized = true;
+            SipRequest request = DigestAuthenticator.AddAuthorization(this.invite, response, this.challenges);
+            if (request != null)
+            {
+                this.SendInvite(request);
+                return;
+            }
+        }
+        this.statusText = response.Status().ToString();
+        this.End(null);
+    }
+
+    private void SendInvite(SipRequest request)
+    {
+        this.invite = request;
+        this.inviteTransaction = new InviteTransaction(request, this.connection, this.remoteEndPoint);
+        this.inviteTransaction.AddStateChangedHandler(this.OnTransactionFailed);
+        this.inviteTransaction.Start();
+    }
+
+    private void SendCancel()
+    {
+        if (this.endTransaction == null)
+        {
+            this.StartEndTransaction(InviteTransaction.Derive(this.invite, CancelMethod, this.invite.Headers().To()), this.remoteEndPoint);
+        }
+    }
+
+    private void SendBye()
+    {
+        SipRequest bye = this.dialog.BuildRequest(ByeMethod);
+        bye.Headers().Add(new Header[] { this.NewVia(), new MaxForwardsHeader(MaxForwards, 70) });
+        this.StartEndTransaction(bye, EndPointResolver.GetEndPoint(bye));
+    }
+
+    private void StartEndTransaction(SipRequest request, IPEndPoint endPoint)
+    {
+        this.endTransaction = new RequestTransaction(request, this.connection, endPoint);
+        this.endTransaction.AddStateChangedHandler(this.OnTransactionFailed);
+        this.endTransaction.Start();
+    }
+
+    private Header NewVia()
+    {
+        return new ViaHeader(this.localEndPoint, IdGenerator.NewBranch());
+    }
+
+    private void OnTransactionFailed(object sender, StateChangedEventArgs e)
+    {
+        // Raised under the transaction's lock: the call takes its own lock later, in order.
+        this.Post(delegate
+        {
+            lock (this.sync)
+            {
+                this.End(e.GetException());
+            }
+        });
+    }
+
+    private void End(Exception failure)
+    {
+        if (this.state == SipContextState.Terminated)
+        {
+            return;
+        }
+        this.error = failure;
+        if (this.channel != null)
+        {
+            this.channel.Dispose();
+            this.sockets.SecondaryClient().Close();
+        }
+        this.Update(SipContextState.Terminated, CallState.Disconnected, null);
+    }
+
+    private void Update(SipContextState next, CallState nextCallState, string status)
+    {
+        this.state = next;
+        this.callState = nextCallState;
+        if (status != null)
+        {
+            this.statusText = status;
+        }
+        this.Post(this.Deliver);
+    }
+
+    /// <summary>
+    /// Raises what has changed since the last delivery, so a handler reading the call sees each
+    /// state once.
+    /// </summary>
+    private void Deliver()
+    {
+        SipContextManager manager = this.host.Dispatcher();
+        bool statusChanged, stateChanged, failed, ended;
+        lock (this.sync)
+        {
+            statusChanged = this.statusText != this.deliveredStatusText;
+            stateChanged = this.callState != this.deliveredCallState;
+            failed = this.error != null && !this.failureDelivered;
+            ended = this.state == SipContextState.Terminated && this.deliveredCallState != CallState.Disconnected;
+            this.deliveredStatusText = this.statusText;
+            this.deliveredCallState = this.callState;
+            this.failureDelivered |= failed;
+        }
+        manager.RaiseContextUpdated(this);
+        if (statusChanged)
+        {
+            manager.RaiseCallStatusChanged(this);
+        }
+        if (failed)
+        {
+            manager.RaiseCallFailed(this, this.error);
+        }
+        if (stateChanged)
+        {
+            manager.RaiseCallStateChanged(this);
+        }
+        if (ended)
+        {
+            manager.RemoveContext(this, this.error);
+        }
+    }
+
+    private void Post(Action action)
+    {
+        lock (this.sync)
+        {
+            this.notifications = this.notifications.ContinueWith(delegate { action(); });
+        }
     }
 }

@@ -11,6 +11,10 @@ public sealed class SipContextManager
     public event EventHandler<RecordEventArgs> ContextUpdated;
     public event EventHandler<RecordEndedEventArgs> ContextEnded;
 
+    private event EventHandler<CallEventArgs> CallStateChanged;
+    private event EventHandler<CallEventArgs> CallStatusChanged;
+    private event EventHandler<CallErrorEventArgs> CallFailed;
+
     private readonly SessionHost host;
     private readonly List<SipContext> contexts = new List<SipContext>();
 
@@ -166,6 +170,51 @@ public sealed class SipContextManager
         Console.WriteLine(StringTable.GetString(995281758), terminated);
         Console.WriteLine(StringTable.GetString(995281766));
         Console.WriteLine(StringTable.GetString(995281548), total);
+    }
+
+    public void AddHandler(EventHandler<CallEventArgs> handler)
+    {
+        CallStateChanged += handler;
+    }
+
+    public void RemoveHandler(EventHandler<CallEventArgs> handler)
+    {
+        CallStateChanged -= handler;
+    }
+
+    public void AddStatusHandler(EventHandler<CallEventArgs> handler)
+    {
+        CallStatusChanged += handler;
+    }
+
+    public void RemoveStatusHandler(EventHandler<CallEventArgs> handler)
+    {
+        CallStatusChanged -= handler;
+    }
+
+    public void AddHandler(EventHandler<CallErrorEventArgs> handler)
+    {
+        CallFailed += handler;
+    }
+
+    public void RemoveHandler(EventHandler<CallErrorEventArgs> handler)
+    {
+        CallFailed -= handler;
+    }
+
+    internal void RaiseCallStateChanged(SipContext context)
+    {
+        EventRaiser2.RaiseEvent(CallStateChanged, this, new CallEventArgs(context));
+    }
+
+    internal void RaiseCallStatusChanged(SipContext context)
+    {
+        EventRaiser2.RaiseEvent(CallStatusChanged, this, new CallEventArgs(context));
+    }
+
+    internal void RaiseCallFailed(SipContext context, Exception error)
+    {
+        EventRaiser2.RaiseEvent(CallFailed, this, new CallErrorEventArgs(context, error));
     }
 
     internal void RaiseContextStarted(SipContext context)

@@ -11,6 +11,8 @@ public abstract class Transaction
     private readonly SipRequest request;
     private readonly Connection connection;
     private readonly IPEndPoint remoteEndPoint;
+    private EventHandler<StateChangedEventArgs> stateChanged;
+    private bool failed;
 
     protected Transaction(SipRequest request, Connection connection, IPEndPoint remoteEndPoint)
     {
@@ -29,18 +31,63 @@ public abstract class Transaction
         get { return this.connection; }
     }
 
-    public IPEndPoint RemoteEndPoint
+    public void Start()
     {
-        get { return this.remoteEndPoint; }
+        lock (this.lockObject)
+        {
+            this.OnStart();
+        }
+    }
+
+    /// <summary>
+    /// Raised when the transaction ends by itself, with the error (a timeout or a failed send) that
+    /// ended it.
+    /// </summary>
+    public void AddStateChangedHandler(EventHandler<StateChangedEventArgs> handler)
+    {
+        this.stateChanged += handler;
     }
 
     protected abstract void OnStart();
 
     protected abstract void OnStop();
 
+    protected void Fail(Exception error)
+    {
+        if (this.failed)
+        {
+            return;
+        }
+        this.failed = true;
+        this.OnStop();
+        EventRaiser2.RaiseEvent(this.stateChanged, this, new StateChangedEventArgs(this, error));
+    }
+
     protected void SendMessage(ISipMessage message)
     {
-        throw new NotImplementedException("SIP transport, transactions and calls, and a SIP peer stand-in to call");
+        try
+        {
+            this.connection.BeginSend(message, this.remoteEndPoint, this.OnSent, null);
+        }
+        catch (Exception ex)
+        {
+            this.Fail(ex);
+        }
+    }
+
+    private void OnSent(IAsyncResult ar)
+    {
+        try
+        {
+            this.connection.EndTransmit(ar);
+        }
+        catch (Exception ex)
+        {
+            lock (this.lockObject)
+            {
+                this.Fail(ex);
+            }
+        }
     }
 
     protected static void DisposeAndNull(ref Timer timer)
