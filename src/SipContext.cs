@@ -8,14 +8,15 @@ using System.Threading.Tasks;
 /// </summary>
 public sealed class SipContext
 {
-    internal const string InviteMethod = "INVITE";
-    internal const string CancelMethod = "CANCEL";
     internal const string MaxForwards = "Max-Forwards";
     internal const string ContentType = "Content-Type";
     internal const string SessionType = "application/sdp";
-    // The keywords existing code compares: SessionHost hands requests of the hang-up keyword to the
-    // calls and answers none of the acknowledgement keyword; RoutePlan keeps the sequence number for it.
+    // Methods are TextMatcher's keywords, the only ones CSeqHeader takes. SessionHost hands requests
+    // of the hang-up keyword to the calls and answers none of the acknowledgement keyword; RoutePlan
+    // keeps the sequence number for that one and for the cancel keyword.
+    internal static readonly string InviteMethod = StringTable.GetString(995279983);
     internal static readonly string AckMethod = StringTable.GetString(995279968);
+    internal static readonly string CancelMethod = StringTable.GetString(995279990);
     internal static readonly string ByeMethod = StringTable.GetString(995280779);
 
     private readonly object sync = new object();
@@ -44,7 +45,6 @@ public sealed class SipContext
     private RequestTransaction endTransaction;
     private RoutePlan dialog;
     private SipRequest ack;
-    private bool authorized;
     private bool cancelling;
 
     public SipContext(SessionHost host, SipContact from, SipContact to, Connection connection, AuthChallenge[] challenges, Sip.SipUri target)
@@ -77,6 +77,7 @@ public sealed class SipContext
             {
                 this.sockets = SocketFactory.Create();
                 this.channel = new UdpChannel(this.host.Registry(), this.sockets);
+                this.channel.AddDataReceivedHandler(this.OnKeyPressed);
                 this.localEndPoint = new IPEndPoint(this.sockets.PrimaryEndPoint().Address, this.connection.GetLocalEndPoint().Port);
                 SipRequest request = new SipRequest(InviteMethod, (this.target ?? this.to.Uri()).Clone());
                 request.Headers().Add(new Header[] {
@@ -144,14 +145,10 @@ public sealed class SipContext
     }
 
     /// <summary>
-    /// The far end's hang-up is answered and ends the call; other requests are left alone.
+    /// SessionHost hands the calls the far end's hang-up only: it is answered and ends the call.
     /// </summary>
     public void HandleRequest(SipRequest request, Connection connection, IPEndPoint remoteEndPoint)
     {
-        if (!TextMatcher.MatchesQuaternaryKeyword(request))
-        {
-            return;
-        }
         connection.BeginSend(request.CreateResponse(StatusCode.Ok), remoteEndPoint, null, null);
         lock (this.sync)
         {
@@ -163,32 +160,55 @@ public sealed class SipContext
     {
         lock (this.sync)
         {
-            if (this.endTransaction != null && this.endTransaction.IsMatchingPeer(response))
+            try
             {
-                if (this.endTransaction.HandleResponse(response) && this.dialog != null && !this.IsProvisional(response))
+                this.Follow(response);
+            }
+            catch (Exception ex)
+            {
+                // A step that cannot go on, such as reading the answer's session description, ends
+                // the call with its error; an answered call ends once it is hung up.
+                if (this.dialog != null && this.state < SipContextState.Disconnecting)
                 {
-                    this.End(null);
+                    this.error = ex;
+                    this.SendBye();
+                    this.Update(SipContextState.Disconnecting, this.callState, null);
+                }
+                else
+                {
+                    this.End(ex);
                 }
             }
-            else if (this.inviteTransaction.HandleResponse(response))
+        }
+    }
+
+    private void Follow(SipResponse response)
+    {
+        if (this.endTransaction != null && this.endTransaction.IsMatchingPeer(response))
+        {
+            if (this.endTransaction.HandleResponse(response) && this.dialog != null && !this.IsProvisional(response))
             {
-                if (StatusCode.IsSuccess(response))
-                {
-                    this.OnAnswered(response);
-                }
-                else if (StatusCode.IsFailure(response))
-                {
-                    this.OnRejected(response);
-                }
-                else if (this.cancelling)
-                {
-                    this.SendCancel();
-                }
-                else if (this.state != SipContextState.Disconnecting && this.state != SipContextState.Terminated)
-                {
-                    bool trying = response.Status() <= StatusCode.Trying;
-                    this.Update(trying ? SipContextState.Proceeding : SipContextState.Ringing, trying ? CallState.Idle : CallState.Ringing, response.Status().ToString());
-                }
+                this.End(null);
+            }
+        }
+        else if (this.inviteTransaction.HandleResponse(response))
+        {
+            if (StatusCode.IsSuccess(response))
+            {
+                this.OnAnswered(response);
+            }
+            else if (StatusCode.IsFailure(response))
+            {
+                this.OnRejected(response);
+            }
+            else if (this.cancelling)
+            {
+                this.SendCancel();
+            }
+            else if (this.state != SipContextState.Disconnecting && this.state != SipContextState.Terminated)
+            {
+                bool trying = response.Status() <= StatusCode.Trying;
+                this.Update(trying ? SipContextState.Proceeding : SipContextState.Ringing, trying ? CallState.Idle : CallState.Ringing, response.Status().ToString());
             }
         }
     }
@@ -235,10 +255,6 @@ public sealed class SipContext
         this.ack = this.dialog.BuildRequest(AckMethod);
         this.ack.Headers().Add(new Header[] { this.NewVia(), new MaxForwardsHeader(MaxForwards, 70) });
         this.connection.BeginSend(this.ack, EndPointResolver.GetEndPoint(this.ack), null, null);
-        if (this.state == SipContextState.Terminated)
-        {
-            return;
-        }
         if (this.cancelling)
         {
             // Answered while being cancelled: the call is hung up at once.
@@ -253,16 +269,12 @@ public sealed class SipContext
 
     private void OnRejected(SipResponse response)
     {
-        if (!this.authorized && !this.cancelling && this.challenges != null
-            && (response.Headers().ProxyAuthenticate() != null || response.Headers().WwwAuthenticate() != null))
+        // DigestAuthenticator answers a challenge once: a request that carries credentials gets none.
+        SipRequest request = this.cancelling ? null : DigestAuthenticator.AddAuthorization(this.invite, response, this.challenges);
+        if (request != null)
         {
-            this.authorized = true;
-            SipRequest request = DigestAuthenticator.AddAuthorization(this.invite, response, this.challenges);
-            if (request != null)
-            {
-                this.SendInvite(request);
-                return;
-            }
+            this.SendInvite(request);
+            return;
         }
         this.statusText = response.Status().ToString();
         this.End(null);
@@ -315,13 +327,26 @@ public sealed class SipContext
         });
     }
 
+    /// <summary>
+    /// A digit the far end keys becomes the call's status text, raised even when it repeats.
+    /// </summary>
+    private void OnKeyPressed(object sender, KeyPressedEventArgs e)
+    {
+        lock (this.sync)
+        {
+            this.statusText = e.GetDigit().ToString();
+            this.deliveredStatusText = null;
+        }
+        this.Post(this.Deliver);
+    }
+
     private void End(Exception failure)
     {
         if (this.state == SipContextState.Terminated)
         {
             return;
         }
-        this.error = failure;
+        this.error = this.error ?? failure;
         if (this.channel != null)
         {
             this.channel.Dispose();

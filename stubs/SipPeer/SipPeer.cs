@@ -17,7 +17,8 @@ public sealed class SipPeer : IDisposable
 
     /// <summary>
     /// Rules: "number=answer[:hang-up seconds]", "number=ring[:seconds:final code]",
-    /// "number=reject:code", "number=silent", and "rtp=echo" to send RTP back (else it is dropped).
+    /// "number=reject:code", "number=silent", "number=auth:rule" (asks for credentials first), and
+    /// "rtp=echo" to send RTP back (else it is dropped).
     /// </summary>
     public SipPeer(int port, string[] rules)
     {
@@ -123,7 +124,7 @@ public sealed class SipPeer : IDisposable
             this.calls.TryGetValue(request.CallId().Value(), out call);
             if (request.Method() == SipContext.InviteMethod)
             {
-                if (call == null)
+                if (call == null || call.Number() != request.CSeq().Number)
                 {
                     call = new PeerCall(this, request, source);
                     this.calls[request.CallId().Value()] = call;
@@ -183,6 +184,11 @@ public sealed class SipPeer : IDisposable
             this.source = source;
         }
 
+        public int Number()
+        {
+            return this.invite.CSeq().Number;
+        }
+
         public void Begin(string rule)
         {
             string[] parts = rule.Split(':');
@@ -190,16 +196,25 @@ public sealed class SipPeer : IDisposable
             {
                 return;
             }
-            this.Reply(StatusCode.Trying);
+            this.Reply(StatusCode.Trying, null);
+            if (parts[0] == "auth")
+            {
+                if (this.invite.Headers().ProxyAuthorization() == null)
+                {
+                    this.Challenge();
+                    return;
+                }
+                parts = rule.Substring(5).Split(':');
+            }
             switch (parts[0])
             {
                 case "answer":
-                    this.Reply(StatusCode.Ringing);
+                    this.Reply(StatusCode.Ringing, null);
                     this.Answer();
                     this.Later(parts, 1, this.HangUp);
                     break;
                 case "ring":
-                    this.Reply(StatusCode.Ringing);
+                    this.Reply(StatusCode.Ringing, null);
                     this.Later(parts, 1, delegate { this.Final(StatusCode.FromCode(int.Parse(parts[2]))); });
                     break;
                 case "reject":
@@ -222,7 +237,7 @@ public sealed class SipPeer : IDisposable
             {
                 if (!this.final)
                 {
-                    this.Reply(code);
+                    this.Reply(code, null);
                 }
             }
         }
@@ -240,27 +255,35 @@ public sealed class SipPeer : IDisposable
             }
         }
 
-        private void Reply(StatusCode code)
+        private void Reply(StatusCode code, string body, params Header[] headers)
         {
             SipResponse response = this.invite.CreateResponse(code);
-            response.To().Tag(this.tag);
+            response.To().GetValue().Tag = this.tag;
+            response.Headers().Add(headers);
+            response.Body(body);
             this.final = StatusCode.IsSuccess(response) || StatusCode.IsFailure(response);
             this.last = response;
             this.peer.Send(response, this.source);
         }
 
+        /// <summary>
+        /// Asks for credentials with the parameters DigestAuthenticator reads.
+        /// </summary>
+        private void Challenge()
+        {
+            ProxyAuthenticateHeader challenge = new ProxyAuthenticateHeader(HeaderCollection.ProxyAuthenticateName);
+            challenge.Values().Add(new Sip.Messaging.ValueProxyAuthenticate(StringTable.Get(995278854), "peer", true));
+            challenge.Values().Add(new Sip.Messaging.ValueProxyAuthenticate(StringTable.Get(995278874), this.invite.Uri().User));
+            challenge.Values().Add(new Sip.Messaging.ValueProxyAuthenticate(StringTable.Get(995278914), this.tag));
+            this.Reply(StatusCode.FromCode(407), null, challenge);
+        }
+
         private void Answer()
         {
             this.rtp = new UdpClient(new IPEndPoint(IPAddress.Loopback, 0));
-            SipResponse response = this.invite.CreateResponse(StatusCode.Ok);
-            response.To().Tag(this.tag);
-            response.Headers().Add(new Header[] {
+            this.Reply(StatusCode.Ok, new ConfigFile((IPEndPoint)this.rtp.Client.LocalEndPoint).ToString(),
                 new ContactHeader(new Sip.SipUri(this.invite.Uri().User, new IPEndPoint(IPAddress.Loopback, this.peer.GetPort()).ToString())),
-                new StringHeader(SipContext.ContentType, SipContext.SessionType) });
-            response.Body(new ConfigFile((IPEndPoint)this.rtp.Client.LocalEndPoint).ToString());
-            this.final = true;
-            this.last = response;
-            this.peer.Send(response, this.source);
+                new StringHeader(SipContext.ContentType, SipContext.SessionType));
             this.rtp.BeginReceive(this.OnRtp, null);
         }
 
