@@ -87,7 +87,7 @@ public sealed class SipPeer : IDisposable
                 return;
             }
             string text = Encoding.UTF8.GetString(data);
-            if (text.StartsWith(StringTable.GetString(995279926)))
+            if (text.StartsWith(HeaderCollection.SipVersion()))
             {
                 continue;
             }
