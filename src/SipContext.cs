@@ -11,10 +11,11 @@ public sealed class SipContext
     internal const string MaxForwards = "Max-Forwards";
     internal const string ContentType = "Content-Type";
     internal const string SessionType = "application/sdp";
-    // Methods are TextMatcher's keywords, the only ones CSeqHeader takes. SessionHost hands requests
-    // of the hang-up keyword to the calls and answers none of the acknowledgement keyword; RoutePlan
-    // keeps the sequence number for that one and for the cancel keyword.
-    internal static readonly string InviteMethod = StringTable.GetString(995279983);
+    // Methods are TextMatcher's keywords, the only ones CSeqHeader takes; the call's own request has
+    // the primary one. SessionHost hands requests of the hang-up keyword to the calls and answers none
+    // of the acknowledgement keyword; RoutePlan keeps the sequence number for that one and the cancel
+    // keyword.
+    internal static readonly string InviteMethod = StringTable.GetString(995279964);
     internal static readonly string AckMethod = StringTable.GetString(995279968);
     internal static readonly string CancelMethod = StringTable.GetString(995279990);
     internal static readonly string ByeMethod = StringTable.GetString(995280779);
