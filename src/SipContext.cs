@@ -21,6 +21,7 @@ public sealed class SipContext
     internal static readonly string ByeMethod = StringTable.GetString(995280779);
 
     private readonly object sync = new object();
+    private readonly object posting = new object();
     private readonly SessionHost host;
     private readonly SipContact from;
     private readonly SipContact to;
@@ -406,9 +407,10 @@ public sealed class SipContext
 
     private void Post(Action action)
     {
-        lock (this.sync)
+        // Its own lock: a transaction posts while holding the transaction's.
+        lock (this.posting)
         {
-            this.notifications = this.notifications.ContinueWith(delegate { action(); });
+            this.notifications = this.notifications.ContinueWith(delegate { action(); }, TaskScheduler.Default);
         }
     }
 }
