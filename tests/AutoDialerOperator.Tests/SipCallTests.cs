@@ -8,7 +8,7 @@ using Xunit;
 
 public sealed class SipPeerFixture : IDisposable
 {
-    public readonly SipPeer Peer = new SipPeer(0, new[] { "rtp=echo", "100=answer", "101=answer:1", "200=ring", "201=ring:1:480", "300=reject:486", "400=silent", "500=auth:ring" });
+    public readonly SipPeer Peer = new SipPeer(0, new[] { "100=answer", "200=ring", "201=ring:1:480", "300=reject:486", "400=silent", "500=auth:ring" });
     public readonly SessionHost Host = new SessionHost();
 
     public SipContext Call(string number, object line, AuthChallenge[] credentials = null)
