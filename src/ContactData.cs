@@ -1,4 +1,6 @@
 using System;
+using System.Threading;
+using AutoDialerOperator.Licensing;
 using AutoDialerOperator.Data;
 
 /// <summary>
@@ -26,9 +28,37 @@ internal static class ContactData
         throw new NotImplementedException("Calling list page: import a CSV list through the preview dialog, edit, delete, save, help");
     }
 
+    /// <summary>
+    /// Asks the licensing service for the calling session that the server key grants. A refusal
+    /// leaves no session and throws with the refusal's message, which the caller shows.
+    /// </summary>
     public static void SetServerKey(string key)
     {
-        throw new NotImplementedException("Calling list page: import a CSV list through the preview dialog, edit, delete, save, help");
+        CredentialInfo credential = RequestCredential(key);
+        CredentialStatus status = (credential == null) ? CredentialStatus.UNEXPECTED_ERROR : credential.GetStatus();
+        if (status != CredentialStatus.OK)
+        {
+            throw new ApplicationException(LicenseService.DescribeCredentialStatus(status));
+        }
+
+        SessionManager.SetCurrentSession(new Session(LicenseService.CreateAccount(credential), LicenseService.BuildCredentials(credential)));
+    }
+
+    /// <summary>
+    /// Waits for the licence request's answer, at most as long as the other licensing calls wait
+    /// (null when none came).
+    /// </summary>
+    private static CredentialInfo RequestCredential(string key)
+    {
+        CredentialInfo answer = null;
+        ManualResetEvent answered = new ManualResetEvent(false);
+        LicenseService.RequestLicense(key, delegate(CredentialInfo info)
+        {
+            answer = info;
+            answered.Set();
+        });
+        answered.WaitOne(30000);
+        return answer;
     }
 
     public static void CreateFilesFromDataRows(string path)

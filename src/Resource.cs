@@ -1,4 +1,4 @@
-using System;
+using AutoDialerOperator;
 
 /// <summary>
 /// The licensing service's address, method, content type and header names, the names of the nodes
@@ -8,91 +8,92 @@ internal static class Resource
 {
     public static string ArgumentCallbackCannotBeNull
     {
-        get { throw new NotImplementedException("Licence and trial: the trial check, the launch allowance, the licence request, and a licence-server stand-in that refuses"); }
+        get { return "ArgumentCallbackCannotBeNull"; }
     }
 
     public static string ArgumentCredentialInfoCannotBeNull
     {
-        get { throw new NotImplementedException("Licence and trial: the trial check, the launch allowance, the licence request, and a licence-server stand-in that refuses"); }
+        get { return "ArgumentCredentialInfoCannotBeNull"; }
     }
 
     public static string ArgumentSipUriCannotBeNull
     {
-        get { throw new NotImplementedException("Licence and trial: the trial check, the launch allowance, the licence request, and a licence-server stand-in that refuses"); }
+        get { return "ArgumentSipUriCannotBeNull"; }
     }
 
     public static string ClientIDCannotBeNullOrEmpty
     {
-        get { throw new NotImplementedException("Licence and trial: the trial check, the launch allowance, the licence request, and a licence-server stand-in that refuses"); }
+        get { return "ClientIDCannotBeNullOrEmpty"; }
     }
 
     public static string LicensingServiceContentType
     {
-        get { throw new NotImplementedException("Licence and trial: the trial check, the launch allowance, the licence request, and a licence-server stand-in that refuses"); }
+        get { return "text/xml"; }
     }
 
     public static string LicensingServiceKeyHeader
     {
-        get { throw new NotImplementedException("Licence and trial: the trial check, the launch allowance, the licence request, and a licence-server stand-in that refuses"); }
+        get { return "LicensingServiceKey"; }
     }
 
     public static string LicensingServiceMethod
     {
-        get { throw new NotImplementedException("Licence and trial: the trial check, the launch allowance, the licence request, and a licence-server stand-in that refuses"); }
+        get { return "POST"; }
     }
 
     public static string LicensingServicePasswordHeader
     {
-        get { throw new NotImplementedException("Licence and trial: the trial check, the launch allowance, the licence request, and a licence-server stand-in that refuses"); }
+        get { return "LicensingServicePassword"; }
     }
 
     public static string LicensingServiceSecurityProtocol
     {
-        get { throw new NotImplementedException("Licence and trial: the trial check, the launch allowance, the licence request, and a licence-server stand-in that refuses"); }
+        get { return "Tls12"; }
     }
 
     public static string LicensingServiceSecurityProtocolHeader
     {
-        get { throw new NotImplementedException("Licence and trial: the trial check, the launch allowance, the licence request, and a licence-server stand-in that refuses"); }
+        get { return "LicensingServiceSecurityProtocol"; }
     }
 
+    /// <summary>The licence request, under the licensing root that the settings give.</summary>
     public static string LicensingServiceUri
     {
-        get { throw new NotImplementedException("Licence and trial: the trial check, the launch allowance, the licence request, and a licence-server stand-in that refuses"); }
+        get { return Constants.LicensingRootUrl + "Services/License.aspx"; }
     }
 
     public static string PasswordCanNotBeNullOrWhiteSpace
     {
-        get { throw new NotImplementedException("Licence and trial: the trial check, the launch allowance, the licence request, and a licence-server stand-in that refuses"); }
+        get { return "PasswordCanNotBeNullOrWhiteSpace"; }
     }
 
     public static string UserNameCanNotBeNullOrWhiteSpace
     {
-        get { throw new NotImplementedException("Licence and trial: the trial check, the launch allowance, the licence request, and a licence-server stand-in that refuses"); }
+        get { return "UserNameCanNotBeNullOrWhiteSpace"; }
     }
 
     public static string WebResponseCannotBeNull
     {
-        get { throw new NotImplementedException("Licence and trial: the trial check, the launch allowance, the licence request, and a licence-server stand-in that refuses"); }
+        get { return "WebResponseCannotBeNull"; }
     }
 
     public static string XmlNodeQuota
     {
-        get { throw new NotImplementedException("Licence and trial: the trial check, the launch allowance, the licence request, and a licence-server stand-in that refuses"); }
+        get { return "Quota"; }
     }
 
     public static string XmlNodeResult
     {
-        get { throw new NotImplementedException("Licence and trial: the trial check, the launch allowance, the licence request, and a licence-server stand-in that refuses"); }
+        get { return "Result"; }
     }
 
     public static string XmlNodeResultOk
     {
-        get { throw new NotImplementedException("Licence and trial: the trial check, the launch allowance, the licence request, and a licence-server stand-in that refuses"); }
+        get { return "OK"; }
     }
 
     public static string XmlNodeUsed
     {
-        get { throw new NotImplementedException("Licence and trial: the trial check, the launch allowance, the licence request, and a licence-server stand-in that refuses"); }
+        get { return "Used"; }
     }
 }

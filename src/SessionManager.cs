@@ -6,9 +6,16 @@ using System.Runtime.Serialization;
 /// </summary>
 internal static class SessionManager
 {
+    private static Session currentSession;
+
     public static Session GetCurrentSession()
     {
-        throw new NotImplementedException("The dialer: start and stop a calling run over the list, with progress, dispositions, log, and the operator popup");
+        return currentSession;
+    }
+
+    public static void SetCurrentSession(Session value)
+    {
+        currentSession = value;
     }
 
     public static string FormatPhoneNumber(string number)

@@ -2,7 +2,7 @@ namespace AutoDialerOperator
 {
     /// <summary>
     /// Command-line keys (lower case, as Program compares them), the instance name, the licensing
-    /// address, registry names and the attribute names of the licensing server's answer.
+    /// address (from the settings), registry names and the attribute names of the licensing server's answer.
     /// </summary>
     internal static class Constants
     {
@@ -13,7 +13,10 @@ namespace AutoDialerOperator
 
         public const string InstanceName = "AutoDialerOperator";
 
-        public const string LicensingRootUrl = "http://localhost:8310/";
+        public static string LicensingRootUrl
+        {
+            get { return Properties.Settings.Default.LicensingRootUrl; }
+        }
 
         public const string RemoteActivationRegPath = @"Software\AutoDialerOperator";
         public const string IsRegisteredRegKey = "IsRegistered";
