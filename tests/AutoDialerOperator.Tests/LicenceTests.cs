@@ -12,6 +12,13 @@ using Microsoft.Win32;
 using Voice2Phone.Library.Helpers;
 using Xunit;
 
+// The licence state, the settings and the registry key are process-wide: run these alone.
+[CollectionDefinition("Licence", DisableParallelization = true)]
+public sealed class LicenceCollection
+{
+}
+
+[Collection("Licence")]
 public sealed class LicenceTests : IDisposable
 {
     private readonly string savedRoot = Settings.Default.LicensingRootUrl;
@@ -78,7 +85,7 @@ public sealed class LicenceTests : IDisposable
             Assert.Equal(refusal, RequestLicense("key").GetStatus());
 
             ApplicationException refused = Assert.Throws<ApplicationException>(() => ContactData.SetServerKey("key"));
-            Assert.Equal(LicenseService.DescribeCredentialStatus(refusal), refused.Message);
+            Assert.Equal(new ApplicationException(LicenseService.DescribeCredentialStatus(refusal)).Message, refused.Message);
         }
         Assert.Null(SessionManager.GetCurrentSession());
     }
@@ -89,7 +96,7 @@ public sealed class LicenceTests : IDisposable
         Assert.Equal(CredentialStatus.UNEXPECTED_ERROR, RequestLicense("key").GetStatus());
 
         ApplicationException refused = Assert.Throws<ApplicationException>(() => ContactData.SetServerKey("key"));
-        Assert.Equal(LicenseService.DescribeCredentialStatus(CredentialStatus.UNEXPECTED_ERROR), refused.Message);
+        Assert.Equal(new ApplicationException(LicenseService.DescribeCredentialStatus(CredentialStatus.UNEXPECTED_ERROR)).Message, refused.Message);
         Assert.Null(SessionManager.GetCurrentSession());
     }
 
