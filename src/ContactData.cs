@@ -1,6 +1,4 @@
 using System;
-using System.Threading;
-using AutoDialerOperator.Licensing;
 using AutoDialerOperator.Data;
 
 /// <summary>
@@ -35,8 +33,8 @@ internal static class ContactData
     public static void SetServerKey(string key)
     {
         CredentialInfo credential = RequestCredential(key);
-        CredentialStatus status = (credential == null) ? CredentialStatus.UNEXPECTED_ERROR : credential.GetStatus();
-        if (status != CredentialStatus.OK)
+        AutoDialerOperator.Licensing.CredentialStatus status = (credential == null) ? AutoDialerOperator.Licensing.CredentialStatus.UNEXPECTED_ERROR : credential.GetStatus();
+        if (status != AutoDialerOperator.Licensing.CredentialStatus.OK)
         {
             throw new ApplicationException(LicenseService.DescribeCredentialStatus(status));
         }
@@ -51,7 +49,7 @@ internal static class ContactData
     private static CredentialInfo RequestCredential(string key)
     {
         CredentialInfo answer = null;
-        ManualResetEvent answered = new ManualResetEvent(false);
+        System.Threading.ManualResetEvent answered = new System.Threading.ManualResetEvent(false);
         LicenseService.RequestLicense(key, delegate(CredentialInfo info)
         {
             answer = info;

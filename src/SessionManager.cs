@@ -13,9 +13,9 @@ internal static class SessionManager
         return currentSession;
     }
 
-    public static void SetCurrentSession(Session value)
+    public static void SetCurrentSession(Session session)
     {
-        currentSession = value;
+        currentSession = session;
     }
 
     public static string FormatPhoneNumber(string number)
