@@ -13,9 +13,9 @@ internal static class SessionManager
         return currentSession;
     }
 
-    public static void SetCurrentSession(Session session)
+    public static void SetCurrentSession(Session value)
     {
-        currentSession = session;
+        currentSession = value;
     }
 
     public static string FormatPhoneNumber(string number)
