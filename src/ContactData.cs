@@ -1,29 +1,42 @@
 using System;
+using System.IO;
+using System.Text;
 using AutoDialerOperator.Data;
+using Voice2Phone.Library.Helpers;
 
 /// <summary>
 /// The current calling list and the document it belongs to.
 /// </summary>
 internal static class ContactData
 {
+    private static ContactDocument current = new ContactDocument(null);
+    private static EventHandler<EventArgs> defaultChanged;
+    private static EventHandler<EventArgs> loaded;
+    private static EventHandler<EventArgs> saved;
+
     public static TaskData Default
     {
-        get { throw new NotImplementedException("Calling list page: import a CSV list through the preview dialog, edit, delete, save, help"); }
+        get { return current.GetData(); }
     }
 
     public static ContactDocument GetCurrent()
     {
-        throw new NotImplementedException("Calling list page: import a CSV list through the preview dialog, edit, delete, save, help");
+        return current;
     }
 
     public static string GetFilePath()
     {
-        throw new NotImplementedException("Calling list page: import a CSV list through the preview dialog, edit, delete, save, help");
+        return current.GetFilePath();
     }
 
+    /// <summary>
+    /// Starts a new document for the chosen sound file, with an empty list.
+    /// </summary>
     public static void SetAudioFile(string path)
     {
-        throw new NotImplementedException("Calling list page: import a CSV list through the preview dialog, edit, delete, save, help");
+        current = new ContactDocument(path);
+        EventHelper.Fire(defaultChanged, null, EventArgs.Empty);
+        EventHelper.Fire(loaded, null, EventArgs.Empty);
     }
 
     public static void SetServerKey(string key)
@@ -31,23 +44,45 @@ internal static class ContactData
         throw new NotImplementedException("Calling list page: import a CSV list through the preview dialog, edit, delete, save, help");
     }
 
+    /// <summary>
+    /// Writes the list as comma-separated rows of phone number, name and result.
+    /// </summary>
     public static void CreateFilesFromDataRows(string path)
     {
-        throw new NotImplementedException("Calling list page: import a CSV list through the preview dialog, edit, delete, save, help");
+        using (StreamWriter writer = new StreamWriter(path, false, Encoding.UTF8))
+        {
+            foreach (ContactRow row in Default)
+            {
+                if (row.RowState != System.Data.DataRowState.Deleted)
+                {
+                    writer.WriteLine(Quote(row.HeaderPhoneNumber) + "," + Quote(row.HeaderName) + "," + Quote(row.HeaderDisposition));
+                }
+            }
+        }
+        EventHelper.Fire(saved, null, EventArgs.Empty);
     }
 
     public static void AddDefaultChanged(EventHandler<EventArgs> handler)
     {
-        throw new NotImplementedException("Calling list page: import a CSV list through the preview dialog, edit, delete, save, help");
+        defaultChanged += handler;
     }
 
     public static void AddLoadedHandler(EventHandler<EventArgs> handler)
     {
-        throw new NotImplementedException("Calling list page: import a CSV list through the preview dialog, edit, delete, save, help");
+        loaded += handler;
     }
 
     public static void AddSavedHandler(EventHandler<EventArgs> handler)
     {
-        throw new NotImplementedException("Calling list page: import a CSV list through the preview dialog, edit, delete, save, help");
+        saved += handler;
+    }
+
+    private static string Quote(string field)
+    {
+        if (field == null)
+        {
+            return string.Empty;
+        }
+        return field.IndexOfAny(new char[] { ',', '"', '\r', '\n' }) < 0 ? field : "\"" + field.Replace("\"", "\"\"") + "\"";
     }
 }

@@ -1,12 +1,30 @@
-using System;
+using AutoDialerOperator.Data;
 
 /// <summary>
 /// The document the current calling list belongs to.
 /// </summary>
 internal sealed class ContactDocument
 {
+    private readonly string filePath;
+    private readonly TaskData data = new TaskData();
+
+    public ContactDocument(string filePath)
+    {
+        this.filePath = filePath;
+    }
+
+    public string GetFilePath()
+    {
+        return this.filePath;
+    }
+
+    public TaskData GetData()
+    {
+        return this.data;
+    }
+
     public ContactDocumentSettings GetSettings()
     {
-        throw new NotImplementedException("Calling list page: import a CSV list through the preview dialog, edit, delete, save, help");
+        return new ContactDocumentSettings(this.data.GetLoggingEntity());
     }
 }

@@ -1,17 +1,24 @@
-using System;
+using AutoDialerOperator.Data.Entities;
 
 /// <summary>
 /// The logging settings of a calling-list document.
 /// </summary>
 internal sealed class ContactDocumentSettings
 {
+    private readonly LoggingEntity logging;
+
+    public ContactDocumentSettings(LoggingEntity logging)
+    {
+        this.logging = logging;
+    }
+
     public bool GetLoggingEnabled()
     {
-        throw new NotImplementedException("Calling list page: import a CSV list through the preview dialog, edit, delete, save, help");
+        return this.logging.AcceptChanges;
     }
 
     public string GetLogFilePath()
     {
-        throw new NotImplementedException("Calling list page: import a CSV list through the preview dialog, edit, delete, save, help");
+        return this.logging.FileName;
     }
 }

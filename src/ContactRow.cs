@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using AutoDialerOperator.Data;
 
 /// <summary>
 /// A row of the calling list: phone number, contact name and result.
@@ -12,39 +13,44 @@ internal sealed class ContactRow : DataRow
 
     public string HeaderPhoneNumber
     {
-        get { throw new NotImplementedException("Calling list page: import a CSV list through the preview dialog, edit, delete, save, help"); }
-        set { throw new NotImplementedException("Calling list page: import a CSV list through the preview dialog, edit, delete, save, help"); }
+        get { return this.GetUri(); }
+        set { this.SetUri(value); }
     }
 
     public string HeaderName
     {
-        get { throw new NotImplementedException("Calling list page: import a CSV list through the preview dialog, edit, delete, save, help"); }
-        set { throw new NotImplementedException("Calling list page: import a CSV list through the preview dialog, edit, delete, save, help"); }
+        get { return this.GetContactName(); }
+        set { this.SetContactName(value); }
     }
 
     public string HeaderDisposition
     {
-        get { throw new NotImplementedException("Calling list page: import a CSV list through the preview dialog, edit, delete, save, help"); }
-        set { throw new NotImplementedException("Calling list page: import a CSV list through the preview dialog, edit, delete, save, help"); }
+        get { return this[this.GetTable().PropertyColumn()] as string; }
+        set { this[this.GetTable().PropertyColumn()] = value; }
     }
 
     public string GetUri()
     {
-        throw new NotImplementedException("Calling list page: import a CSV list through the preview dialog, edit, delete, save, help");
+        return this[this.GetTable().UriColumn()] as string;
     }
 
     public void SetUri(string value)
     {
-        throw new NotImplementedException("Calling list page: import a CSV list through the preview dialog, edit, delete, save, help");
+        this[this.GetTable().UriColumn()] = value;
     }
 
     public string GetContactName()
     {
-        throw new NotImplementedException("Calling list page: import a CSV list through the preview dialog, edit, delete, save, help");
+        return this[this.GetTable().ContactNameColumn()] as string;
     }
 
     public void SetContactName(string value)
     {
-        throw new NotImplementedException("Calling list page: import a CSV list through the preview dialog, edit, delete, save, help");
+        this[this.GetTable().ContactNameColumn()] = value;
+    }
+
+    private TaskData GetTable()
+    {
+        return (TaskData)this.Table;
     }
 }

@@ -1,22 +1,42 @@
 using System;
+using System.IO;
+using System.Reflection;
 
 /// <summary>
 /// The stored settings of the calling list: help file, record state and dispositions.
 /// </summary>
 internal sealed class SettingsStore
 {
+    /// <summary>
+    /// The help file shipped next to the program.
+    /// </summary>
     public string GetHelpFilePath()
     {
-        throw new NotImplementedException("Calling list page: import a CSV list through the preview dialog, edit, delete, save, help");
+        return Path.Combine(Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location), "Help.txt");
     }
 
+    /// <summary>
+    /// Clears the result of every row of the list before a new run.
+    /// </summary>
     public void ResetRecordState()
     {
-        throw new NotImplementedException("The dialer: start and stop a calling run over the list, with progress, dispositions, log, and the operator popup");
+        foreach (ContactRow row in ContactData.Default)
+        {
+            row.HeaderDisposition = null;
+        }
     }
 
+    /// <summary>
+    /// Stores the result against every row of the list that holds the phone number.
+    /// </summary>
     public void UpdatePhoneDisposition(ProgressItem item, string phoneNumber, ResultStatus disposition, string name, DateTime timestamp)
     {
-        throw new NotImplementedException("The dialer: start and stop a calling run over the list, with progress, dispositions, log, and the operator popup");
+        foreach (ContactRow row in ContactData.Default)
+        {
+            if (row.HeaderPhoneNumber == phoneNumber)
+            {
+                row.HeaderDisposition = disposition.ToString();
+            }
+        }
     }
 }
