@@ -1,6 +1,5 @@
 using System;
 using System.IO;
-using System.Reflection;
 
 /// <summary>
 /// The stored settings of the calling list: help file, record state and dispositions.
@@ -12,7 +11,7 @@ internal sealed class SettingsStore
     /// </summary>
     public string GetHelpFilePath()
     {
-        return Path.Combine(Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location), "Help.txt");
+        return Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Help.txt");
     }
 
     /// <summary>
