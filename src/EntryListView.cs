@@ -242,6 +242,8 @@ internal sealed class EntryListView : DialerViewBase
         // 
         // _DataGridView
         // 
+        // Rows come from import and load only; under Mono a new-row line also breaks rebinding.
+        this._DataGridView.AllowUserToAddRows = false;
         this._DataGridView.AutoGenerateColumns = false;
         this._DataGridView.BackgroundColor = Color.FromArgb(228, 235, 248);
         this._DataGridView.BorderStyle = BorderStyle.None;

@@ -17,13 +17,13 @@ public class ListPageTests
     [Fact]
     public void ImportAddsTheUsableRowsOnceEachAndEnablesStart()
     {
-        MainPresenter2 page = Open(Csv(""));
+        MainPresenter2 page = Open(Csv(",Nobody\n"));
         Assert.False(View(page).ApplyEnabled);
 
         Answer(FileName(Csv("Number,Name\n555 0101,Ann\n5550102,Bob\n,Nobody\n555-0101,Ann again\n5550103,Cid\n5550104,Dee\n")), Preview(2, true, true));
         page.ImportFromFile();
 
-        Assert.Equal(new[] { "5550101|Ann", "5550102|Bob", "5550103|Cid", "5550104|Dee" }, Rows());
+        Assert.Equal(new[] { "|Nobody", "5550101|Ann", "5550102|Bob", "5550103|Cid", "5550104|Dee" }, Rows());
         Assert.True(View(page).ApplyEnabled);
     }
 
