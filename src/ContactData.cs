@@ -1,7 +1,7 @@
 using System;
+using AutoDialerOperator.Data;
 using System.IO;
 using System.Text;
-using AutoDialerOperator.Data;
 using Voice2Phone.Library.Helpers;
 
 /// <summary>

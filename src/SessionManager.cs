@@ -14,9 +14,9 @@ internal static class SessionManager
         return currentSession;
     }
 
-    public static void SetCurrentSession(Session session)
+    public static void SetCurrentSession(Session value)
     {
-        currentSession = session;
+        currentSession = value;
     }
 
     /// <summary>
