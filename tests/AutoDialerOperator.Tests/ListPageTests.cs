@@ -8,6 +8,7 @@ using System.Windows.Forms;
 using AutoDialerOperator.Data;
 using Xunit;
 
+[Collection("Dialer")]
 public class ListPageTests
 {
     static MainPresenter main;
@@ -187,8 +188,10 @@ public class ListPageTests
 
     static MainPresenter2 Open(string path)
     {
-        if (main == null)
+        if (main == null || main.GetView() != Program.GetMainForm())
         {
+            if (main != null)
+                main.GetView().Hide();
             typeof(Program).GetMethod("SetMainForm", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).Invoke(null, new object[] { new MainForm() });
             main = new MainPresenter();
             main.SetView(Program.GetMainForm());
