@@ -39,9 +39,37 @@ internal static class ContactData
         EventHelper.Fire(loaded, null, EventArgs.Empty);
     }
 
+    /// <summary>
+    /// Asks the licensing service for the calling session that the server key grants. A refusal
+    /// leaves no session and throws with the refusal's message, which the caller shows.
+    /// </summary>
     public static void SetServerKey(string key)
     {
-        throw new NotImplementedException("Calling list page: import a CSV list through the preview dialog, edit, delete, save, help");
+        CredentialInfo credential = RequestCredential(key);
+        AutoDialerOperator.Licensing.CredentialStatus status = (credential == null) ? AutoDialerOperator.Licensing.CredentialStatus.UNEXPECTED_ERROR : credential.GetStatus();
+        if (status != AutoDialerOperator.Licensing.CredentialStatus.OK)
+        {
+            throw new ApplicationException(LicenseService.DescribeCredentialStatus(status));
+        }
+
+        SessionManager.SetCurrentSession(new Session(LicenseService.CreateAccount(credential), LicenseService.BuildCredentials(credential)));
+    }
+
+    /// <summary>
+    /// Waits for the licence request's answer, at most as long as the other licensing calls wait
+    /// (null when none came).
+    /// </summary>
+    private static CredentialInfo RequestCredential(string key)
+    {
+        CredentialInfo answer = null;
+        System.Threading.ManualResetEvent answered = new System.Threading.ManualResetEvent(false);
+        LicenseService.RequestLicense(key, delegate(CredentialInfo info)
+        {
+            answer = info;
+            answered.Set();
+        });
+        answered.WaitOne(30000);
+        return answer;
     }
 
     /// <summary>
