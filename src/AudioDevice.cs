@@ -1,12 +1,17 @@
-using System;
-
 /// <summary>
-/// The sound device the calling run uses.
+/// The operator's sound devices while an accepted call is routed to them.
 /// </summary>
 internal sealed class AudioDevice
 {
+    private readonly AudioMonitor monitor;
+
+    public AudioDevice(AudioMonitor monitor)
+    {
+        this.monitor = monitor;
+    }
+
     public AudioMonitor GetMonitor()
     {
-        throw new NotImplementedException("The dialer: start and stop a calling run over the list, with progress, dispositions, log, and the operator popup");
+        return this.monitor;
     }
 }

@@ -1,12 +1,20 @@
-using System;
-
 /// <summary>
-/// Watches the sound device while the calling run uses it.
+/// Watches the call routed to the operator's sound devices; stopping it hangs that call up.
 /// </summary>
 internal sealed class AudioMonitor
 {
+    private readonly SipContext call;
+
+    public AudioMonitor(SipContext call)
+    {
+        this.call = call;
+    }
+
     public void Stop()
     {
-        throw new NotImplementedException("The dialer: start and stop a calling run over the list, with progress, dispositions, log, and the operator popup");
+        if (this.call.State != SipContextState.Terminated)
+        {
+            this.call.Terminate();
+        }
     }
 }

@@ -1,5 +1,3 @@
-using System;
-
 /// <summary>
 /// The line is done, with its final result.
 /// </summary>
@@ -7,16 +5,20 @@ internal sealed class CompletedState : StateBase
 {
     public CompletedState(ResultStatus status) : base(status)
     {
-        throw new NotImplementedException("The dialer: start and stop a calling run over the list, with progress, dispositions, log, and the operator popup");
+    }
+
+    public override void Start(StateArgs e)
+    {
+        base.Start(e);
+        HangUp();
+        Finish();
     }
 
     public override void Terminate()
     {
-        throw new NotImplementedException("The dialer: start and stop a calling run over the list, with progress, dispositions, log, and the operator popup");
     }
 
     public override void Cancel()
     {
-        throw new NotImplementedException("The dialer: start and stop a calling run over the list, with progress, dispositions, log, and the operator popup");
     }
 }

@@ -1,17 +1,24 @@
 using System;
+using System.IO;
+using Voice2Phone.Library.Helpers;
 
 /// <summary>
-/// The program's log file.
+/// The program's log file: the lines written go to the file set last, or nowhere when none is.
 /// </summary>
 internal static class Logger
 {
+    private static string logFile = string.Empty;
+
     public static void SetLogFile(string path)
     {
-        throw new NotImplementedException("The dialer: start and stop a calling run over the list, with progress, dispositions, log, and the operator popup");
+        logFile = path ?? string.Empty;
     }
 
     public static void Write(string text)
     {
-        throw new NotImplementedException("The dialer: start and stop a calling run over the list, with progress, dispositions, log, and the operator popup");
+        if (!Guard.IsNullOrWhiteString(logFile))
+        {
+            File.AppendAllText(logFile, text + Environment.NewLine);
+        }
     }
 }

@@ -2,22 +2,54 @@ using System;
 using System.IO;
 
 /// <summary>
-/// The calling run's log file: one entry per final disposition.
+/// The calling run's log file: one line per final disposition, the line's call record.
 /// </summary>
 internal static class Logger2
 {
+    private static readonly object sync = new object();
+    private static StreamWriter writer;
+
     public static void OpenLogFile(string fileName, FileMode mode, FileShare share)
     {
-        throw new NotImplementedException("The dialer: start and stop a calling run over the list, with progress, dispositions, log, and the operator popup");
+        lock (sync)
+        {
+            CloseLogFile();
+            writer = new StreamWriter(new FileStream(fileName, mode, FileAccess.Write, share));
+            writer.AutoFlush = true;
+        }
     }
 
     public static void CreateLogEntry(ProgressItem item, ContactRow row, ResultStatus disposition, DateTime timestamp)
     {
-        throw new NotImplementedException("The dialer: start and stop a calling run over the list, with progress, dispositions, log, and the operator popup");
+        lock (sync)
+        {
+            if (writer == null)
+            {
+                return;
+            }
+
+            CallRecord record = new CallRecord(item.GetLine());
+            record.Callee(row.HeaderPhoneNumber);
+            record.Caller(item.GetLine().AgentName());
+            record.Reason(disposition.ToString());
+            TimeSegment segment = new TimeSegment();
+            segment.StartTime(item.GetStarted());
+            segment.EndTime(timestamp);
+            segment.Text(row.HeaderName);
+            record.Segments().Add(segment);
+            writer.WriteLine(record.ToString());
+        }
     }
 
     public static void CloseLogFile()
     {
-        throw new NotImplementedException("The dialer: start and stop a calling run over the list, with progress, dispositions, log, and the operator popup");
+        lock (sync)
+        {
+            if (writer != null)
+            {
+                writer.Dispose();
+                writer = null;
+            }
+        }
     }
 }

@@ -1,4 +1,5 @@
 using System;
+using Voice2Phone.Library.Helpers;
 
 /// <summary>
 /// A state of a dialer line's call: it starts, reacts to the call's events and hands over to the
@@ -7,6 +8,10 @@ using System;
 internal abstract class StateBase
 {
     private readonly ResultStatus status;
+    private readonly object sync = new object();
+    private EventHandler<TransitionEventArgs> transition;
+    private EventHandler<EventArgs> finished;
+    private StateArgs args;
 
     protected StateBase(ResultStatus status)
     {
@@ -20,70 +25,102 @@ internal abstract class StateBase
 
     public virtual void Start(StateArgs e)
     {
-        throw new NotImplementedException("The dialer: start and stop a calling run over the list, with progress, dispositions, log, and the operator popup");
+        Guard.ArgumentNotNull(e, "e");
+        this.args = e;
     }
 
     public abstract void Terminate();
 
     public abstract void Cancel();
 
+    /// <summary>
+    /// A state that waits for no call event ignores it.
+    /// </summary>
     public virtual void HandleEvent(CallState newState, CallState oldState)
     {
-        throw new NotImplementedException("The dialer: start and stop a calling run over the list, with progress, dispositions, log, and the operator popup");
     }
 
     public virtual void HandleStatus(string statusText)
     {
-        throw new NotImplementedException("The dialer: start and stop a calling run over the list, with progress, dispositions, log, and the operator popup");
     }
 
     public void AddTransition(EventHandler<TransitionEventArgs> handler)
     {
-        throw new NotImplementedException("The dialer: start and stop a calling run over the list, with progress, dispositions, log, and the operator popup");
+        lock (this.sync)
+        {
+            this.transition += handler;
+        }
     }
 
     public void RemoveTransition(EventHandler<TransitionEventArgs> handler)
     {
-        throw new NotImplementedException("The dialer: start and stop a calling run over the list, with progress, dispositions, log, and the operator popup");
+        lock (this.sync)
+        {
+            this.transition -= handler;
+        }
     }
 
     public void AddFinished(EventHandler<EventArgs> handler)
     {
-        throw new NotImplementedException("The dialer: start and stop a calling run over the list, with progress, dispositions, log, and the operator popup");
+        lock (this.sync)
+        {
+            this.finished += handler;
+        }
     }
 
     public void RemoveFinished(EventHandler<EventArgs> handler)
     {
-        throw new NotImplementedException("The dialer: start and stop a calling run over the list, with progress, dispositions, log, and the operator popup");
+        lock (this.sync)
+        {
+            this.finished -= handler;
+        }
     }
 
     public void Dispose()
     {
-        throw new NotImplementedException("The dialer: start and stop a calling run over the list, with progress, dispositions, log, and the operator popup");
+        this.ReleaseTimer(true);
     }
 
     protected StateArgs GetArgs()
     {
-        throw new NotImplementedException("The dialer: start and stop a calling run over the list, with progress, dispositions, log, and the operator popup");
+        return this.args;
     }
 
+    /// <summary>
+    /// Hands over to the next state on the same call and attempt.
+    /// </summary>
     protected void TransitionTo(StateBase next)
     {
-        throw new NotImplementedException("The dialer: start and stop a calling run over the list, with progress, dispositions, log, and the operator popup");
+        StateArgs current = this.args;
+        this.TransitionTo(next, current == null ? null : current.GetContext(), current == null ? 0 : current.GetAttempt());
     }
 
     protected void TransitionTo(StateBase next, SipContext context, int attempt)
     {
-        throw new NotImplementedException("The dialer: start and stop a calling run over the list, with progress, dispositions, log, and the operator popup");
+        EventHelper.Fire(this.transition, this, new TransitionEventArgs(next, context, attempt, null));
     }
 
+    /// <summary>
+    /// Tells the line's owner that the line is done.
+    /// </summary>
+    protected void Finish()
+    {
+        EventHelper.Fire(this.finished, this, EventArgs.Empty);
+    }
+
+    /// <summary>
+    /// Ends the state's call, if it has one still going.
+    /// </summary>
     protected void HangUp()
     {
-        throw new NotImplementedException("The dialer: start and stop a calling run over the list, with progress, dispositions, log, and the operator popup");
+        SipContext context = this.args == null ? null : this.args.GetContext();
+        if (context != null && context.State != SipContextState.Terminated)
+        {
+            context.Terminate();
+        }
     }
 
     protected virtual void ReleaseTimer(bool disposing)
     {
-        throw new NotImplementedException("The dialer: start and stop a calling run over the list, with progress, dispositions, log, and the operator popup");
     }
 }

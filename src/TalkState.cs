@@ -1,27 +1,37 @@
-using System;
-
 /// <summary>
-/// The callee has answered; the operator takes the call or moves on.
+/// The callee has answered; the operator takes the call or moves on. The line ends connected when
+/// either side hangs up.
 /// </summary>
 internal sealed class TalkState : StateBase
 {
     public TalkState() : base(ResultStatus.ExecutingConnect)
     {
-        throw new NotImplementedException("The dialer: start and stop a calling run over the list, with progress, dispositions, log, and the operator popup");
+    }
+
+    public override void HandleEvent(CallState newState, CallState oldState)
+    {
+        if (newState == CallState.Disconnected)
+        {
+            TransitionTo(new CompletedState(GetStatus()));
+        }
     }
 
     public override void Terminate()
     {
-        throw new NotImplementedException("The dialer: start and stop a calling run over the list, with progress, dispositions, log, and the operator popup");
+        Proceed();
     }
 
     public override void Cancel()
     {
-        throw new NotImplementedException("The dialer: start and stop a calling run over the list, with progress, dispositions, log, and the operator popup");
+        Proceed();
     }
 
+    /// <summary>
+    /// Hangs up and ends the line, so the run moves to the next one.
+    /// </summary>
     public void Proceed()
     {
-        throw new NotImplementedException("The dialer: start and stop a calling run over the list, with progress, dispositions, log, and the operator popup");
+        HangUp();
+        TransitionTo(new CompletedState(GetStatus()));
     }
 }

@@ -42,6 +42,8 @@ public sealed class LicenceTests : IDisposable
     public void Dispose()
     {
         Settings.Default["LicensingRootUrl"] = this.savedRoot;
+        // A refused launch would make the next main window end the process.
+        LicenseValidator.RefreshNetworkAllowance();
         if (!this.keyExisted)
         {
             Registry.CurrentUser.DeleteSubKeyTree(Constants.RemoteActivationRegPath, false);

@@ -186,7 +186,7 @@ public class ListPageTests
         return page.GetView();
     }
 
-    static MainPresenter2 Open(string path)
+    internal static MainPresenter2 Open(string path)
     {
         if (main == null || main.GetView() != Program.GetMainForm())
         {

@@ -14,6 +14,7 @@ public class UiTests
     {
         string path = Path.GetTempFileName();
         File.WriteAllBytes(path, ImageResources.GetOperationStartAudio());
+        ContactData.SetAudioFile(null);
         using (MainForm form = new MainForm())
         {
             new MainPresenter().SetView(form);
