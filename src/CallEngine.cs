@@ -139,6 +139,7 @@ internal sealed class CallEngine
         {
             if (ReferenceEquals(call.GetLine(), controller.GetBearer()))
             {
+                AudioSession.GetInstance().Configure(string.Empty, string.Empty);
                 AudioSession.GetInstance().RouteCall(call);
                 this.device = new AudioDevice(new AudioMonitor(call));
             }

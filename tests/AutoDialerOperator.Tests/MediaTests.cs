@@ -101,6 +101,23 @@ public class MediaTests
     }
 
     [Fact]
+    public void FileAudioSourcePlaysIntoACallForTheFilesLengthAndTheSessionRoutesTheCall()
+    {
+        string path = Path.GetTempFileName();
+        File.WriteAllBytes(path, Wave(8000, 1, new byte[2 * 8000 * 4 / 10]));
+        SessionHost host = CallEngine.Instance.GetHost();
+        using (SipPeer peer = new SipPeer(0, new[] { "200=ring" }))
+        {
+            SipContext call = host.Dispatcher().CreateContext(new SipContact(new Sip.SipUri("operator", "127.0.0.1")), new SipContact(new Sip.SipUri("200", "127.0.0.1:" + peer.GetPort())));
+            Assert.InRange(TimeToComplete(new FileAudioSource(path), host.Registry(), call), 350, 1500);
+            AudioSession.GetInstance().Configure(string.Empty, string.Empty);
+            AudioSession.GetInstance().RouteCall(call);
+            call.Terminate();
+        }
+        File.Delete(path);
+    }
+
+    [Fact]
     public void StreamPlayerPlaysAWaveInTheQueuesFormatAndCompletesAtItsEnd()
     {
         DispatchQueue queue = new DispatchQueue();
