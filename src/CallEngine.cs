@@ -101,14 +101,19 @@ internal sealed class CallEngine
 
     /// <summary>
     /// With true, the line being called is cancelled and the lines not yet called end unprocessed.
+    /// The line's controller works under the engine's lock, so a stop waits for a state change
+    /// under way.
     /// </summary>
     public void SendStopRequest(bool value)
     {
         this.stopRequested = value;
-        CallController controller = this.current;
-        if (value && controller != null)
+        lock (this.syncRoot)
         {
-            controller.Cancel();
+            CallController controller = this.current;
+            if (value && controller != null)
+            {
+                controller.Cancel();
+            }
         }
     }
 
@@ -117,10 +122,13 @@ internal sealed class CallEngine
     /// </summary>
     public void RequestRefresh()
     {
-        CallController controller = this.current;
-        if (controller != null)
+        lock (this.syncRoot)
         {
-            controller.Advance();
+            CallController controller = this.current;
+            if (controller != null)
+            {
+                controller.Advance();
+            }
         }
     }
 
@@ -229,7 +237,7 @@ internal sealed class CallEngine
     /// </summary>
     private ResultStatus Dial(DialerLine line, Session session, SessionHost sessionHost, ProgressItem item)
     {
-        CallController controller = new CallController(sessionHost, session, line, new object());
+        CallController controller = new CallController(sessionHost, session, line, this.syncRoot);
         using (ManualResetEvent done = new ManualResetEvent(false))
         {
             controller.AddFinished(delegate { done.Set(); });
