@@ -49,9 +49,33 @@ public class DialerTests : IDisposable
         }
 
         Assert.Equal(new[] { "CompletedUnAnswered", "CompletedRejected", "CompletedUnDelivered" }, ContactData.Default.Select(r => r.HeaderDisposition).ToArray());
+        Assert.Equal(string.Format(ImageResources.SynthesisStatusChanged, 100), page.GetView().CountText);
         Assert.Equal(3, File.ReadAllLines(logging.FileName).Length);
         Assert.Equal(1, completions);
         Assert.False(CallEngine.Instance.IsRunning);
+    }
+
+    [Fact]
+    public void CommandLineStartRunsTheLoadedListAtOnce()
+    {
+        string csv = Path.Combine(dir, "list.csv");
+        File.WriteAllText(csv, "500,Dee\n");
+        ListPageTests.Open(csv);
+        Settings(1, 0, 1);
+        ContactData.Default.GetLoggingEntity().AcceptChanges = false;
+        int completions = 0;
+        CallEngine.Instance.AddCompleted(delegate { completions++; });
+        SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
+
+        using (AnswerOk())
+        {
+            ListPageTests.main.LoadPageData(csv, true);
+            Assert.True(CallEngine.Instance.IsRunning);
+            Assert.True(SpinWait.SpinUntil(() => { Application.DoEvents(); return completions > 0; }, 30000));
+        }
+
+        Assert.Equal("CompletedUnDelivered", ContactData.Default.Single().HeaderDisposition);
+        Assert.Equal(new[] { SipContext.InviteMethod + " 500" }, peer.GetLog().Where(l => l.StartsWith(SipContext.InviteMethod)).ToArray());
     }
 
     [Fact]

@@ -11,7 +11,7 @@ using Xunit;
 [Collection("Dialer")]
 public class ListPageTests
 {
-    static MainPresenter main;
+    internal static MainPresenter main;
 
     readonly string dir = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "list-" + Guid.NewGuid().ToString("N"))).FullName;
 
