@@ -29,8 +29,7 @@ public class DialerTests : IDisposable
     [Fact]
     public void StartGivesEachNumberItsDispositionInItsRowAndTheLogAndCompletesOnce()
     {
-        string csv = Path.Combine(dir, "list.csv");
-        File.WriteAllText(csv, "200,Ann\n300,Bob\n400,Cid\n");
+        string csv = List("200,Ann\n300,Bob\n400,Cid\n");
         MainPresenter2 page = ListPageTests.Open(csv);
         Settings(1, 0, 1);
         LoggingEntity logging = ContactData.Default.GetLoggingEntity();
@@ -58,8 +57,7 @@ public class DialerTests : IDisposable
     [Fact]
     public void CommandLineStartRunsTheLoadedListAtOnce()
     {
-        string csv = Path.Combine(dir, "list.csv");
-        File.WriteAllText(csv, "500,Dee\n");
+        string csv = List("500,Dee\n");
         ListPageTests.Open(csv);
         Settings(1, 0, 1);
         ContactData.Default.GetLoggingEntity().AcceptChanges = false;
@@ -81,8 +79,7 @@ public class DialerTests : IDisposable
     [Fact]
     public void StartWithoutSessionShowsTheErrorAndDialsNothing()
     {
-        string csv = Path.Combine(dir, "list.csv");
-        File.WriteAllText(csv, "200,Ann\n");
+        string csv = List("200,Ann\n");
         MainPresenter2 page = ListPageTests.Open(csv);
         SessionManager.SetCurrentSession(null);
 
@@ -98,45 +95,23 @@ public class DialerTests : IDisposable
     [Fact]
     public void StopCancelsTheLineInCallAndLeavesTheRestUnprocessed()
     {
-        List<ResultStatus> finals = new List<ResultStatus>();
         ManualResetEvent proceeding = new ManualResetEvent(false);
-        ManualResetEvent done = new ManualResetEvent(false);
-        EventHandler<ProgressEventArgs> final = (s, e) => finals.Add(e.Disposition);
-        EventHandler<ProgressEventArgs> status = (s, e) => { if (e.Status() == ResultStatus.ExecutingProceeding) proceeding.Set(); };
-        EventHandler<EventArgs> completed = delegate { done.Set(); };
-        CallEngine.Instance.AddStatusChanged(final);
-        CallEngine.Instance.AddStatusHandler(status);
-        CallEngine.Instance.AddCompleted(completed);
-        SynchronizationContext.SetSynchronizationContext(null);
+        CallEngine.Instance.AddStatusHandler(new EventHandler<ProgressEventArgs>((s, e) => { if (e.Status() == ResultStatus.ExecutingProceeding) proceeding.Set(); }));
 
-        CallEngine.Instance.RunBackgroundThreadOperation(new[] { Line("400", 30000, 1), Line("200", 30000, 1) }, SessionManager.GetCurrentSession());
-        Assert.True(proceeding.WaitOne(5000));
-        CallEngine.Instance.SendStopRequest(true);
-        Assert.True(done.WaitOne(5000));
-        CallEngine.Instance.RemoveStatusChanged(final);
-        CallEngine.Instance.RemoveCompleted(completed);
+        ResultStatus[] finals = Finals(delegate
+        {
+            Assert.True(proceeding.WaitOne(5000));
+            CallEngine.Instance.SendStopRequest(true);
+        }, Line("400", 30000, 1), Line("200", 30000, 1));
 
-        Assert.Equal(new[] { ResultStatus.CompletedUnAnswered, ResultStatus.CompletedUnProcessed }, finals.ToArray());
+        Assert.Equal(new[] { ResultStatus.CompletedUnAnswered, ResultStatus.CompletedUnProcessed }, finals);
         Assert.DoesNotContain(SipContext.InviteMethod + " 200", peer.GetLog());
     }
 
     [Fact]
     public void RejectedLineIsCalledAgainUntilItsAttemptsAreUsed()
     {
-        ResultStatus result = ResultStatus.Ready;
-        ManualResetEvent done = new ManualResetEvent(false);
-        EventHandler<ProgressEventArgs> final = (s, e) => result = e.Disposition;
-        EventHandler<EventArgs> completed = delegate { done.Set(); };
-        CallEngine.Instance.AddStatusChanged(final);
-        CallEngine.Instance.AddCompleted(completed);
-        SynchronizationContext.SetSynchronizationContext(null);
-
-        CallEngine.Instance.RunBackgroundThreadOperation(new[] { Line("500", 5000, 3) }, SessionManager.GetCurrentSession());
-        Assert.True(done.WaitOne(10000));
-        CallEngine.Instance.RemoveStatusChanged(final);
-        CallEngine.Instance.RemoveCompleted(completed);
-
-        Assert.Equal(ResultStatus.CompletedUnDelivered, result);
+        Assert.Equal(new[] { ResultStatus.CompletedUnDelivered }, Finals(delegate { }, Line("500", 5000, 3)));
         Assert.Equal(3, peer.GetLog().Count(l => l == SipContext.InviteMethod + " 500"));
     }
 
@@ -176,8 +151,7 @@ public class DialerTests : IDisposable
     [Fact]
     public void PlannerTakesTheRowsWithANumberThatAreNotOnTheDoNotCallList()
     {
-        string csv = Path.Combine(dir, "list.csv");
-        File.WriteAllText(csv, "200,Ann\n,Nobody\n300,Bob\n400,Cid\n");
+        string csv = List("200,Ann\n,Nobody\n300,Bob\n400,Cid\n");
         MainPresenter2 page = ListPageTests.Open(csv);
         Settings(2, 5, 20);
         DoNotCallEntity doNotCall = ContactData.Default.GetDoNotCallEntity();
@@ -191,6 +165,32 @@ public class DialerTests : IDisposable
         Assert.Equal("Ann", lines[0].DisplayName());
         Assert.Same(ContactData.Default.First(), lines[0].CurrentRow());
         Assert.Equal(new[] { 20000, 2, 5000 }, new[] { lines[0].GetRingTimeout(), lines[0].GetRetryLimit(), lines[0].GetRetryInterval() });
+    }
+
+    string List(string rows)
+    {
+        string csv = Path.Combine(dir, "list.csv");
+        File.WriteAllText(csv, rows);
+        return csv;
+    }
+
+    /// <summary>Runs the engine over the lines with the session, and gives their final results.</summary>
+    static ResultStatus[] Finals(Action whileRunning, params DialerLine[] lines)
+    {
+        List<ResultStatus> finals = new List<ResultStatus>();
+        ManualResetEvent done = new ManualResetEvent(false);
+        EventHandler<ProgressEventArgs> final = (s, e) => finals.Add(e.Disposition);
+        EventHandler<EventArgs> completed = delegate { done.Set(); };
+        CallEngine.Instance.AddStatusChanged(final);
+        CallEngine.Instance.AddCompleted(completed);
+        SynchronizationContext.SetSynchronizationContext(null);
+
+        CallEngine.Instance.RunBackgroundThreadOperation(lines, SessionManager.GetCurrentSession());
+        whileRunning();
+        Assert.True(done.WaitOne(5000));
+        CallEngine.Instance.RemoveStatusChanged(final);
+        CallEngine.Instance.RemoveCompleted(completed);
+        return finals.ToArray();
     }
 
     static void Settings(int attempts, int secondsBetween, int ringSeconds)
