@@ -68,7 +68,7 @@ public sealed class ContactGrid : System.Windows.Forms.DataGridView
 		{
 			return false;
 		}
-		if (this.SelectionMode != System.Windows.Forms.DataGridViewSelectionMode.FullColumnSelect && this.SelectionMode != System.Windows.Forms.DataGridViewSelectionMode.RowHeaderSelect)
+		if (this.SelectionMode != System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect && this.SelectionMode != System.Windows.Forms.DataGridViewSelectionMode.RowHeaderSelect)
 		{
 			return false;
 		}

@@ -241,9 +241,10 @@ internal sealed class MainPresenter2 : PresenterBase<EntryListView>
 
         // Move the rows onto the Q for processing for the worker thread
         DialerLine[] requests = m_callPlanner.GenerateSynthesisRequests(GetView());
-        // Handlers are attached only when there is work; with no requests the view is still marked
-        // active, and no completion event is subscribed.
-        if (requests != null && requests.Length > 0)
+        // Handlers are attached only when there is work; with no requests the log file is closed
+        // again and the view is not marked active.
+        bool hasRequests = requests != null && requests.Length > 0;
+        if (hasRequests)
         {
             // Set a handler for new status events.
             CallEngine.Instance.AddStatusChanged(new EventHandler<ProgressEventArgs>(OnStatusChange));
@@ -252,9 +253,13 @@ internal sealed class MainPresenter2 : PresenterBase<EntryListView>
             // Spin a worker thread to process the messages
             CallEngine.Instance.RunBackgroundThreadOperation(requests, session);
         }
+        else
+        {
+            Logger2.CloseLogFile();
+        }
 
         // The asynchronous is running now
-        GetView().ControllerActive = true;
+        GetView().ControllerActive = hasRequests;
 
         UpdateButtons();
     }

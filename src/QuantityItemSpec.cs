@@ -36,8 +36,10 @@ public sealed class QuantityItemSpec : ItemSpec
         }
 
         // int.Parse throws FormatException or OverflowException for non-numeric or out-of-range
-        // text, and it accepts negatives that the public constructor rejects.
-        SetQuantity(int.Parse(terms[0].Trim()));
+        // text; negatives are rejected as in the public constructor.
+        int quantity = int.Parse(terms[0].Trim());
+        Require.NotNegative(quantity, StringTable.Get(995286909));
+        SetQuantity(quantity);
         SetDimensions(new Dimensions(
             terms[1].Trim(), terms[2].Trim(), terms[3].Trim()));
     }

@@ -291,9 +291,9 @@ public sealed partial class SettingsForm : Form, IView {
         orderNumbersDataGridView.Columns.Add(text, text);
       }
     }
-    // AddCopies copies row 0 rowCount times; with zero or a negative count no rows are added and
-    // the grid stays empty.
-    if (rowCount > 0) {
+    // AddCopies copies row 0 rowCount times; with zero or a negative count, or with no columns to
+    // hold them, no rows are added and the grid stays empty.
+    if (rowCount > 0 && orderNumbersDataGridView.Columns.Count > 0) {
       orderNumbersDataGridView.Rows.AddCopies(0, rowCount);
     }
     orderNumbersDataGridView.AllowUserToAddRows = false;

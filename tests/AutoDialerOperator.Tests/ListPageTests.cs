@@ -81,12 +81,15 @@ public class ListPageTests
         Assert.Equal(new[] { "7|G" }, Rows());
     }
 
-    [Fact]
-    public void DeleteKeyRemovesTheSelectedRows()
+    [Theory]
+    [InlineData(DataGridViewSelectionMode.RowHeaderSelect)]
+    [InlineData(DataGridViewSelectionMode.FullRowSelect)]
+    public void DeleteKeyRemovesTheSelectedRows(DataGridViewSelectionMode mode)
     {
         MainPresenter2 page = Open(Csv("1,A\n2,B\n3,C\n4,D\n"));
         ContactGrid grid = View(page).Controls.OfType<ContactGrid>().Single();
 
+        grid.SelectionMode = mode;
         grid.ClearSelection();
         grid.Rows[1].Selected = true;
         grid.Rows[2].Selected = true;
@@ -94,6 +97,17 @@ public class ListPageTests
         typeof(Control).GetMethod("WndProc", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(grid, new object[] { key });
 
         Assert.Equal(new[] { "1|A", "4|D" }, Rows());
+    }
+
+    [Fact]
+    public void PreviewWithNoHeadersShowsNoRows()
+    {
+        using (SettingsForm preview = new SettingsForm())
+        {
+            preview.ResetGrid(3, null);
+
+            Assert.Equal(0, All(preview).OfType<DataGridView>().Single().Rows.Count);
+        }
     }
 
     [Fact]

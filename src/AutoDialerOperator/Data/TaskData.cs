@@ -260,12 +260,14 @@ namespace AutoDialerOperator.Data
 
         private string contactName;
         private string uri;
+        private string property;
 
         public TaskDataRowProxy(ContactRow row)
         {
             Guard.ArgumentNotNull(row, "row");
             this.contactName = row.GetContactName();
             this.uri = row.GetUri();
+            this.property = row.HeaderDisposition;
         }
 
         protected TaskDataRowProxy(SerializationInfo info, StreamingContext context)
@@ -273,6 +275,7 @@ namespace AutoDialerOperator.Data
             Guard.ArgumentNotNull(info, "info");
             this.contactName = info.GetString(tagContactName);
             this.uri = info.GetString(tagUri);
+            this.property = info.GetString(tagProperty);
         }
 
         public void GetObjectData(SerializationInfo info, StreamingContext context)
@@ -280,6 +283,7 @@ namespace AutoDialerOperator.Data
             Guard.ArgumentNotNull(info, "info");
             info.AddValue(tagContactName, contactName);
             info.AddValue(tagUri, uri);
+            info.AddValue(tagProperty, property);
         }
 
         public ContactRow CreateTaskRow(TaskData taskData)
@@ -288,6 +292,7 @@ namespace AutoDialerOperator.Data
             ContactRow row = (ContactRow)taskData.NewRow();
             row.SetContactName(contactName);
             row.SetUri(uri);
+            row.HeaderDisposition = property;
             return row;
         }
     }
