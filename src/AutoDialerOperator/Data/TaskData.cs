@@ -186,7 +186,7 @@ namespace AutoDialerOperator.Data
         #region ISerializable Members
 
         /// <summary>
-        /// Each row is written as a TaskDataRowProxy holding its contact name and URI.
+        /// Each row is written as a TaskDataRowProxy holding its contact name, URI and property.
         /// </summary>
         public override void GetObjectData(SerializationInfo info, StreamingContext context)
         {
