@@ -1,0 +1,115 @@
+public sealed class ConfigFile {
+    
+    private readonly EntryCollection entries = new EntryCollection();
+    
+    public ConfigFile(string text) {
+        ArgumentGuard.RequireNotNull(text, StringTable.Get(995279182));
+        string source = text;
+        string[] separators = new string[] {
+                System.Environment.NewLine};
+        System.Collections.Generic.List<string> lines = new System.Collections.Generic.List<string>(source.Split(separators, System.StringSplitOptions.RemoveEmptyEntries));
+        if (((lines == null) 
+                    || (lines.Count == 0))) {
+            throw new System.ArgumentException();
+        }
+        do {
+            string line = lines[0].Trim();
+            string current = line;
+            char[] delimiters = new char[] {
+                    '='};
+            string[] parts = current.Split(delimiters, 2, System.StringSplitOptions.RemoveEmptyEntries);
+            if ((2 != parts.Length)) {
+                throw new System.ArgumentException(string.Format(StringTable.Get(995279168), line));
+            }
+            string name = parts[0];
+            if (string.IsNullOrEmpty(name)) {
+                throw new System.ArgumentException(string.Format(StringTable.Get(995279168), line));
+            }
+            name = name.Trim();
+            if ((1 != name.Length)) {
+                throw new System.ArgumentException(string.Format(StringTable.Get(995279168), line));
+            }
+            string value = parts[1];
+            if (string.IsNullOrEmpty(value)) {
+                throw new System.ArgumentException(string.Format(StringTable.Get(995279168), line));
+            }
+            this.entries.Add(Attribute.Create(name, value));
+            lines.RemoveAt(0);
+        }
+        while (lines.Count != 0);
+    }
+    
+    public ConfigFile(System.Net.IPEndPoint endPoint) {
+        ArgumentGuard.RequireNotNull(endPoint, StringTable.Get(995279204));
+        this.GetEntries().Add(new Attribute(StringTable.Get(995279223), 0.ToString()));
+        this.GetEntries().Add(new OriginField(((Dimensions)(endPoint.Address))));
+        this.GetEntries().Add(new Attribute(StringTable.Get(995278991), StringTable.Get(995278983)));
+        this.GetEntries().Add(new ResourceEntry(((Dimensions)(endPoint.Address))));
+        this.GetEntries().Add(new TimingField());
+        this.GetEntries().Add(new ParsedRecord(endPoint.Port, new MediaFormat[] {
+                    MediaFormat.Pcmu,
+                    MediaFormat.Pcma,
+                    MediaFormat.TelephoneEvent}));
+        this.GetEntries().Add(new PositionedEntry(MediaFormat.Pcmu));
+        this.GetEntries().Add(new PositionedEntry(MediaFormat.Pcma));
+        this.GetEntries().Add(new ItemSpec(StringTable.Get(995278997)));
+        this.GetEntries().Add(new PositionedEntry(MediaFormat.TelephoneEvent));
+        this.GetEntries().Add(new ItemSpec(StringTable.Get(995279012), StringTable.Get(995279035)));
+    }
+    
+    public Section[] SplitSections() {
+        System.Collections.Generic.List<Section> sections = new System.Collections.Generic.List<Section>();
+        Section current = null;
+        Attribute[] items = this.GetEntries().ToArray();
+        foreach (Attribute item in items) {
+            Attribute entry = item;
+            if ((entry != null)) {
+                if ((entry.GetName() == StringTable.Get(995286793))) {
+                    if ((current != null)) {
+                        sections.Add(current);
+                    }
+                    current = new Section(this.GetSessionConnection());
+                    current.GetEntries().Add(entry);
+                }
+                else {
+                    if ((current != null)) {
+                        current.GetEntries().Add(entry);
+                    }
+                }
+            }
+        }
+        if ((current != null)) {
+            sections.Add(current);
+        }
+        return sections.ToArray();
+    }
+    
+    public EntryCollection GetEntries() {
+        return this.entries;
+    }
+    
+    public override string ToString() {
+        string text = string.Empty;
+        foreach (Attribute item in this.entries) {
+            Attribute entry = item;
+            if ((entry != null)) {
+                if (!string.IsNullOrEmpty(text)) {
+                    text = (text + System.Environment.NewLine);
+                }
+                text = (text + entry.ToString());
+            }
+        }
+        return (text + System.Environment.NewLine);
+    }
+    
+    private ResourceEntry GetSessionConnection() {
+        if (((uint)(this.GetEntries().IndexOfName(StringTable.Get(995287025))) < (uint)this.GetEntries().IndexOfName(StringTable.Get(995286793)))) {
+            Attribute[] found = this.GetEntries().GetByName(StringTable.Get(995287025));
+            if (((found != null) 
+                        && (0 < found.Length))) {
+                return ((ResourceEntry)(found[0]));
+            }
+        }
+        return null;
+    }
+}
