@@ -4,9 +4,9 @@
 /// </summary>
 public sealed class AuthChallenge
 {
+	private string username;
+	private string password;
 	private string realm;
-	private string nonce;
-	private string scheme;
 
 	/// <summary>
 	/// Initializes a new instance of the AuthChallenge class given the
@@ -41,26 +41,26 @@ public sealed class AuthChallenge
 	}
 
 	public string Realm() {
-		return realm;
+		return username;
 	}
 
 	private void Realm(string value) {
-		realm = value;
+		username = value;
 	}
 
 	public string Nonce() {
-		return nonce;
+		return password;
 	}
 
 	private void Nonce(string value) {
-		nonce = value;
+		password = value;
 	}
 
 	public string Scheme() {
-		return scheme;
+		return realm;
 	}
 
 	private void Scheme(string value) {
-		scheme = value;
+		realm = value;
 	}
 }

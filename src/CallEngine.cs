@@ -21,12 +21,12 @@ internal sealed class CallEngine
     /// <summary>
     /// Each final disposition of a line.
     /// </summary>
-    private EventHandler<ProgressEventArgs> statusChanged;
+    private EventHandler<ProgressEventArgs> dispositionReported;
 
     /// <summary>
     /// Each change of a line's state.
     /// </summary>
-    private EventHandler<ProgressEventArgs> status;
+    private EventHandler<ProgressEventArgs> lineStateChanged;
 
     /// <summary>
     /// A callee has answered.
@@ -158,7 +158,7 @@ internal sealed class CallEngine
     {
         lock (this.syncRoot)
         {
-            this.statusChanged += handler;
+            this.dispositionReported += handler;
         }
     }
 
@@ -166,7 +166,7 @@ internal sealed class CallEngine
     {
         lock (this.syncRoot)
         {
-            this.statusChanged -= handler;
+            this.dispositionReported -= handler;
         }
     }
 
@@ -209,7 +209,7 @@ internal sealed class CallEngine
     {
         lock (this.syncRoot)
         {
-            this.status += handler;
+            this.lineStateChanged += handler;
         }
     }
 
@@ -221,7 +221,7 @@ internal sealed class CallEngine
             ProgressItem item = new ProgressItem(line, DateTime.Now);
             ResultStatus result = this.stopRequested ? ResultStatus.CompletedUnProcessed : this.Dial(line, session, sessionHost, item);
             completedCalls++;
-            this.Post(this.statusChanged, new ProgressEventArgs(item, line, result, completedCalls, requests.Length, DateTime.Now));
+            this.Post(this.dispositionReported, new ProgressEventArgs(item, line, result, completedCalls, requests.Length, DateTime.Now));
         }
 
         lock (this.syncRoot)
@@ -249,7 +249,7 @@ internal sealed class CallEngine
                     this.Post(this.connecting, e);
                 }
 
-                this.Post(this.status, e);
+                this.Post(this.lineStateChanged, e);
             });
             this.current = controller;
             controller.Start();

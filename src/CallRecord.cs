@@ -3,7 +3,7 @@
 /// </summary>
 internal sealed class CallRecord
 {
-    private readonly DialerLine _session;
+    private readonly DialerLine _line;
     private string _caller;
     private string _callee;
     private string _reason;
@@ -17,15 +17,15 @@ internal sealed class CallRecord
     /// </summary>
     private readonly System.Collections.Generic.List<TimeSegment> _segments = new System.Collections.Generic.List<TimeSegment>();
 
-    public CallRecord(DialerLine session)
+    public CallRecord(DialerLine line)
     {
-        Voice2Phone.Library.Helpers.Guard.ArgumentNotNull(session, StringTable.bdf(995268882));
-        this._session = session;
+        Voice2Phone.Library.Helpers.Guard.ArgumentNotNull(line, StringTable.bdf(995268882));
+        this._line = line;
     }
 
     public DialerLine Session()
     {
-        return this._session;
+        return this._line;
     }
     public string Caller()
     {
@@ -118,8 +118,7 @@ internal sealed class CallRecord
         {
             // The id is new on every call, so two renderings of the same record differ. It ties
             // the summary to its per-segment entries.
-            System.Guid guid = System.Guid.NewGuid();
-            recordId = guid.ToString();
+            recordId = System.Guid.NewGuid().ToString();
 
             result.AppendFormat(StringTable.bdf(995264517), this.Transferred() ? StringTable.bdf(995264557) : string.Empty, recordId);
 
@@ -155,12 +154,12 @@ internal sealed class CallRecord
         if (this.Segments().Count > 1)
         {
             // Zero-based index, paired with recordId to label each segment entry.
-            int recordCount = 0;
+            int segmentIndex = 0;
             foreach (TimeSegment segment in this.Segments())
             {
                 System.TimeSpan duration = segment.EndTime() - segment.StartTime();
 
-                result.AppendFormat(StringTable.bdf(995265253), recordId, recordCount, this.Transferred() ? StringTable.bdf(995264557) : string.Empty);
+                result.AppendFormat(StringTable.bdf(995265253), recordId, segmentIndex, this.Transferred() ? StringTable.bdf(995264557) : string.Empty);
 
                 result.AppendFormat(StringTable.bdf(995265042),
                     segment.StartTime().ToString(StringTable.bdf(995265180)),
@@ -169,7 +168,7 @@ internal sealed class CallRecord
 
                 result.Append(StringTable.bdf(995265233));
 
-                recordCount++;
+                segmentIndex++;
             }
         }
         return result.ToString();

@@ -13,68 +13,68 @@ public static class CompactHeaderNames
     {
         ArgumentGuard.RequireNotEmpty(name, StringTable.Get(995280277));
 
-        string tmp = name.Trim().ToLower();
+        string normalized = name.Trim().ToLower();
 
         // Checks run in order, so if two table entries normalize to the same text, the first match
         // wins.
-        if (tmp == StringTable.Get(995279829).Trim().ToLower())
+        if (normalized == StringTable.Get(995279829).Trim().ToLower())
             return StringTable.Get(995280290);
 
-        if (tmp == StringTable.Get(995279847).Trim().ToLower())
+        if (normalized == StringTable.Get(995279847).Trim().ToLower())
             return StringTable.Get(995286793);
 
-        if (tmp == StringTable.Get(995280314).Trim().ToLower())
+        if (normalized == StringTable.Get(995280314).Trim().ToLower())
             return StringTable.Get(995280325);
 
-        if (tmp == StringTable.Get(995279521).Trim().ToLower())
+        if (normalized == StringTable.Get(995279521).Trim().ToLower())
             return StringTable.Get(995280349);
 
-        if (tmp == StringTable.Get(995279597).Trim().ToLower())
+        if (normalized == StringTable.Get(995279597).Trim().ToLower())
             return StringTable.Get(995287025);
 
-        if (tmp == StringTable.Get(995279817).Trim().ToLower())
+        if (normalized == StringTable.Get(995279817).Trim().ToLower())
             return StringTable.Get(995280341);
 
-        if (tmp == StringTable.Get(995280365).Trim().ToLower())
+        if (normalized == StringTable.Get(995280365).Trim().ToLower())
             return StringTable.Get(995278991);
 
-        if (tmp == StringTable.Get(995280383).Trim().ToLower())
+        if (normalized == StringTable.Get(995280383).Trim().ToLower())
             return StringTable.Get(995280143);
 
-        if (tmp == StringTable.Get(995279836).Trim().ToLower())
+        if (normalized == StringTable.Get(995279836).Trim().ToLower())
             return StringTable.Get(995286809);
 
-        if (tmp == StringTable.Get(995279531).Trim().ToLower())
+        if (normalized == StringTable.Get(995279531).Trim().ToLower())
             return StringTable.Get(995279223);
 
-        if (tmp == StringTable.Get(995280135).Trim().ToLower())
+        if (normalized == StringTable.Get(995280135).Trim().ToLower())
             return StringTable.Get(995280146);
 
-        if (tmp == StringTable.Get(995280170).Trim().ToLower())
+        if (normalized == StringTable.Get(995280170).Trim().ToLower())
             return StringTable.Get(995280189);
 
-        if (tmp == StringTable.Get(995280181).Trim().ToLower())
+        if (normalized == StringTable.Get(995280181).Trim().ToLower())
             return StringTable.Get(995280219);
 
-        if (tmp == StringTable.Get(995280211).Trim().ToLower())
+        if (normalized == StringTable.Get(995280211).Trim().ToLower())
             return StringTable.Get(995280253);
 
-        if (tmp == StringTable.Get(995280245).Trim().ToLower())
+        if (normalized == StringTable.Get(995280245).Trim().ToLower())
             return StringTable.Get(995286785);
 
-        if (tmp == StringTable.Get(995280009).Trim().ToLower())
+        if (normalized == StringTable.Get(995280009).Trim().ToLower())
             return StringTable.Get(995280023);
 
-        if (tmp == StringTable.Get(995280047).Trim().ToLower())
+        if (normalized == StringTable.Get(995280047).Trim().ToLower())
             return StringTable.Get(995286801);
 
-        if (tmp == StringTable.Get(995280056).Trim().ToLower())
+        if (normalized == StringTable.Get(995280056).Trim().ToLower())
             return StringTable.Get(995280075);
 
-        if (tmp == StringTable.Get(995280067).Trim().ToLower())
+        if (normalized == StringTable.Get(995280067).Trim().ToLower())
             return StringTable.Get(995280111);
 
-        if (tmp == StringTable.Get(995280103).Trim().ToLower())
+        if (normalized == StringTable.Get(995280103).Trim().ToLower())
             return StringTable.Get(995280112);
 
         return null;

@@ -4,20 +4,18 @@ public sealed class ConfigFile {
     
     public ConfigFile(string text) {
         ArgumentGuard.RequireNotNull(text, StringTable.Get(995279182));
-        string source = text;
         string[] separators = new string[] {
                 System.Environment.NewLine};
-        System.Collections.Generic.List<string> lines = new System.Collections.Generic.List<string>(source.Split(separators, System.StringSplitOptions.RemoveEmptyEntries));
+        System.Collections.Generic.List<string> lines = new System.Collections.Generic.List<string>(text.Split(separators, System.StringSplitOptions.RemoveEmptyEntries));
         if (((lines == null) 
                     || (lines.Count == 0))) {
             throw new System.ArgumentException();
         }
         do {
             string line = lines[0].Trim();
-            string current = line;
             char[] delimiters = new char[] {
                     '='};
-            string[] parts = current.Split(delimiters, 2, System.StringSplitOptions.RemoveEmptyEntries);
+            string[] parts = line.Split(delimiters, 2, System.StringSplitOptions.RemoveEmptyEntries);
             if ((2 != parts.Length)) {
                 throw new System.ArgumentException(string.Format(StringTable.Get(995279168), line));
             }
@@ -61,8 +59,7 @@ public sealed class ConfigFile {
         System.Collections.Generic.List<Section> sections = new System.Collections.Generic.List<Section>();
         Section current = null;
         Attribute[] items = this.GetEntries().ToArray();
-        foreach (Attribute item in items) {
-            Attribute entry = item;
+        foreach (Attribute entry in items) {
             if ((entry != null)) {
                 if ((entry.GetName() == StringTable.Get(995286793))) {
                     if ((current != null)) {
@@ -90,8 +87,7 @@ public sealed class ConfigFile {
     
     public override string ToString() {
         string text = string.Empty;
-        foreach (Attribute item in this.entries) {
-            Attribute entry = item;
+        foreach (Attribute entry in this.entries) {
             if ((entry != null)) {
                 if (!string.IsNullOrEmpty(text)) {
                     text = (text + System.Environment.NewLine);

@@ -19,7 +19,7 @@ internal sealed class DialerForm : System.Windows.Forms.Form, AutoDialerOperator
     }
 
     public void BindPresenter<TView>(ViewPresenter<TView> viewPresenter) where TView : System.Windows.Forms.Control, AutoDialerOperator.UI.IView {
-        presenter = (object) viewPresenter as DialerPresenter;
+        presenter = viewPresenter as DialerPresenter;
         presenter.RegisterClickHandler(chkNumber, new ViewCommand(presenter.UpdateState));
         presenter.RegisterClickHandler(chkActions, new ViewCommand(presenter.UpdateState));
         presenter.RegisterClickHandler(btnChangeFile, new ViewCommand(presenter.ChangeFilePath));

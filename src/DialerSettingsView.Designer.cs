@@ -104,7 +104,7 @@ sealed partial class DialerSettingsView
         // 
         // pictureBox1
         // 
-        this.pictureBox1.Image = (System.Drawing.Image)ImageResources.GetBannerImage();
+        this.pictureBox1.Image = ImageResources.GetBannerImage();
         this.pictureBox1.Location = new System.Drawing.Point(10, 80);
         this.pictureBox1.Name = StringTable.GetString(995271603);
         this.pictureBox1.Size = new System.Drawing.Size(220, 15);

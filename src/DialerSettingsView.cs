@@ -99,9 +99,9 @@ sealed partial class DialerSettingsView : DialerViewBase
 
     public void SetChoices(string[] values)
     {
-        string[] drop_down_setting = values ?? new string[0];
-        this.comboBoxProject.Items.AddRange(drop_down_setting);
-        this.comboBoxIpDatabase.Items.AddRange(drop_down_setting);
+        string[] choices = values ?? new string[0];
+        this.comboBoxProject.Items.AddRange(choices);
+        this.comboBoxIpDatabase.Items.AddRange(choices);
     }
 
     public bool GetOptionOne()

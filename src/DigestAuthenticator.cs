@@ -39,25 +39,25 @@ public static class DigestAuthenticator
 			}
 		} 
 
-		string username = preferredProofChallenge.ThirdParameter;
+		string nonce = preferredProofChallenge.ThirdParameter;
 		string realm = preferredProofChallenge.SecondParameter;
-		if (string.IsNullOrEmpty( username ) ||
+		if (string.IsNullOrEmpty( nonce ) ||
 			string.IsNullOrEmpty( realm )) {
 			return false;
 		}
 
-		username = username.Trim();
+		nonce = nonce.Trim();
 		realm = realm.Trim();
-		if (string.IsNullOrEmpty( username ) ||
+		if (string.IsNullOrEmpty( nonce ) ||
 			string.IsNullOrEmpty( realm )) {
 			return false;
 		}
 
-		string opaque = preferredProofChallenge.FirstParameter;
-		if (!IdGenerator.IsBlank(opaque) && !string.Equals(opaque, StringTable.Get(995279100), StringComparison.InvariantCultureIgnoreCase)) {
+		string algorithm = preferredProofChallenge.FirstParameter;
+		if (!IdGenerator.IsBlank(algorithm) && !string.Equals(algorithm, StringTable.Get(995279100), StringComparison.InvariantCultureIgnoreCase)) {
 			return false;
 		}
-		opaque = StringTable.Get(995279100);
+		algorithm = StringTable.Get(995279100);
 
 		AuthChallenge credential = FindCredential(credentials, realm);
 		if (credential == null) {
@@ -68,10 +68,10 @@ public static class DigestAuthenticator
 		Guid cnonceValue = Guid.NewGuid();
 		string cnonce = cnonceValue.ToString().Replace(StringTable.Get(995270543), string.Empty).ToLower();
 
-		string nonce = preferredProofChallenge.FifthParameter;
+		string qop = preferredProofChallenge.FifthParameter;
 
-		string response2 = ComputeResponse(credential, username, request.Method(),
-			request.Uri(), realm, nonce, cnonce);
+		string response2 = ComputeResponse(credential, nonce, request.Method(),
+			request.Uri(), realm, qop, cnonce);
 		if (string.IsNullOrEmpty( response2 ) ) {
 			return false;
 		}
@@ -80,14 +80,14 @@ public static class DigestAuthenticator
 		ProxyAuthenticateHeader hdr = new ProxyAuthenticateHeader( httpHeader );
 		hdr.Values().Add(new Sip.Messaging.ValueProxyAuthenticate(StringTable.Get(995270519), string.Format(StringTable.Get(995279090), credential.Realm()), true));
 		hdr.Values().Add(new Sip.Messaging.ValueProxyAuthenticate(StringTable.Get(995278854), realm));
-		hdr.Values().Add(new Sip.Messaging.ValueProxyAuthenticate(StringTable.Get(995278874), username));
+		hdr.Values().Add(new Sip.Messaging.ValueProxyAuthenticate(StringTable.Get(995278874), nonce));
 		hdr.Values().Add(new Sip.Messaging.ValueProxyAuthenticate(StringTable.Get(995269481), string.Format(StringTable.Get(995279090), request.Uri().ToString())));
 		hdr.Values().Add(new Sip.Messaging.ValueProxyAuthenticate(StringTable.Get(995278894), string.Format(StringTable.Get(995279090), response2)));
-		hdr.Values().Add(new Sip.Messaging.ValueProxyAuthenticate(StringTable.Get(995278881), opaque));
+		hdr.Values().Add(new Sip.Messaging.ValueProxyAuthenticate(StringTable.Get(995278881), algorithm));
 
-		if (!IdGenerator.IsBlank(nonce)) {
+		if (!IdGenerator.IsBlank(qop)) {
 			hdr.Values().Add(new Sip.Messaging.ValueProxyAuthenticate(StringTable.Get(995278897), string.Format(StringTable.Get(995279090), cnonce)));
-			hdr.Values().Add(new Sip.Messaging.ValueProxyAuthenticate(StringTable.Get(995278914), nonce.Trim().Replace(StringTable.Get(995278936), string.Empty)));
+			hdr.Values().Add(new Sip.Messaging.ValueProxyAuthenticate(StringTable.Get(995278914), qop.Trim().Replace(StringTable.Get(995278936), string.Empty)));
 			hdr.Values().Add(new Sip.Messaging.ValueProxyAuthenticate(StringTable.Get(995278928), StringTable.Get(995278953)));
 		}
 
@@ -114,27 +114,26 @@ public static class DigestAuthenticator
 			return null;
 		}
 
-		AuthChallenge defaultRealm = null;
-		foreach (AuthChallenge cr in credentials) {
-			AuthChallenge credential = cr;
+		AuthChallenge realmMatch = null;
+		foreach (AuthChallenge credential in credentials) {
 			if (credential != null) {
 				if (credential.Scheme() == StringTable.Get(995266786)) {
 					return credential;
 				}
-				if (defaultRealm == null && credential.Scheme() == realmValue) {
-					defaultRealm = credential;
+				if (realmMatch == null && credential.Scheme() == realmValue) {
+					realmMatch = credential;
 				}
 			}
 		}
 
-		return defaultRealm;
+		return realmMatch;
 	}
 
 	// The formula for this is defined in RFC2617.
 	private static string ComputeResponse(AuthChallenge credential,
-		string username, string password, Sip.SipUri uri, string realm,
-		string nonce, string cnonce) {
-		if (credential == null || username == null || password == null || uri == null || realm == null)
+		string nonce, string method, Sip.SipUri uri, string realm,
+		string qop, string cnonce) {
+		if (credential == null || nonce == null || method == null || uri == null || realm == null)
 			return string.Empty;
 
 		// The string to hash for the first part.
@@ -143,8 +142,8 @@ public static class DigestAuthenticator
 		if (credential_user == null || credential_pass == null) {
 			return string.Empty;
 		}
-		string username2 = username.Trim().Replace(StringTable.Get(995278936), string.Empty);
-		string password2 = password.Trim().Replace(StringTable.Get(995278936), string.Empty);
+		string nonce2 = nonce.Trim().Replace(StringTable.Get(995278936), string.Empty);
+		string method2 = method.Trim().Replace(StringTable.Get(995278936), string.Empty);
 		string realm2 = realm.Trim().Replace(StringTable.Get(995278936), string.Empty);
 		string uriString = uri.ToString();
 
@@ -155,17 +154,17 @@ public static class DigestAuthenticator
 		byte[] credentialHash = md5.ComputeHash(Encoding.UTF8.GetBytes(toHash));
 		string credentialHashHex = BitConverter.ToString(credentialHash).ToLower().Replace(StringTable.Get(995270543), string.Empty);
 
-		string requestString = password2 + StringTable.Get(995286885) + uriString;
+		string requestString = method2 + StringTable.Get(995286885) + uriString;
 		byte[] requestHash = md5.ComputeHash(Encoding.UTF8.GetBytes(requestString));
 		string requestHashHex = BitConverter.ToString(requestHash).ToLower().Replace(StringTable.Get(995270543), string.Empty);
 
 		byte[] resultHash = null;
-		if (IdGenerator.IsBlank(nonce) || IdGenerator.IsBlank(cnonce)) {
-			resultHash = md5.ComputeHash(Encoding.UTF8.GetBytes(credentialHashHex + StringTable.Get(995286885) + username2 + StringTable.Get(995286885) + requestHashHex));
+		if (IdGenerator.IsBlank(qop) || IdGenerator.IsBlank(cnonce)) {
+			resultHash = md5.ComputeHash(Encoding.UTF8.GetBytes(credentialHashHex + StringTable.Get(995286885) + nonce2 + StringTable.Get(995286885) + requestHashHex));
 		}
 		else {
-			string nonce2 = nonce.Trim().Replace(StringTable.Get(995278936), string.Empty);
-			resultHash = md5.ComputeHash(Encoding.UTF8.GetBytes(credentialHashHex + StringTable.Get(995286885) + username2 + StringTable.Get(995278968) + cnonce + StringTable.Get(995286885) + nonce2 + StringTable.Get(995286885) + requestHashHex));
+			string qop2 = qop.Trim().Replace(StringTable.Get(995278936), string.Empty);
+			resultHash = md5.ComputeHash(Encoding.UTF8.GetBytes(credentialHashHex + StringTable.Get(995286885) + nonce2 + StringTable.Get(995278968) + cnonce + StringTable.Get(995286885) + qop2 + StringTable.Get(995286885) + requestHashHex));
 		}
 
 		if (resultHash != null && resultHash.Length > 0) {

@@ -11,11 +11,11 @@ public sealed class Dimensions
     private readonly string addressType;
     private readonly string address;
 
-    public Dimensions(string a, string b, string c)
+    public Dimensions(string networkType, string addressType, string address)
     {
-        this.networkType = a;
-        this.addressType = b;
-        this.address = c;
+        this.networkType = networkType;
+        this.addressType = addressType;
+        this.address = address;
     }
 
     public static explicit operator Dimensions(IPAddress address)

@@ -39,10 +39,10 @@ public static class EndPointResolver
 			return null;
 		}
 
-		string host2 = host.Trim();
+		string trimmedHost = host.Trim();
 		lock (hostCache) {
-			if (hostCache.ContainsKey(host2)) {
-				return hostCache[host2];
+			if (hostCache.ContainsKey(trimmedHost)) {
+				return hostCache[trimmedHost];
 			}
 		}
 
@@ -53,8 +53,8 @@ public static class EndPointResolver
 		IPAddress[] dnsEntries = Dns.GetHostAddresses(host);
 
 		lock (hostCache) {
-			if (hostCache.ContainsKey(host2)) {
-				return hostCache[host2];
+			if (hostCache.ContainsKey(trimmedHost)) {
+				return hostCache[trimmedHost];
 			}
 
 			if (dnsEntries == null || dnsEntries.Length == 0) {
@@ -75,7 +75,7 @@ public static class EndPointResolver
 				throw new SocketException(11001);
 			}
 
-			hostCache.Add(host2, ipAddress);
+			hostCache.Add(trimmedHost, ipAddress);
 			return ipAddress;
 		}
 	}

@@ -42,7 +42,7 @@ internal sealed class EntryListView : DialerViewBase
         this.InitializeComponent();
         // The grid's cancel notification is passed on as this view's Closing event, so subscribers
         // of Closing can veto it through the CancelEventArgs.
-        _DataGridView.AddRowDeleting(new EventHandler<CancelEventArgs>(DataGridView_Cancel));
+        _DataGridView.AddRowDeleting(new EventHandler<CancelEventArgs>(DataGridView_RowDeleting));
         // Created after InitializeComponent because it needs the grid to already exist.
         _Positioner = new RowPopupPositioner(_DataGridView, Program.GetMainForm());
     }
@@ -490,7 +490,7 @@ internal sealed class EntryListView : DialerViewBase
     /// The same CancelEventArgs instance is passed through, so a Cancel set by a Closing handler
     /// reaches the grid.
     /// </summary>
-    private void DataGridView_Cancel(object sender, CancelEventArgs e)
+    private void DataGridView_RowDeleting(object sender, CancelEventArgs e)
     {
         OnClosing(e);
     }

@@ -8,9 +8,9 @@ internal sealed class EventChannel : IDisposable
 {
     private readonly StreamPlayer player;
 
-    public EventChannel(DispatchQueue queue, string name)
+    public EventChannel(DispatchQueue queue, string path)
     {
-        using (Stream stream = File.OpenRead(name))
+        using (Stream stream = File.OpenRead(path))
         {
             this.player = new StreamPlayer(queue, stream);
         }

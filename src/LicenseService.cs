@@ -85,9 +85,9 @@ internal static class LicenseService
       return null;  
     }
 
-    var items = new AuthChallenge(company, email);
+    var sipCredential = new AuthChallenge(company, email);
 
-    return new[] {items};
+    return new[] {sipCredential};
   }
 
   public static SipContact CreateAccount(CredentialInfo credential)

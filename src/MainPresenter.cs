@@ -5,8 +5,7 @@ internal sealed class MainPresenter : ViewPresenter<MainForm> {
     private readonly InputPresenter inputPresenter = new InputPresenter();
     
     public MainPresenter() {
-        foreach (ICallEvents item in CreatePages()) {
-            ICallEvents page = item;
+        foreach (ICallEvents page in CreatePages()) {
             this.pages.Add(page);
             page.AddModifiedChanged(new System.EventHandler<System.EventArgs>(this.OnModifiedChanged));
             page.AddFailed(new System.EventHandler<System.EventArgs>(this.OnFailed));
@@ -125,8 +124,7 @@ internal sealed class MainPresenter : ViewPresenter<MainForm> {
     }
     
     private ICallEvents FindPage(System.Type pageType) {
-        foreach (ICallEvents item in this.pages) {
-            ICallEvents page = item;
+        foreach (ICallEvents page in this.pages) {
             if (((null != page) 
                         && page.GetType().Equals(pageType))) {
                 return page;

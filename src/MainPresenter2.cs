@@ -47,8 +47,8 @@ internal sealed class MainPresenter2 : PresenterBase<EntryListView>
     /// <summary>
     /// Called when [user controls loaded].
     /// </summary>
-    /// <param name="state">if set to <c>true</c> [state].</param>
-    public override void OnUserControlsLoaded(bool state)
+    /// <param name="added">if set to <c>true</c> [added].</param>
+    public override void OnUserControlsLoaded(bool added)
     {
         // Rebinding only when the source differs avoids resetting the grid, and its selection,
         // when it is already bound to the current table.
@@ -68,7 +68,7 @@ internal sealed class MainPresenter2 : PresenterBase<EntryListView>
 
         // The view's closing hook is used to delete the selected rows; OnAdd always cancels the
         // event so the grid never removes rows itself.
-        GetView().Closing += new EventHandler<CancelEventArgs>(OnAdd);
+        GetView().Closing += new EventHandler<CancelEventArgs>(OnRowsDeleting);
 
         ContactData.Default.ColumnChanged += new DataColumnChangeEventHandler(OnColumnChanged);
 
@@ -84,7 +84,7 @@ internal sealed class MainPresenter2 : PresenterBase<EntryListView>
     /// </summary>
     /// <param name="sender">The source of the event.</param>
     /// <param name="e">The <see cref="System.ComponentModel.CancelEventArgs"/> instance containing the event data.</param>
-    private void OnAdd(object sender, CancelEventArgs e)
+    private void OnRowsDeleting(object sender, CancelEventArgs e)
     {
         // Identify the selected rows to be deleted
         List<DataRow> rowsToDelete = new List<DataRow>();
@@ -313,7 +313,7 @@ internal sealed class MainPresenter2 : PresenterBase<EntryListView>
         }
         finally
         {
-            ((IDisposable)dialog).Dispose();
+            dialog.Dispose();
         }
     }
 
@@ -399,7 +399,7 @@ internal sealed class MainPresenter2 : PresenterBase<EntryListView>
         }
         finally
         {
-            ((IDisposable)dialog).Dispose();
+            dialog.Dispose();
         }
 
         // This runs only after a successful read. A cancel or exception skips it, and a null read

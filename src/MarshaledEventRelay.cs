@@ -21,7 +21,7 @@ internal sealed class MarshaledEventRelay : IDisposable {
         this.eventChannel = new EventChannel(this.dispatchQueue, operatorName);
         this.synchronizingObject = synchronizingObject;
 
-        this.eventChannel.Subscribe(new EventHandler<EventArgs>(this.OnApplicationStateChanged));
+        this.eventChannel.Subscribe(new EventHandler<EventArgs>(this.OnSoundPlayed));
     }
 
     public void OnSourceRaised(ViewCommand command) {
@@ -60,7 +60,7 @@ internal sealed class MarshaledEventRelay : IDisposable {
 
     #endregion
 
-    private void OnApplicationStateChanged(object sender, EventArgs e) {
+    private void OnSoundPlayed(object sender, EventArgs e) {
         ViewCommand command = this.pendingCommand;
         if (command != null) {
             this.synchronizingObject.Invoke(command, null);

@@ -29,7 +29,7 @@ internal sealed class MessagePresenter : ViewPresenter<DialogView>
 
     #region Public static methods
     public static void ShowMessage(
-        DialogKind mode, string s, IWin32Window owner)
+        DialogKind mode, string message, IWin32Window owner)
     {
         // Each branch must set title, header, icon, checkbox and taskbar flag, because the shared
         // view keeps the previous call's values.
@@ -59,7 +59,7 @@ internal sealed class MessagePresenter : ViewPresenter<DialogView>
         // Stored before ShowDialog because LogProductRecord runs while the dialog is open and
         // picks the log key from this mode.
         displayer.displayMode = mode;
-        displayer.GetView().SetMessage(s);
+        displayer.GetView().SetMessage(message);
         // Blocks until the dialog closes; commands bound to its buttons run inside this call.
         displayer.GetView().ShowDialog(owner);
     }

@@ -3,13 +3,13 @@ using System.Runtime.InteropServices;
 public abstract class NativeBufferHolder : DisposableBase
 {
 	protected int Status;
-	private readonly int size;
+	private readonly int deviceId;
 	protected nint handle = IntPtr.Zero;
 	internal readonly SafeStructHandle<WaveHeader>[] buffers = new SafeStructHandle<WaveHeader>[5];
 
-	protected NativeBufferHolder(int size)
+	protected NativeBufferHolder(int deviceId)
 	{
-		this.size = size;
+		this.deviceId = deviceId;
 	}
 
 	public bool IsInvalid()
@@ -21,7 +21,7 @@ public abstract class NativeBufferHolder : DisposableBase
 
 	protected int GetSize()
 	{
-		return size;
+		return deviceId;
 	}
 
 	/// <summary>
@@ -41,9 +41,9 @@ public abstract class NativeBufferHolder : DisposableBase
 		{
 			if (!buffers[i].IsClosed)
 			{
-				if (buffers[i].ReadValue().Handle != IntPtr.Zero)
+				if (buffers[i].ReadValue().Data != IntPtr.Zero)
 				{
-					Marshal.FreeHGlobal(buffers[i].ReadValue().Handle);
+					Marshal.FreeHGlobal(buffers[i].ReadValue().Data);
 				}
 
 				buffers[i].Dispose();

@@ -10,7 +10,7 @@ internal sealed class SentenceReader
 {
     private readonly string text;
     private int position;
-    private readonly char[] del = { '.', '!', '?' };
+    private readonly char[] delimiters = { '.', '!', '?' };
 
     public SentenceReader(string text)
     {
@@ -28,14 +28,14 @@ internal sealed class SentenceReader
     {
         // The delimiter is counted in the portion, so "Hi. Bye." from position 0 yields "Hi." and
         // moves position to 3. With no delimiter left, the rest of the text is taken.
-        int lastPos = Text().IndexOfAny( this.del, this.position);
-        int count = lastPos == -1 ? this.Text().Length - this.position : lastPos - this.position + 1;
+        int delimiterIndex = Text().IndexOfAny( this.delimiters, this.position);
+        int count = delimiterIndex == -1 ? this.Text().Length - this.position : delimiterIndex - this.position + 1;
         // A sentence over 500 characters is cut here, and the next call resumes mid-sentence.
         count = Math.Min( count, 500);
-        string resTxt = this.Text().Substring(this.position, count);
+        string sentence = this.Text().Substring(this.position, count);
         this.position += count;
 
-        return resTxt.Trim();
+        return sentence.Trim();
     }
 
     public string Text()

@@ -7,13 +7,13 @@ using System.Collections.Generic;
 public sealed class ParsedRecord : Attribute
 {
     private readonly int port;
-    private readonly List<int> values = new List<int>();
+    private readonly List<int> payloadTypes = new List<int>();
 
     public ParsedRecord(int port, MediaFormat[] formats)
         : base(StringTable.Get(995286793), "audio " + port + " RTP/AVP " + string.Join(" ", MediaFormat.ToNumbers(formats)))
     {
         this.port = port;
-        this.values.AddRange(MediaFormat.ToNumbers(formats));
+        this.payloadTypes.AddRange(MediaFormat.ToNumbers(formats));
     }
 
     internal ParsedRecord(string value) : base(StringTable.Get(995286793), value)
@@ -24,7 +24,7 @@ public sealed class ParsedRecord : Attribute
 
         this.port = int.Parse(terms[1]);
         for (int i = 3; i < terms.Length; i++)
-            this.values.Add(int.Parse(terms[i]));
+            this.payloadTypes.Add(int.Parse(terms[i]));
     }
 
     /// <summary>
@@ -40,6 +40,6 @@ public sealed class ParsedRecord : Attribute
     /// </summary>
     public List<int> Values()
     {
-        return this.values;
+        return this.payloadTypes;
     }
 }

@@ -73,7 +73,7 @@ internal abstract class PresenterBase<T> : ViewPresenter<T>, ICallEvents where T
         this.failed += handler;
     }
 
-    public virtual void OnUserControlsLoaded(bool state)
+    public virtual void OnUserControlsLoaded(bool added)
     {
     }
 

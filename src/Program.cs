@@ -115,17 +115,17 @@ internal static class Program
     /// <returns>True or false</returns>
     static bool IsTrue(Dictionary<string, string> dict, string key)
     {
-        var args = false;
+        var result = false;
         if (dict.ContainsKey(key))
         {
             // This situation would occur if in the command line did not provide
             // an = sign
             if (string.IsNullOrEmpty(dict[key]))
-                args = true;
+                result = true;
             else
-                bool.TryParse(dict[key], out args);
+                bool.TryParse(dict[key], out result);
         }
-        return args;        
+        return result;        
     }
 
     /// <summary>
@@ -137,9 +137,8 @@ internal static class Program
 
         var passedArgs = new Dictionary<string, string>();
         // Store passed argument to a dictionay
-        foreach (var item0 in args)
+        foreach (var item in args)
         {
-            var item = item0;
             var values = item.Split('=');
             if (values != null && values.Length > 0)
             {

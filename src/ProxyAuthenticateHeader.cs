@@ -54,9 +54,7 @@ public sealed class ProxyAuthenticateHeader : HeaderBase<ValueProxyAuthenticate>
     /// </summary>
     private string GetValueFromParameterName(string name)
     {
-        ValueProxyAuthenticate[] parameters = this.GetValues().ToArray();
-
-        foreach(ValueProxyAuthenticate param in parameters)
+        foreach(ValueProxyAuthenticate param in this.GetValues().ToArray())
         {
             if (param != null && !string.IsNullOrEmpty(param.Name) && param.Name.Trim().ToLower() == name.Trim().ToLower())
                 return param.Data;

@@ -21,14 +21,14 @@ public sealed class QuantityItemSpec : ItemSpec
         SetDimensions(dimensions);
     }
 
-    internal QuantityItemSpec(string param)
-        : base(StringTable.Get(995286894), param)
+    internal QuantityItemSpec(string text)
+        : base(StringTable.Get(995286894), text)
     {
-        ArgumentGuard.RequireNotEmpty(param, StringTable.Get(995286657));
+        ArgumentGuard.RequireNotEmpty(text, StringTable.Get(995286657));
 
         // Needs exactly four space-separated terms: a quantity and three dimensions, e.g. "2 10 20
         // 30". Repeated spaces are ignored.
-        string[] terms = param.Split(new char[] { ' ' },
+        string[] terms = text.Split(new char[] { ' ' },
             StringSplitOptions.RemoveEmptyEntries);
         if (terms == null || terms.Length != 4)
         {

@@ -11,7 +11,7 @@ internal sealed class ReadyState : StateBase
     /// <param name="status">架電待ちの状態。</param>
     public ReadyState(ResultStatus status) : base(status)
     {
-        if ((int)status > 3)
+        if (status > ResultStatus.ReadyRejected)
         {
             throw new ArgumentOutOfRangeException();
         }

@@ -191,13 +191,13 @@ public sealed class RecordingDevice : WaveDevice
         WaveHeader* header = (WaveHeader*)handle.DangerousGetHandle().ToPointer();
         if ((header->Flags & WaveHeaderFlags.Done) == WaveHeaderFlags.Done)
         {
-            buffer.SetLength(header->ReservedInt1);
+            buffer.SetLength(header->BytesRecorded);
             if (buffer.GetLength() > buffer.GetData().Length)
             {
                 buffer.SetLength(buffer.GetData().Length);
             }
 
-            Marshal.Copy(header->Handle, buffer.GetData(), 0, buffer.GetLength());
+            Marshal.Copy(header->Data, buffer.GetData(), 0, buffer.GetLength());
             WaveInterop.AddInBuffer(DeviceHandle, handle);
         }
     }
@@ -382,7 +382,7 @@ public sealed class PlaybackDevice : WaveDevice
             WaveHeader* header = (WaveHeader*)handle.DangerousGetHandle().ToPointer();
             if ((header->Flags & WaveHeaderFlags.InQueue) != WaveHeaderFlags.InQueue)
             {
-                Marshal.Copy(buffer.GetData(), 0, header->Handle, BufferLength);
+                Marshal.Copy(buffer.GetData(), 0, header->Data, BufferLength);
                 WaveInterop.WriteOutBuffer(DeviceHandle, handle);
                 return;
             }

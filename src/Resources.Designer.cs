@@ -7,19 +7,19 @@ public sealed class OperatorException : System.ApplicationException
     {
     }
 
-    public OperatorException(string e)
-        : base(e)
+    public OperatorException(string message)
+        : base(message)
     {
     }
 
-    public OperatorException(string e, System.Exception z)
-        : base(e, z)
+    public OperatorException(string message, System.Exception innerException)
+        : base(message, innerException)
     {
     }
 
-    private OperatorException(System.Runtime.Serialization.SerializationInfo e
-                        , System.Runtime.Serialization.StreamingContext m)
-        : base(e, m)
+    private OperatorException(System.Runtime.Serialization.SerializationInfo info
+                        , System.Runtime.Serialization.StreamingContext context)
+        : base(info, context)
     {
     }
 }

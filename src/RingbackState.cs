@@ -26,7 +26,7 @@ internal sealed class RingbackState : StateBase
     public override void Start(StateArgs e)
     {
         base.Start(e);
-        timer.Change(GetArgs().GetLine().GetRingTimeout(), -1);
+        timer.Change(GetArgs().GetLine().GetRingTimeout(), Timeout.Infinite);
     }
 
     /// <summary>

@@ -17,41 +17,41 @@ public sealed class RoutePlan
 	
 	private List<SipUri> routes = new List<SipUri>();
 
-	public RoutePlan(SipRequest request, SipResponse final) {
+	public RoutePlan(SipRequest request, SipResponse response) {
 		ArgumentGuard.RequireValidRequest(request);
-		ArgumentGuard.RequireValidResponse(final);
+		ArgumentGuard.RequireValidResponse(response);
 
 		// This transaction is invalid if the final response is a provisional.
-		if (final.Status() <= StatusCode.Trying ||
-			StatusCode.IsFailure(final)) {
+		if (response.Status() <= StatusCode.Trying ||
+			StatusCode.IsFailure(response)) {
 			throw new ArgumentException(StringTable.Get(995278894));
 		}
 
 		IsSecure(request.Uri().Secure);
 
 		// Build our route set.
-		HeaderEntry[] ourRecordRouteHeaders = final.Headers().Get<HeaderEntry>(StringTable.Get(995279772));
+		HeaderEntry[] ourRecordRouteHeaders = response.Headers().Get<HeaderEntry>(StringTable.Get(995279772));
 		if (ourRecordRouteHeaders != null && ourRecordRouteHeaders.Length > 0) {
 			// The list of headers is given to us in reverse order. We need to
 			// add these in reverse order to the route set.
 			for (int index = ourRecordRouteHeaders.Length - 1; index >= 0; index--) {
 				for (int j = ourRecordRouteHeaders[index].Values().Count() - 1; j >= 0; j--) {
-					SipUri sip_uri = ourRecordRouteHeaders[index].Values().Item(j).Uri.Clone();
-						routes.Add(sip_uri);
+					SipUri routeUri = ourRecordRouteHeaders[index].Values().Item(j).Uri.Clone();
+						routes.Add(routeUri);
 				}
 			}
 		}
 
-		UpdateContactUri(final);
+		UpdateContactUri(response);
 		CSeq(request.CSeq().Number);
 		ResponseCode(-1);
 		CallId(request.CallId().Value());
 		FromTag(request.From().Tag);
-		ToTag(final.To().Tag);
+		ToTag(response.To().Tag);
 		ToUri(request.Headers().To().Uri.Clone());
 		FromUri(request.Headers().From().Uri.Clone());
 
-		SecurityMode((SecurityMode)(StatusCode.IsSuccess(final) ? 1 : 0));
+		SecurityMode((SecurityMode)(StatusCode.IsSuccess(response) ? 1 : 0));
 	}
 
 	public string CallId() {

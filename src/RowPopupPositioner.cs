@@ -13,7 +13,7 @@ sealed class RowPopupPositioner : ViewPresenter<PromptControl>
 	private bool centerForce;
 	private bool centerVisible;
 	private bool centering;
-	private DialerLine beecall;
+	private DialerLine connectingLine;
 
 	private readonly DataGridView dg;
 	private readonly Control parent;
@@ -59,7 +59,7 @@ sealed class RowPopupPositioner : ViewPresenter<PromptControl>
 	public void SetRequested(bool value)
 	{
 		centerForce = value;
-		Centerpoint(); // refresh
+		RefreshPopup(); // refresh
 	}
 
 	public void RequestRefresh()
@@ -71,10 +71,10 @@ sealed class RowPopupPositioner : ViewPresenter<PromptControl>
 	{
 		CallEngine.GetInstance().Accept();
 		GetView().CancelEnabled(false);
-		// Accepting the call starts the elapsed clock; before this, Centerpoint shows the idle
+		// Accepting the call starts the elapsed clock; before this, RefreshPopup shows the idle
 		// text.
 		connect = DateTime.Now;
-		Centerpoint();
+		RefreshPopup();
 	}
 
 	private void CallEngine_StatusChanged(object sender, ProgressEventArgs e)
@@ -84,31 +84,31 @@ sealed class RowPopupPositioner : ViewPresenter<PromptControl>
 		if (e != null && e.Status() == ResultStatus.CompletedUnProcessed)
 			return;
 
-		centerVisible = e != null && beecall != null && ReferenceEquals(e.Line(), beecall) && e.Status() == ResultStatus.ExecutingConnect;
+		centerVisible = e != null && connectingLine != null && ReferenceEquals(e.Line(), connectingLine) && e.Status() == ResultStatus.ExecutingConnect;
 		if (!centerVisible)
 		{
-			beecall = null;
+			connectingLine = null;
 			connect = DateTime.MinValue;
 		}
 
-		Centerpoint();
+		RefreshPopup();
 	}
 
 	private void CallEngine_Stopped(object sender, EventArgs e)
 	{
 		centerForce = false;
 		centerVisible = false;
-		beecall = null;
-		Centerpoint();
+		connectingLine = null;
+		RefreshPopup();
 	}
 
 	private void CallEngine_Connecting(object sender, ProgressEventArgs e)
 	{
 		DialerLine call = e == null ? null : e.Line();
 		centerVisible = call != null;
-		beecall = call;
+		connectingLine = call;
 		connect = DateTime.MinValue;
-		Centerpoint();
+		RefreshPopup();
 
 		GetView().CancelEnabled(centerVisible);
 		GetView().TitleText(centerVisible ? call.DisplayName() : string.Empty);
@@ -119,14 +119,14 @@ sealed class RowPopupPositioner : ViewPresenter<PromptControl>
 		Program.GetMainForm().WindowState = FormWindowState.Normal;
 	}
 
-	private void Centerpoint()
+	private void RefreshPopup()
 	{
 		MarkRows();
 
-		bool dummy = centerVisible && centerForce;
-		dummy &= RelocateCenter();
+		bool visible = centerVisible && centerForce;
+		visible &= RelocateCenter();
 
-		GetView().Visible = dummy;
+		GetView().Visible = visible;
 
 		string message = string.Empty;
 		if (connect != DateTime.MinValue)
@@ -147,21 +147,21 @@ sealed class RowPopupPositioner : ViewPresenter<PromptControl>
 
 	private void MarkRows()
 	{
-		for (int dummy = dg.FirstDisplayedScrollingRowIndex; dummy < dg.FirstDisplayedScrollingRowIndex + dg.DisplayedRowCount(true); dummy++)
+		for (int rowIndex = dg.FirstDisplayedScrollingRowIndex; rowIndex < dg.FirstDisplayedScrollingRowIndex + dg.DisplayedRowCount(true); rowIndex++)
 		{
-			if (dummy < 0)
+			if (rowIndex < 0)
 				continue;
-			if (dummy >= dg.Rows.Count)
+			if (rowIndex >= dg.Rows.Count)
 				continue;
 
-			DataGridViewRow row = dg.Rows[dummy];
+			DataGridViewRow row = dg.Rows[rowIndex];
 			if (row == null)
 				continue;
 
 			ContactRow data = GetData(row);
 
 			// Rows outside the displayed range keep whatever colour they had last.
-			row.DefaultCellStyle.BackColor = beecall != null && data != null && ReferenceEquals(data, beecall.CurrentRow())
+			row.DefaultCellStyle.BackColor = connectingLine != null && data != null && ReferenceEquals(data, connectingLine.CurrentRow())
 				? GetView().BackColor
 				: row.DefaultCellStyle.BackColor = dg.DefaultCellStyle.BackColor;
 		}
@@ -169,10 +169,10 @@ sealed class RowPopupPositioner : ViewPresenter<PromptControl>
 
 	private bool RelocateCenter()
 	{
-		if (beecall == null)
+		if (connectingLine == null)
 			return false;
 
-		DataRow dataRow = beecall.CurrentRow() as DataRow;
+		DataRow dataRow = connectingLine.CurrentRow() as DataRow;
 		if (dataRow == null)
 			return false;
 
@@ -252,7 +252,7 @@ sealed class RowPopupPositioner : ViewPresenter<PromptControl>
 	{
 		if (!centering)
 		{
-			Centerpoint();
+			RefreshPopup();
 			centering = true;
 		}
 	}

@@ -7,7 +7,7 @@ internal sealed class RtpCodec
 {
     private const string Digits = "0123456789*#ABCD";
 
-    private static readonly Random Seed = new Random();
+    private static readonly Random Randomizer = new Random();
 
     private readonly uint ssrc;
 
@@ -17,11 +17,11 @@ internal sealed class RtpCodec
 
     public RtpCodec()
     {
-        lock (Seed)
+        lock (Randomizer)
         {
-            this.ssrc = (uint)Seed.Next();
-            this.sequence = (ushort)Seed.Next();
-            this.timestamp = (uint)Seed.Next();
+            this.ssrc = (uint)Randomizer.Next();
+            this.sequence = (ushort)Randomizer.Next();
+            this.timestamp = (uint)Randomizer.Next();
         }
     }
 

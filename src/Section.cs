@@ -10,16 +10,16 @@ public sealed class Section {
     }
     
     public int FirstValue() {
-        ParsedRecord record = ((ParsedRecord)(this.GetEntries()[0]));
-        return record.Code();
+        ParsedRecord mediaLine = ((ParsedRecord)(this.GetEntries()[0]));
+        return mediaLine.Code();
     }
     
     public int FindNextValue() {
-        ItemSpec[] specs = this.GetEntries().GetTypedByName(StringTable.Get(995286894));
-        foreach (ItemSpec spec in specs) {
-            QuantityItemSpec quantitySpec = (spec as QuantityItemSpec);
-            if ((quantitySpec != null)) {
-                return quantitySpec.GetQuantity();
+        ItemSpec[] rtcpLines = this.GetEntries().GetTypedByName(StringTable.Get(995286894));
+        foreach (ItemSpec line in rtcpLines) {
+            QuantityItemSpec rtcp = (line as QuantityItemSpec);
+            if ((rtcp != null)) {
+                return rtcp.GetQuantity();
             }
         }
         return (this.FirstValue() + 1);
@@ -38,22 +38,22 @@ public sealed class Section {
     }
     
     public MediaFormat[] BuildIdentities() {
-        System.Collections.Generic.List<MediaFormat> identities = new System.Collections.Generic.List<MediaFormat>();
-        ParsedRecord record = ((ParsedRecord)(this.GetEntries()[0]));
-        int[] numbers = record.Values().ToArray();
+        System.Collections.Generic.List<MediaFormat> formats = new System.Collections.Generic.List<MediaFormat>();
+        ParsedRecord mediaLine = ((ParsedRecord)(this.GetEntries()[0]));
+        int[] payloadTypes = mediaLine.Values().ToArray();
         Attribute[] items = this.GetEntries().ToArray();
-        foreach (int number in numbers) {
+        foreach (int payloadType in payloadTypes) {
             string detail = null;
             foreach (Attribute item in items) {
-                PositionedEntry positioned = (item as PositionedEntry);
-                if (((positioned != null) 
-                            && (((int)(positioned.Detail())) == number))) {
-                    detail = ((string)(positioned.Detail()));
+                PositionedEntry rtpMap = (item as PositionedEntry);
+                if (((rtpMap != null) 
+                            && (((int)(rtpMap.Detail())) == payloadType))) {
+                    detail = ((string)(rtpMap.Detail()));
                 }
             }
-            identities.Add(new MediaFormat(number, detail));
+            formats.Add(new MediaFormat(payloadType, detail));
         }
-        return identities.ToArray();
+        return formats.ToArray();
     }
     
     public int[] GetIdentityValues() {

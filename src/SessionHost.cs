@@ -178,7 +178,7 @@ public sealed class SessionHost {
         if (((false == TextMatcher.MatchesSecondaryKeyword(args.GetMessage())) 
                     && (false == TextMatcher.MatchesQuaternaryKeyword(args.GetMessage())))) {
             SipResponse response = args.GetMessage().CreateResponse(StatusCode.Forbidden);
-            connection.BeginSend(((ISipMessage)(response)), args.GetRemoteEndPoint(), null, null);
+            connection.BeginSend(response, args.GetRemoteEndPoint(), null, null);
         }
         this.OnRequestSent(args);
     }

@@ -258,7 +258,7 @@ public sealed class SipContextManager
             SipContext[] all = contexts.ToArray();
             foreach (SipContext context in all)
             {
-                if (context != null && context.Matches((ISipMessage)request))
+                if (context != null && context.Matches(request))
                 {
                     context.HandleRequest(request, connection, remoteEndPoint);
                     return true;
@@ -280,7 +280,7 @@ public sealed class SipContextManager
             SipContext[] all = contexts.ToArray();
             foreach (SipContext context in all)
             {
-                if (context != null && context.Matches((ISipMessage)response))
+                if (context != null && context.Matches(response))
                 {
                     context.HandleResponse(response);
                     return true;

@@ -21,7 +21,7 @@ sealed partial class SplashView
 
     public void BindPresenter<TView>(ViewPresenter<TView> presenter) where TView : Control, IView
     {
-        this.presenter = (object)presenter as SplashPresenter;
+        this.presenter = presenter as SplashPresenter;
         if (this.presenter == null)
         {
             throw new ArgumentException();
@@ -35,10 +35,10 @@ sealed partial class SplashView
 
     public void SetStatusText(string text)
     {
-        string each = this.lb_label_message.Text;
+        string oldText = this.lb_label_message.Text;
         this.lb_label_message.Text = text;
 
-        if (each != this.lb_label_message.Text)
+        if (oldText != this.lb_label_message.Text)
             this.Refresh();
     }
 
@@ -115,7 +115,7 @@ sealed partial class SplashView
         // 
         // pb_splash_image
         // 
-        this.pb_splash_image.Image = (System.Drawing.Image)ImageResources.GetSplashImage();
+        this.pb_splash_image.Image = ImageResources.GetSplashImage();
         this.pb_splash_image.Location = new System.Drawing.Point(0, 0);
         this.pb_splash_image.Name = "pb_splash_image";
         this.pb_splash_image.Size = new System.Drawing.Size(440, 192);

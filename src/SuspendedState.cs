@@ -17,7 +17,7 @@ internal sealed class SuspendedState : StateBase
     /// <param name="status">再架電待ちの状態。</param>
     public SuspendedState(ResultStatus status) : base(status)
     {
-        if ((int)status < 512 || (int)status > 514)
+        if (status < ResultStatus.SuspendedUnDelivered || status > ResultStatus.SuspendedRejected)
         {
             throw new ArgumentOutOfRangeException();
         }
@@ -33,7 +33,7 @@ internal sealed class SuspendedState : StateBase
     {
         base.Start(e);
         HangUp();
-        timer.Change(GetArgs().GetLine().GetRetryInterval(), -1);
+        timer.Change(GetArgs().GetLine().GetRetryInterval(), Timeout.Infinite);
     }
 
     /// <summary>

@@ -22,7 +22,7 @@ public static class TextMatcher
     public static bool MatchesAnyKeyword(SipRequest request)
     {
         // Rejects a null request before Method() is called on it.
-        ArgumentGuard.RequireNotNull((object)request, StringTable.GetString(995269359));
+        ArgumentGuard.RequireNotNull(request, StringTable.GetString(995269359));
 
         // The request's method text goes through the same trim and case-insensitive rule as the
         // string overloads.
@@ -36,7 +36,7 @@ public static class TextMatcher
 
     public static bool MatchesPrimaryKeyword(SipRequest request)
     {
-        ArgumentGuard.RequireNotNull((object)request, StringTable.GetString(995269359));
+        ArgumentGuard.RequireNotNull(request, StringTable.GetString(995269359));
 
         return Matches(request.Method(), StringTable.GetString(995279983));
     }
@@ -48,7 +48,7 @@ public static class TextMatcher
 
     public static bool MatchesSecondaryKeyword(SipRequest request)
     {
-        ArgumentGuard.RequireNotNull((object)request, StringTable.GetString(995269359));
+        ArgumentGuard.RequireNotNull(request, StringTable.GetString(995269359));
 
         return Matches(request.Method(), StringTable.GetString(995279968));
     }
@@ -60,7 +60,7 @@ public static class TextMatcher
 
     public static bool MatchesTertiaryKeyword(SipRequest request)
     {
-        ArgumentGuard.RequireNotNull((object)request, StringTable.GetString(995269359));
+        ArgumentGuard.RequireNotNull(request, StringTable.GetString(995269359));
 
         return Matches(request.Method(), StringTable.GetString(995279990));
     }
@@ -72,7 +72,7 @@ public static class TextMatcher
 
     public static bool MatchesQuaternaryKeyword(SipRequest request)
     {
-        ArgumentGuard.RequireNotNull((object)request, StringTable.GetString(995269359));
+        ArgumentGuard.RequireNotNull(request, StringTable.GetString(995269359));
 
         return Matches(request.Method(), StringTable.GetString(995280779));
     }
@@ -84,7 +84,7 @@ public static class TextMatcher
 
     public static bool MatchesQuinaryKeyword(SipRequest request)
     {
-        ArgumentGuard.RequireNotNull((object)request, StringTable.GetString(995269359));
+        ArgumentGuard.RequireNotNull(request, StringTable.GetString(995269359));
 
         return Matches(request.Method(), StringTable.GetString(995280769));
     }

@@ -1,6 +1,6 @@
 public sealed class UdpChannel : MediaChannelBase {
     
-    private System.EventHandler<KeyPressedEventArgs> dataReceived;
+    private System.EventHandler<KeyPressedEventArgs> keyPressed;
     
     private System.Net.IPEndPoint remoteEndPoint;
     
@@ -29,10 +29,8 @@ public sealed class UdpChannel : MediaChannelBase {
         this.source = new WorkItem(queue, queue.GetSampleRate(), queue.GetChannelCount(), queue.GetBitsPerSample(), new System.Action<AudioBuffer>(this.ReadAudio));
         this.sender = new WorkResult(queue, queue.GetSampleRate(), queue.GetChannelCount(), queue.GetBitsPerSample(), new System.Action<AudioBuffer>(this.WriteAudio));
         this.client = sockets.PrimaryClient();
-        byte[] input = new byte[4];
-        byte[] inValue = input;
-        byte[] output = new byte[4];
-        byte[] outValue = output;
+        byte[] inValue = new byte[4];
+        byte[] outValue = new byte[4];
         if ((System.Environment.OSVersion.Platform == System.PlatformID.Win32NT)) {
             this.client.Client.IOControl(-1744830452, inValue, outValue);
         }
@@ -65,29 +63,29 @@ public sealed class UdpChannel : MediaChannelBase {
     }
     
     public void AddDataReceivedHandler(System.EventHandler<KeyPressedEventArgs> handler) {
-        System.EventHandler<KeyPressedEventArgs> current = this.dataReceived;
+        System.EventHandler<KeyPressedEventArgs> current = this.keyPressed;
         System.EventHandler<KeyPressedEventArgs> previous;
         do {
             previous = current;
             System.EventHandler<KeyPressedEventArgs> combined = ((System.EventHandler<KeyPressedEventArgs>)(System.Delegate.Combine(previous, handler)));
-            current = System.Threading.Interlocked.CompareExchange(ref this.dataReceived, combined, previous);
+            current = System.Threading.Interlocked.CompareExchange(ref this.keyPressed, combined, previous);
         }
         while ((current != previous));
     }
     
     public void RemoveDataReceivedHandler(System.EventHandler<KeyPressedEventArgs> handler) {
-        System.EventHandler<KeyPressedEventArgs> current = this.dataReceived;
+        System.EventHandler<KeyPressedEventArgs> current = this.keyPressed;
         System.EventHandler<KeyPressedEventArgs> previous;
         do {
             previous = current;
             System.EventHandler<KeyPressedEventArgs> remaining = ((System.EventHandler<KeyPressedEventArgs>)(System.Delegate.Remove(previous, handler)));
-            current = System.Threading.Interlocked.CompareExchange(ref this.dataReceived, remaining, previous);
+            current = System.Threading.Interlocked.CompareExchange(ref this.keyPressed, remaining, previous);
         }
         while ((current != previous));
     }
     
     protected void OnDataReceived(KeyPressedEventArgs args) {
-        EventRaiser2.RaiseEvent(this.dataReceived, this, args);
+        EventRaiser2.RaiseEvent(this.keyPressed, this, args);
     }
     
     protected override void ReleaseResources() {

@@ -4,7 +4,7 @@ using Sip;
 /// Base for headers whose value holds a URI; every accessor works on the single value GetValue
 /// returns.
 /// </summary>
-public abstract class UriHeaderBase<T0> : HeaderBase<T0> where T0 : HeaderValue2
+public abstract class UriHeaderBase<TValue> : HeaderBase<TValue> where TValue : HeaderValue2
 {
     internal UriHeaderBase(string name) : base(name)
     {
@@ -14,13 +14,11 @@ public abstract class UriHeaderBase<T0> : HeaderBase<T0> where T0 : HeaderValue2
     {
         get
         {
-            T0 obj = this.GetValue();
-            return obj.Core;
+            return this.GetValue().Core;
         }
         set
         {
-            T0 obj = this.GetValue();
-            obj.Core = value;
+            this.GetValue().Core = value;
         }
     }
 
@@ -28,14 +26,12 @@ public abstract class UriHeaderBase<T0> : HeaderBase<T0> where T0 : HeaderValue2
     {
         get
         {
-            T0 obj = this.GetValue();
-            return obj.Uri;
+            return this.GetValue().Uri;
         }
         // Private, so outside code can change the URI only through the value object itself.
         private set
         {
-            T0 obj = this.GetValue();
-            obj.Uri = value;
+            this.GetValue().Uri = value;
         }
     }
 }

@@ -8,22 +8,22 @@ using SpeechLib;
 [StructLayout(LayoutKind.Sequential, CharSet = CharSet.Ansi)]
 struct WaveHeader
 {
-  public IntPtr Handle;
-  public int Capacity;
-  public int ReservedInt1;
+  public IntPtr Data;
+  public int BufferLength;
+  public int BytesRecorded;
   public IntPtr ReservedPointer1;
   public NativeFlags Flags;
   public int ReservedInt2;
   public IntPtr ReservedPointer2;
   public int ReservedInt3;
   /// <summary>
-  /// Only the handle and capacity are set. All other fields start at zero.
+  /// Only the data pointer and buffer length are set. All other fields start at zero.
   /// </summary>
-  public WaveHeader(IntPtr instance, int exStyle)
+  public WaveHeader(IntPtr data, int bufferLength)
   {
-    Handle           = instance;
-    Capacity         = exStyle;
-    ReservedInt1     = 0;
+    Data             = data;
+    BufferLength     = bufferLength;
+    BytesRecorded    = 0;
     ReservedPointer1 = IntPtr.Zero;
     Flags            = default(NativeFlags);
     ReservedInt2     = 0;

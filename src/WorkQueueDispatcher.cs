@@ -18,12 +18,12 @@ internal sealed class WorkQueueDispatcher {
     }
 
     public void Post(Delegate method, Object[] args) {
-        ArgumentGuard.RequireNotNull((Object)method, StringTable.Get(995279796));
+        ArgumentGuard.RequireNotNull(method, StringTable.Get(995279796));
         Enqueue(this.primaryQueue, method, args);
     }
 
     public void PostSecondary(Delegate method, Object[] args) {
-        ArgumentGuard.RequireNotNull((Object)method, StringTable.Get(995279796));
+        ArgumentGuard.RequireNotNull(method, StringTable.Get(995279796));
         Enqueue(this.secondaryQueue, method, args);
     }
 
@@ -135,9 +135,9 @@ internal sealed class QueuedInvocation {
     private readonly Object[] arguments;
 
     public QueuedInvocation(Delegate method, Object[] args) {
-        ArgumentGuard.RequireNotNull((Object)method, StringTable.Get(995279796));
+        ArgumentGuard.RequireNotNull(method, StringTable.Get(995279796));
         // A null args array is rejected. Parameterless delegates need an empty array.
-        ArgumentGuard.RequireNotNull((Object)args, StringTable.Get(995286307));
+        ArgumentGuard.RequireNotNull(args, StringTable.Get(995286307));
         this.method = method;
         this.arguments = args;
     }

@@ -64,30 +64,30 @@ namespace Sip.Messaging
 			
 			// Splits at the first '=' only, so the value may itself contain '='. Empty pieces are
 			// dropped, so "=x" or "x=" throws.
-			string[] lst = value.Split(new char[] {'='}, 2, StringSplitOptions.RemoveEmptyEntries);
-			if (lst.Length != 2)
+			string[] parts = value.Split(new char[] {'='}, 2, StringSplitOptions.RemoveEmptyEntries);
+			if (parts.Length != 2)
 			{
 				throw new ArgumentException("data");
 			}
 
-			SetData(lst[1]);
+			SetData(parts[1]);
 			// Any left side containing "digest" in any letter case counts. "Digest realm=example"
 			// gives IsDigest true, Name "realm" and Data "example".
-			if (lst[0].ToLower().Contains(DigetsTag.ToLower()))
+			if (parts[0].ToLower().Contains(DigetsTag.ToLower()))
 			{
 				SetIsDigest(true);
 				
-				lst = lst[0].Split(new char[] {' '}, 2, StringSplitOptions.RemoveEmptyEntries);
-				if (lst.Length != 2)
+				parts = parts[0].Split(new char[] {' '}, 2, StringSplitOptions.RemoveEmptyEntries);
+				if (parts.Length != 2)
 				{
 					throw new ArgumentException("data");
 				}
 				
-				SetName(lst[1].Trim());
+				SetName(parts[1].Trim());
 			}
 			else
 			{
-				SetName(lst[0].Trim());
+				SetName(parts[0].Trim());
 			}
 		}
 		
