@@ -29,7 +29,7 @@ internal static class ArgumentGuard
 	public static void RequireValidTransport(StatusCode state)
 	{
 		if( !StatusCode.IsValid(state) ) {
-			throw new ArgumentException(string.Format(Resources2.StateErrorMessage(), state));
+			throw new ArgumentException(string.Format(StatusCodeMessages.StateErrorMessage(), state));
 		}
 	}
 
@@ -60,7 +60,7 @@ internal static class ArgumentGuard
 
 	public static void RequireValidHost(string value)
 	{
-		if( !TokenValidator.IsValid( value ) ) {
+		if( !HostNameValidator.IsValid( value ) ) {
 			throw new ArgumentException(StringTable.Get(995279668));
 		}
 	}

@@ -3,14 +3,14 @@
 /// </summary>
 internal sealed class AudioOutput
 {
-    private readonly WorkResult sink;
+    private readonly MediaSink sink;
 
-    public AudioOutput(WorkResult sink)
+    public AudioOutput(MediaSink sink)
     {
         this.sink = sink;
     }
 
-    public WorkResult GetSink()
+    public MediaSink GetSink()
     {
         return this.sink;
     }

@@ -89,14 +89,14 @@ internal sealed class AudioSession
         Guard.ArgumentNotNull(context, StringTable.GetString(995268258));
 
         // 顧客の音声を再生装置で聞かせる。
-        DispatchQueue receiveQueue = GetQueue();
-        WorkItem receiveSource = context.GetReceiveSource();
-        receiveQueue.Connect(receiveSource, new WorkResult[] { GetPlaybackDevice().GetStream() });
+        AudioRouter receiveQueue = GetQueue();
+        MediaSource receiveSource = context.GetReceiveSource();
+        receiveQueue.Connect(receiveSource, new MediaSink[] { GetPlaybackDevice().GetStream() });
 
         // 録音装置の音声を顧客に聞かせる。
-        DispatchQueue sendQueue = GetQueue();
-        WorkItem sendSource = GetRecordingDevice().GetStream();
-        sendQueue.Connect(sendSource, new WorkResult[] { context.GetSendSink() });
+        AudioRouter sendQueue = GetQueue();
+        MediaSource sendSource = GetRecordingDevice().GetStream();
+        sendQueue.Connect(sendSource, new MediaSink[] { context.GetSendSink() });
     }
 
     /// <summary>
@@ -104,9 +104,9 @@ internal sealed class AudioSession
     /// </summary>
     public void StartStreaming()
     {
-        DispatchQueue queue = GetQueue();
-        WorkItem source = player.GetSource();
-        queue.Connect(source, new WorkResult[] { GetPlaybackDevice().GetStream() });
+        AudioRouter queue = GetQueue();
+        MediaSource source = player.GetSource();
+        queue.Connect(source, new MediaSink[] { GetPlaybackDevice().GetStream() });
     }
 
     /// <summary>
@@ -114,9 +114,9 @@ internal sealed class AudioSession
     /// </summary>
     public void StopStreaming()
     {
-        DispatchQueue queue = GetQueue();
-        WorkItem source = player.GetSource();
-        queue.Disconnect(source, new WorkResult[] { GetPlaybackDevice().GetStream() });
+        AudioRouter queue = GetQueue();
+        MediaSource source = player.GetSource();
+        queue.Disconnect(source, new MediaSink[] { GetPlaybackDevice().GetStream() });
     }
 
     /// <summary>
@@ -126,9 +126,9 @@ internal sealed class AudioSession
     public void RouteInput(AudioOutput output)
     {
         Guard.ArgumentNotNull(output, StringTable.GetString(995268281));
-        DispatchQueue queue = GetQueue();
-        WorkItem source = GetRecordingDevice().GetStream();
-        queue.Connect(source, new WorkResult[] { output.GetSink() });
+        AudioRouter queue = GetQueue();
+        MediaSource source = GetRecordingDevice().GetStream();
+        queue.Connect(source, new MediaSink[] { output.GetSink() });
     }
 
     /// <summary>
@@ -177,7 +177,7 @@ internal sealed class AudioSession
     /// 音声処理を実施するディスパッチャを返す。
     /// </summary>
     /// <returns>ディスパッチャ。</returns>
-    private DispatchQueue GetQueue()
+    private AudioRouter GetQueue()
     {
         SessionHost host = CallEngine.GetInstance().GetHost();
         if (host == null)
@@ -185,7 +185,7 @@ internal sealed class AudioSession
             throw new InvalidOperationException(StringTable.GetString(995268296));
         }
 
-        DispatchQueue queue = host.Registry();
+        AudioRouter queue = host.Registry();
         if (queue == null)
         {
             throw new InvalidOperationException(StringTable.GetString(995268329));

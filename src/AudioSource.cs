@@ -16,7 +16,7 @@ internal abstract class AudioSource : IDisposable
     /// <summary>
     /// Starts playing into the call on the queue.
     /// </summary>
-    public void Open(DispatchQueue queue, SipContext context)
+    public void Open(AudioRouter queue, SipContext context)
     {
         this.OnOpen(queue, context);
     }
@@ -26,7 +26,7 @@ internal abstract class AudioSource : IDisposable
         this.completed += handler;
     }
 
-    protected abstract void OnOpen(DispatchQueue queue, SipContext context);
+    protected abstract void OnOpen(AudioRouter queue, SipContext context);
 
     protected virtual void Dispose(bool disposing)
     {
@@ -34,6 +34,6 @@ internal abstract class AudioSource : IDisposable
 
     protected void OnCompleted(EventArgs e)
     {
-        EventRaiser2.RaiseEvent(this.completed, this, e);
+        EventRaiser.RaiseEvent(this.completed, this, e);
     }
 }

@@ -132,22 +132,22 @@ public abstract class Connection
 
 	protected virtual void OnSending(Packet e)
 	{
-		EventRaiser2.RaiseEvent(sending, this, e);
+		EventRaiser.RaiseEvent(sending, this, e);
 	}
 
 	protected virtual void OnSent(Packet e)
 	{
-		EventRaiser2.RaiseEvent(sent, this, e);
+		EventRaiser.RaiseEvent(sent, this, e);
 	}
 
 	protected virtual void OnReceivedPlain(PlainMessageEventArgs e)
 	{
-		EventRaiser2.RaiseEvent(receivedPlain, this, e);
+		EventRaiser.RaiseEvent(receivedPlain, this, e);
 	}
 
 	protected virtual void OnReceivedPrefixed(PrefixedMessageEventArgs e)
 	{
-		EventRaiser2.RaiseEvent(receivedPrefixed, this, e);
+		EventRaiser.RaiseEvent(receivedPrefixed, this, e);
 	}
 
 	public void AddHandler(EventHandler<RequestEventArgs> value)

@@ -9,14 +9,14 @@ using System.ComponentModel;
 /// Loads a CSV file, lets the operator choose the start row and the phone and name columns in a
 /// preview grid, and returns the selected contacts as two-element rows of phone number and name.
 /// </summary>
-sealed class CsvImportPresenter : ViewPresenter<SettingsForm>
+sealed class CsvImportPresenter : ViewPresenter<CsvImportForm>
 {
 	private string[][] data;
 	private bool loading;
 
 	public CsvImportPresenter()
 	{
-		SetView(new SettingsForm());
+		SetView(new CsvImportForm());
 		GetView().AddCellValueRequestedHandler(GridViewCellValueNeeded);
 		GetView().Validating += PreviewGrid_Validating;
 	}

@@ -44,7 +44,7 @@ internal sealed class DelayAudioSource : AudioSource
     /// </summary>
     /// <param name="queue">音声処理を実施するディスパッチャ。</param>
     /// <param name="context">通話。</param>
-    protected override void OnOpen(DispatchQueue queue, SipContext context)
+    protected override void OnOpen(AudioRouter queue, SipContext context)
     {
         timer = new Timer(OnTimeout, this, delay, -1);
     }

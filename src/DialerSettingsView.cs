@@ -178,7 +178,7 @@ sealed partial class DialerSettingsView : DialerViewBase
     {
         base.BindPresenter<TView>(presenter);
 
-        var ui = (MainWindow)this.GetPresenter();
+        var ui = (DialerSettingsPresenter)this.GetPresenter();
         ui.RegisterClickHandler(this.btn_Add, new ViewCommand(ui.TryRestoreAssignedSettings));
     }
 

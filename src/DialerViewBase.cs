@@ -8,7 +8,7 @@ class DialerViewBase : UserControl, IView
 {
     System.ComponentModel.IContainer components;
     protected ErrorProvider errorProvider;
-    ICallEvents presenter;
+    IPagePresenter presenter;
 
     /// <summary>
     /// Constructor
@@ -20,15 +20,15 @@ class DialerViewBase : UserControl, IView
 
     public virtual void BindPresenter<TView>(ViewPresenter<TView> presenter) where TView : Control, IView
     {
-        this.SetPresenter((ICallEvents)(object)presenter);
+        this.SetPresenter((IPagePresenter)(object)presenter);
     }
 
-    public ICallEvents GetPresenter()
+    public IPagePresenter GetPresenter()
     {
         return this.presenter;
     }
 
-    void SetPresenter(ICallEvents value)
+    void SetPresenter(IPagePresenter value)
     {
         this.presenter = value;
     }

@@ -4,7 +4,7 @@ using System.Text;
 
 public static class DigestAuthenticator
 {
-	public static SipRequest AddAuthorization(SipRequest request, SipResponse response, AuthChallenge[] credentials) {
+	public static SipRequest AddAuthorization(SipRequest request, SipResponse response, SipCredential[] credentials) {
 		// RFC2617 specifies the format for the required headers.
 		ArgumentGuard.RequireValidRequest(request);
 		ArgumentGuard.RequireValidResponse(response);
@@ -17,7 +17,7 @@ public static class DigestAuthenticator
 		return authenticated;
 	}
 
-	public static bool TryAddAuthorization(ref SipRequest request, SipResponse response, AuthChallenge[] credentials) {
+	public static bool TryAddAuthorization(ref SipRequest request, SipResponse response, SipCredential[] credentials) {
 
 		ArgumentGuard.RequireValidRequest(request);
 		ArgumentGuard.RequireValidResponse(response);
@@ -59,7 +59,7 @@ public static class DigestAuthenticator
 		}
 		algorithm = StringTable.Get(995279100);
 
-		AuthChallenge credential = FindCredential(credentials, realm);
+		SipCredential credential = FindCredential(credentials, realm);
 		if (credential == null) {
 			return false;
 		}
@@ -102,7 +102,7 @@ public static class DigestAuthenticator
 		return true;
 	}
 
-	private static AuthChallenge FindCredential(AuthChallenge[] credentials, string realm) {
+	private static SipCredential FindCredential(SipCredential[] credentials, string realm) {
 		if (credentials == null ||
 			credentials.Length == 0 ||
 			string.IsNullOrEmpty( realm )) {
@@ -114,8 +114,8 @@ public static class DigestAuthenticator
 			return null;
 		}
 
-		AuthChallenge realmMatch = null;
-		foreach (AuthChallenge credential in credentials) {
+		SipCredential realmMatch = null;
+		foreach (SipCredential credential in credentials) {
 			if (credential != null) {
 				if (credential.Scheme() == StringTable.Get(995266786)) {
 					return credential;
@@ -130,7 +130,7 @@ public static class DigestAuthenticator
 	}
 
 	// The formula for this is defined in RFC2617.
-	private static string ComputeResponse(AuthChallenge credential,
+	private static string ComputeResponse(SipCredential credential,
 		string nonce, string method, Sip.SipUri uri, string realm,
 		string qop, string cnonce) {
 		if (credential == null || nonce == null || method == null || uri == null || realm == null)

@@ -11,7 +11,7 @@ public static class EndPointResolver
 	public static Sip.SipUri GetDestinationUri(SipRequest request) {
 		ArgumentGuard.RequireNotNull(request, StringTable.Get(995269359));
 
-		HeaderEntry[] routeHeaders = request.Headers().Get<HeaderEntry>(StringTable.Get(995279776));
+		RouteHeader[] routeHeaders = request.Headers().Get<RouteHeader>(StringTable.Get(995279776));
 		if (routeHeaders == null || routeHeaders.Length == 0) {
 			return request.Uri();
 		}

@@ -13,7 +13,7 @@ internal sealed class EntryListView : DialerViewBase
 {
     private EventHandler<CancelEventArgs> _Closing;
     private readonly RowPopupPositioner _Positioner;
-    private MainPresenter2 _Presenter;
+    private CallListPresenter _Presenter;
 
     private IContainer components;
     private BindingSource _BindingSource;
@@ -49,13 +49,13 @@ internal sealed class EntryListView : DialerViewBase
 
     /// <summary>
     /// The base class must store the presenter first; the cast only works when the bound presenter
-    /// is a MainPresenter2, otherwise it throws InvalidCastException.
+    /// is a CallListPresenter, otherwise it throws InvalidCastException.
     /// </summary>
     public override void BindPresenter<TView>(ViewPresenter<TView> presenter)
     {
         base.BindPresenter<TView>(presenter);
 
-        _Presenter = (MainPresenter2)(object)this.GetPresenter();
+        _Presenter = (CallListPresenter)(object)this.GetPresenter();
 
         #region UIActions
 

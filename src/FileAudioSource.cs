@@ -15,7 +15,7 @@ internal sealed class FileAudioSource : AudioSource
     /// <summary>
     /// 音声ファイルのプレイヤ。
     /// </summary>
-    private EventChannel player;
+    private SoundFilePlayer player;
 
     /// <summary>
     /// 新しいインスタンスを初期化する。
@@ -41,7 +41,7 @@ internal sealed class FileAudioSource : AudioSource
     /// </summary>
     /// <param name="queue">音声処理を実施するディスパッチャ。</param>
     /// <param name="context">通話。</param>
-    protected override void OnOpen(DispatchQueue queue, SipContext context)
+    protected override void OnOpen(AudioRouter queue, SipContext context)
     {
         Guard.ArgumentNotNull(queue, StringTable.GetString(995268183));
         Guard.ArgumentNotNull(context, StringTable.GetString(995268258));
@@ -51,14 +51,14 @@ internal sealed class FileAudioSource : AudioSource
             return;
         }
 
-        EventChannel newPlayer = new EventChannel(queue, GetPath());
+        SoundFilePlayer newPlayer = new SoundFilePlayer(queue, GetPath());
         if (Interlocked.CompareExchange(ref player, newPlayer, null) != null)
         {
             newPlayer.Dispose();
             throw new InvalidOperationException(StringTable.GetString(995268200));
         }
 
-        queue.Connect(newPlayer.GetSource(), new WorkResult[] { context.GetSendSink() });
+        queue.Connect(newPlayer.GetSource(), new MediaSink[] { context.GetSendSink() });
         newPlayer.AddCompleted(OnPlayerCompleted);
     }
 
@@ -68,7 +68,7 @@ internal sealed class FileAudioSource : AudioSource
     /// <param name="disposing">マネージ リソースを解放するなら true。</param>
     protected override void Dispose(bool disposing)
     {
-        EventChannel current = player;
+        SoundFilePlayer current = player;
         if (current != null)
         {
             current.Dispose();

@@ -17,7 +17,7 @@ public sealed class HeaderCollection
 
     private readonly List<Header> headers = new List<Header>();
 
-    // Header names as RoutePlan, CSeqHeader, ContactHeader and DigestAuthenticator write them.
+    // Header names as SipDialog, CSeqHeader, ContactHeader and DigestAuthenticator write them.
     internal static string FromName() { return StringTable.Get(995279817); }
     internal static string ToName() { return StringTable.Get(995279836); }
     internal static string CallIdName() { return StringTable.Get(995279829); }
@@ -125,7 +125,7 @@ public sealed class HeaderCollection
         }
         else if (NamesMatch(name, StringTable.Get(995279776)) || NamesMatch(name, StringTable.Get(995279772)))
         {
-            HeaderEntry route = new HeaderEntry(name);
+            RouteHeader route = new RouteHeader(name);
             foreach (string item in SplitList(value))
                 route.GetValues().Add(new ValueContact(item));
             this.headers.Add(route);

@@ -70,7 +70,7 @@ internal static class LicenseService
   /// Returns null, not an empty array, when the credential, company or email is missing. Callers
   /// must check for null.
   /// </summary>
-  public static AuthChallenge[] BuildCredentials(CredentialInfo credential)
+  public static SipCredential[] BuildCredentials(CredentialInfo credential)
   {
     if (credential == null)
     {
@@ -85,7 +85,7 @@ internal static class LicenseService
       return null;  
     }
 
-    var sipCredential = new AuthChallenge(company, email);
+    var sipCredential = new SipCredential(company, email);
 
     return new[] {sipCredential};
   }

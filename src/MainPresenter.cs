@@ -1,11 +1,11 @@
 internal sealed class MainPresenter : ViewPresenter<MainForm> {
     
-    private readonly System.Collections.Generic.List<ICallEvents> pages = new System.Collections.Generic.List<ICallEvents>();
+    private readonly System.Collections.Generic.List<IPagePresenter> pages = new System.Collections.Generic.List<IPagePresenter>();
     
-    private readonly InputPresenter inputPresenter = new InputPresenter();
+    private readonly AboutPresenter inputPresenter = new AboutPresenter();
     
     public MainPresenter() {
-        foreach (ICallEvents page in CreatePages()) {
+        foreach (IPagePresenter page in CreatePages()) {
             this.pages.Add(page);
             page.AddModifiedChanged(new System.EventHandler<System.EventArgs>(this.OnModifiedChanged));
             page.AddFailed(new System.EventHandler<System.EventArgs>(this.OnFailed));
@@ -29,7 +29,7 @@ internal sealed class MainPresenter : ViewPresenter<MainForm> {
     }
     
     public void ShowSettings() {
-        SettingsForm form = new SettingsForm();
+        CsvImportForm form = new CsvImportForm();
         try {
             form.ShowDialog(this.GetView());
         }
@@ -53,8 +53,8 @@ internal sealed class MainPresenter : ViewPresenter<MainForm> {
     }
     
     public void LoadPageData(string path, bool start) {
-        this.ShowPage(typeof(MainPresenter2));
-        MainPresenter2 page = (this.GetCurrentPresenter() as MainPresenter2);
+        this.ShowPage(typeof(CallListPresenter));
+        CallListPresenter page = (this.GetCurrentPresenter() as CallListPresenter);
         if ((null != page)) {
             if (!string.IsNullOrEmpty(path)) {
                 string[][] rows = Voice2Phone.Library.Helpers.CSVHelper.ReadData(path);
@@ -91,7 +91,7 @@ internal sealed class MainPresenter : ViewPresenter<MainForm> {
         }
     }
     
-    private ICallEvents GetCurrentPresenter() {
+    private IPagePresenter GetCurrentPresenter() {
         return this.GetView().GetCurrentView().GetPresenter();
     }
     
@@ -107,7 +107,7 @@ internal sealed class MainPresenter : ViewPresenter<MainForm> {
     }
     
     private void ShowPage(System.Type pageType) {
-        ICallEvents page = this.FindPage(pageType);
+        IPagePresenter page = this.FindPage(pageType);
         bool added = false;
         if ((false == this.GetView().GetContentPanel().Controls.Contains(page.GetControl()))) {
             page.GetControl().Dock = System.Windows.Forms.DockStyle.Fill;
@@ -123,8 +123,8 @@ internal sealed class MainPresenter : ViewPresenter<MainForm> {
         page.Activate(added);
     }
     
-    private ICallEvents FindPage(System.Type pageType) {
-        foreach (ICallEvents page in this.pages) {
+    private IPagePresenter FindPage(System.Type pageType) {
+        foreach (IPagePresenter page in this.pages) {
             if (((null != page) 
                         && page.GetType().Equals(pageType))) {
                 return page;
@@ -156,13 +156,13 @@ internal sealed class MainPresenter : ViewPresenter<MainForm> {
         }
     }
     
-    private static ICallEvents[] CreatePages() {
-        System.Collections.Generic.List<ICallEvents> list = new System.Collections.Generic.List<ICallEvents>();
+    private static IPagePresenter[] CreatePages() {
+        System.Collections.Generic.List<IPagePresenter> list = new System.Collections.Generic.List<IPagePresenter>();
         list.Add(new AudioFileBrowser());
         list.Add(new ProjectPage());
         list.Add(new OptionsPage());
-        list.Add(new MainWindow());
-        list.Add(new MainPresenter2());
+        list.Add(new DialerSettingsPresenter());
+        list.Add(new CallListPresenter());
         return list.ToArray();
     }
     

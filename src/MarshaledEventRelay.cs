@@ -7,9 +7,9 @@ using Voice2Phone.Library.Helpers;
 internal sealed class MarshaledEventRelay : IDisposable {
     private readonly ISynchronizeInvoke synchronizingObject;
 
-    private readonly DispatchQueue dispatchQueue = new DispatchQueue();
+    private readonly AudioRouter dispatchQueue = new AudioRouter();
     private readonly PlaybackDevice playbackDevice;
-    private readonly EventChannel eventChannel;
+    private readonly SoundFilePlayer eventChannel;
 
     private ViewCommand pendingCommand;
 
@@ -18,7 +18,7 @@ internal sealed class MarshaledEventRelay : IDisposable {
         Guard.ArgumentNotNull(synchronizingObject, "synchronizingObject");
 
         this.playbackDevice = PlaybackDevice.Create(this.dispatchQueue);
-        this.eventChannel = new EventChannel(this.dispatchQueue, operatorName);
+        this.eventChannel = new SoundFilePlayer(this.dispatchQueue, operatorName);
         this.synchronizingObject = synchronizingObject;
 
         this.eventChannel.Subscribe(new EventHandler<EventArgs>(this.OnSoundPlayed));
@@ -29,7 +29,7 @@ internal sealed class MarshaledEventRelay : IDisposable {
             throw new InvalidOperationException("An application state change event is already being processed.");
         }
 
-        this.dispatchQueue.TryDispatch(this.eventChannel.GetWorkItem(), new WorkResult[] { this.playbackDevice.GetStream() });
+        this.dispatchQueue.TryDispatch(this.eventChannel.GetWorkItem(), new MediaSink[] { this.playbackDevice.GetStream() });
     }
 
     #region IDisposable Members

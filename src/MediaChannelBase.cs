@@ -7,7 +7,7 @@ public abstract class MediaChannelBase : DisposableBase
 
     protected override void ReleaseResources()
     {
-        WorkItem item = this.source as WorkItem;
+        MediaSource item = this.source as MediaSource;
         if (item != null)
         {
             item.Dispose();

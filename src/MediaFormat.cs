@@ -31,7 +31,7 @@ public sealed class MediaFormat
     }
 
     /// <summary>
-    /// Section.BuildIdentities reads an rtpmap line's format both as its number and as its detail.
+    /// MediaDescription.BuildIdentities reads an rtpmap line's format both as its number and as its detail.
     /// </summary>
     public static explicit operator int(MediaFormat format)
     {

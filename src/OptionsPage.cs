@@ -5,7 +5,7 @@ using System.Windows.Forms;
 /// The options page. It has no view of its own: activating it opens the call-settings dialog over
 /// the call settings of the current calling list.
 /// </summary>
-internal sealed class OptionsPage : ICallEvents
+internal sealed class OptionsPage : IPagePresenter
 {
     public Control GetControl()
     {

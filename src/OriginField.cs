@@ -2,9 +2,9 @@
 /// The origin line of a session description. No existing line names it, so its name is the one
 /// RFC 4566 gives.
 /// </summary>
-public sealed class OriginField : Attribute
+public sealed class OriginField : SdpField
 {
-    public OriginField(Dimensions address) : base("o", "- 0 0 " + address)
+    public OriginField(ConnectionAddress address) : base("o", "- 0 0 " + address)
     {
     }
 }

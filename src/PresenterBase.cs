@@ -6,7 +6,7 @@ using AutoDialerOperator.UI;
 /// The presenter of a page of the main window: it creates its view on first use and reports
 /// whether the page is modified or has failed.
 /// </summary>
-internal abstract class PresenterBase<T> : ViewPresenter<T>, ICallEvents where T : Control, IView
+internal abstract class PresenterBase<T> : ViewPresenter<T>, IPagePresenter where T : Control, IView
 {
     private bool initialized;
     private bool modified;
@@ -101,7 +101,7 @@ internal abstract class PresenterBase<T> : ViewPresenter<T>, ICallEvents where T
         if (this.modified != value)
         {
             this.modified = value;
-            EventRaiser2.RaiseEvent(this.modifiedChanged, this, EventArgs.Empty);
+            EventRaiser.RaiseEvent(this.modifiedChanged, this, EventArgs.Empty);
         }
     }
 
@@ -110,7 +110,7 @@ internal abstract class PresenterBase<T> : ViewPresenter<T>, ICallEvents where T
     /// </summary>
     protected override void HandleException(Exception ex)
     {
-        EventRaiser2.RaiseEvent(this.failed, this, EventArgs.Empty);
+        EventRaiser.RaiseEvent(this.failed, this, EventArgs.Empty);
         base.HandleException(ex);
     }
 }

@@ -1,6 +1,6 @@
 /// <summary>
-/// The project page, shown when a file has been loaded: the page MainWindow presents.
+/// The project page, shown when a file has been loaded: the page DialerSettingsPresenter presents.
 /// </summary>
-internal sealed class ProjectPage : MainWindow
+internal sealed class ProjectPage : DialerSettingsPresenter
 {
 }

@@ -4,9 +4,9 @@
 internal sealed class Session
 {
     private readonly SipContact account;
-    private readonly AuthChallenge[] credentials;
+    private readonly SipCredential[] credentials;
 
-    public Session(SipContact account, AuthChallenge[] credentials)
+    public Session(SipContact account, SipCredential[] credentials)
     {
         this.account = account;
         this.credentials = credentials;
@@ -17,7 +17,7 @@ internal sealed class Session
         return this.account;
     }
 
-    public AuthChallenge[] GetCredentials()
+    public SipCredential[] GetCredentials()
     {
         return this.credentials;
     }

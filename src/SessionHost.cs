@@ -10,7 +10,7 @@ public sealed class SessionHost {
     
     private readonly Connection transport;
     
-    private readonly DispatchQueue registry;
+    private readonly AudioRouter registry;
     
     private readonly SipContextManager dispatcher;
     
@@ -30,11 +30,11 @@ public sealed class SessionHost {
         try {
             this.transport.AddHandler(new System.EventHandler<RequestEventArgs>(this.OnTransportRequest));
             this.transport.AddHandler(new System.EventHandler<ResponseEventArgs>(this.OnTransportResponse));
-            this.registry = new DispatchQueue();
+            this.registry = new AudioRouter();
             this.dispatcher = new SipContextManager(this);
         }
         catch {
-            DispatchQueue queue = this.Registry();
+            AudioRouter queue = this.Registry();
             if ((null != queue)) {
                 queue.Shutdown();
             }
@@ -46,7 +46,7 @@ public sealed class SessionHost {
         return this.transport;
     }
     
-    public DispatchQueue Registry() {
+    public AudioRouter Registry() {
         return this.registry;
     }
     
@@ -143,19 +143,19 @@ public sealed class SessionHost {
     }
     
     protected void OnRequestReceived(RequestEventArgs args) {
-        EventRaiser2.RaiseEvent(this.requestReceived, this, args);
+        EventRaiser.RaiseEvent(this.requestReceived, this, args);
     }
     
     protected void OnResponseReceived(ResponseEventArgs args) {
-        EventRaiser2.RaiseEvent(this.responseReceived, this, args);
+        EventRaiser.RaiseEvent(this.responseReceived, this, args);
     }
     
     protected void OnResponseSent(ResponseEventArgs args) {
-        EventRaiser2.RaiseEvent(this.responseSent, this, args);
+        EventRaiser.RaiseEvent(this.responseSent, this, args);
     }
     
     protected void OnRequestSent(RequestEventArgs args) {
-        EventRaiser2.RaiseEvent(this.requestSent, this, args);
+        EventRaiser.RaiseEvent(this.requestSent, this, args);
     }
     
     private void OnTransportRequest(object source, RequestEventArgs args) {

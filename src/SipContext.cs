@@ -13,7 +13,7 @@ public sealed class SipContext
     internal const string SessionType = "application/sdp";
     // Methods are TextMatcher's keywords, the only ones CSeqHeader takes; the call's own request has
     // the primary one. SessionHost hands requests of the hang-up keyword to the calls and answers none
-    // of the acknowledgement keyword; RoutePlan keeps the sequence number for that one and the cancel
+    // of the acknowledgement keyword; SipDialog keeps the sequence number for that one and the cancel
     // keyword.
     internal static readonly string InviteMethod = StringTable.GetString(995279964);
     internal static readonly string AckMethod = StringTable.GetString(995279968);
@@ -26,7 +26,7 @@ public sealed class SipContext
     private readonly SipContact from;
     private readonly SipContact to;
     private readonly Connection connection;
-    private readonly AuthChallenge[] challenges;
+    private readonly SipCredential[] challenges;
     private readonly Sip.SipUri target;
     private readonly string callId = IdGenerator.GetRandomTag();
     private readonly string localTag = IdGenerator.GetRandomTag();
@@ -45,11 +45,11 @@ public sealed class SipContext
     private SipRequest invite;
     private InviteTransaction inviteTransaction;
     private RequestTransaction endTransaction;
-    private RoutePlan dialog;
+    private SipDialog dialog;
     private SipRequest ack;
     private bool cancelling;
 
-    public SipContext(SessionHost host, SipContact from, SipContact to, Connection connection, AuthChallenge[] challenges, Sip.SipUri target)
+    public SipContext(SessionHost host, SipContact from, SipContact to, Connection connection, SipCredential[] challenges, Sip.SipUri target)
     {
         this.host = host;
         this.from = from;
@@ -91,7 +91,7 @@ public sealed class SipContext
                     new ContactHeader(new Sip.SipUri(this.from.Uri().User, this.localEndPoint.ToString())),
                     new MaxForwardsHeader(MaxForwards, 70),
                     new StringHeader(ContentType, SessionType) });
-                request.Body(new ConfigFile(this.sockets.PrimaryEndPoint()).ToString());
+                request.Body(new SessionDescription(this.sockets.PrimaryEndPoint()).ToString());
                 this.remoteEndPoint = EndPointResolver.GetEndPoint(request);
                 this.Update(SipContextState.Calling, CallState.Idle, null);
                 this.SendInvite(request);
@@ -230,12 +230,12 @@ public sealed class SipContext
         return this.UserData;
     }
 
-    public WorkItem GetReceiveSource()
+    public MediaSource GetReceiveSource()
     {
         return this.channel.Outbound();
     }
 
-    public WorkResult GetSendSink()
+    public MediaSink GetSendSink()
     {
         return this.channel.SecondarySender();
     }
@@ -253,7 +253,7 @@ public sealed class SipContext
             this.connection.BeginSend(this.ack, EndPointResolver.GetEndPoint(this.ack), null, null);
             return;
         }
-        this.dialog = new RoutePlan(this.invite, response);
+        this.dialog = new SipDialog(this.invite, response);
         this.ack = this.dialog.BuildRequest(AckMethod);
         this.ack.Headers().Add(new Header[] { this.NewVia(), new MaxForwardsHeader(MaxForwards, 70) });
         this.connection.BeginSend(this.ack, EndPointResolver.GetEndPoint(this.ack), null, null);
@@ -263,7 +263,7 @@ public sealed class SipContext
             this.SendBye();
             return;
         }
-        Section media = new ConfigFile(response.Body()).SplitSections()[0];
+        MediaDescription media = new SessionDescription(response.Body()).SplitSections()[0];
         this.channel.SelectCodec(media.GetIdentityValues());
         this.channel.Connect(new IPEndPoint(IPAddress.Parse(media.GetAddress()), media.FirstValue()));
         this.Update(SipContextState.Connected, CallState.Connected, response.Status().ToString());
@@ -317,7 +317,7 @@ public sealed class SipContext
         return new ViaHeader(this.localEndPoint, IdGenerator.NewBranch());
     }
 
-    private void OnTransactionFailed(object sender, StateChangedEventArgs e)
+    private void OnTransactionFailed(object sender, TransactionFailedEventArgs e)
     {
         // Raised under the transaction's lock: the call takes its own lock later, in order.
         this.Post(delegate

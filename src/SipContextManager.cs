@@ -7,9 +7,9 @@ using System.Net;
 /// </summary>
 public sealed class SipContextManager
 {
-    public event EventHandler<RecordEventArgs> ContextStarted;
-    public event EventHandler<RecordEventArgs> ContextUpdated;
-    public event EventHandler<RecordEndedEventArgs> ContextEnded;
+    public event EventHandler<ContextEventArgs> ContextStarted;
+    public event EventHandler<ContextEventArgs> ContextUpdated;
+    public event EventHandler<ContextEndedEventArgs> ContextEnded;
 
     private event EventHandler<CallEventArgs> CallStateChanged;
     private event EventHandler<CallEventArgs> CallStatusChanged;
@@ -53,22 +53,22 @@ public sealed class SipContextManager
         return CreateContext(from, to, host.Transport(), null, null, null);
     }
 
-    public SipContext CreateContext(SipContact from, SipContact to, AuthChallenge[] challenges)
+    public SipContext CreateContext(SipContact from, SipContact to, SipCredential[] challenges)
     {
         return CreateContext(from, to, host.Transport(), challenges, null, null);
     }
 
-    public SipContext CreateContext(SipContact from, SipContact to, AuthChallenge[] challenges, object userData)
+    public SipContext CreateContext(SipContact from, SipContact to, SipCredential[] challenges, object userData)
     {
         return CreateContext(from, to, host.Transport(), challenges, userData, null);
     }
 
-    public SipContext CreateContext(SipContact from, SipContact to, AuthChallenge[] challenges, object userData, Sip.SipUri target)
+    public SipContext CreateContext(SipContact from, SipContact to, SipCredential[] challenges, object userData, Sip.SipUri target)
     {
         return CreateContext(from, to, host.Transport(), challenges, userData, target);
     }
 
-    public SipContext CreateContext(SipContact from, SipContact to, Connection connection, AuthChallenge[] challenges, object userData, Sip.SipUri target)
+    public SipContext CreateContext(SipContact from, SipContact to, Connection connection, SipCredential[] challenges, object userData, Sip.SipUri target)
     {
         ArgumentGuard.RequireNotNull(from, StringTable.GetString(995280995));
         ArgumentGuard.RequireNotNull(to, StringTable.GetString(995280980));
@@ -204,29 +204,29 @@ public sealed class SipContextManager
 
     internal void RaiseCallStateChanged(SipContext context)
     {
-        EventRaiser2.RaiseEvent(CallStateChanged, this, new CallEventArgs(context));
+        EventRaiser.RaiseEvent(CallStateChanged, this, new CallEventArgs(context));
     }
 
     internal void RaiseCallStatusChanged(SipContext context)
     {
-        EventRaiser2.RaiseEvent(CallStatusChanged, this, new CallEventArgs(context));
+        EventRaiser.RaiseEvent(CallStatusChanged, this, new CallEventArgs(context));
     }
 
     internal void RaiseCallFailed(SipContext context, Exception error)
     {
-        EventRaiser2.RaiseEvent(CallFailed, this, new CallErrorEventArgs(context, error));
+        EventRaiser.RaiseEvent(CallFailed, this, new CallErrorEventArgs(context, error));
     }
 
     internal void RaiseContextStarted(SipContext context)
     {
         ArgumentGuard.RequireNotNull(context, StringTable.GetString(995268258));
-        EventRaiser2.RaiseEvent(ContextStarted, this, new RecordEventArgs(context));
+        EventRaiser.RaiseEvent(ContextStarted, this, new ContextEventArgs(context));
     }
 
     internal void RaiseContextUpdated(SipContext context)
     {
         ArgumentGuard.RequireNotNull(context, StringTable.GetString(995268258));
-        EventRaiser2.RaiseEvent(ContextUpdated, this, new RecordEventArgs(context));
+        EventRaiser.RaiseEvent(ContextUpdated, this, new ContextEventArgs(context));
     }
 
     internal void RemoveContext(SipContext context, Exception error)
@@ -238,7 +238,7 @@ public sealed class SipContextManager
         {
             contexts.Remove(context);
         }
-        EventRaiser2.RaiseEvent(ContextEnded, this, new RecordEndedEventArgs(context, error));
+        EventRaiser.RaiseEvent(ContextEnded, this, new ContextEndedEventArgs(context, error));
     }
 
     /// <summary>

@@ -33,7 +33,7 @@ internal sealed class StreamAudioSource : AudioSource
     /// </summary>
     /// <param name="queue">音声処理を実施するディスパッチャ。</param>
     /// <param name="context">通話。</param>
-    protected override void OnOpen(DispatchQueue queue, SipContext context)
+    protected override void OnOpen(AudioRouter queue, SipContext context)
     {
         Guard.ArgumentNotNull(queue, StringTable.GetString(995268183));
         Guard.ArgumentNotNull(context, StringTable.GetString(995268258));
@@ -50,7 +50,7 @@ internal sealed class StreamAudioSource : AudioSource
             throw new InvalidOperationException(StringTable.GetString(995268200));
         }
 
-        queue.Connect(newPlayer.GetSource(), new WorkResult[] { context.GetSendSink() });
+        queue.Connect(newPlayer.GetSource(), new MediaSink[] { context.GetSendSink() });
         newPlayer.AddCompleted(OnPlayerCompleted);
     }
 

@@ -9,7 +9,7 @@ using System.Threading;
 /// </summary>
 internal sealed class StreamPlayer : IDisposable
 {
-    private readonly WorkItem source;
+    private readonly MediaSource source;
 
     private readonly byte[] data;
 
@@ -29,7 +29,7 @@ internal sealed class StreamPlayer : IDisposable
 
     private bool finished;
 
-    public StreamPlayer(DispatchQueue queue, Stream stream)
+    public StreamPlayer(AudioRouter queue, Stream stream)
     {
         BinaryReader reader = new BinaryReader(stream);
         byte[] header = reader.ReadBytes(12);
@@ -73,10 +73,10 @@ internal sealed class StreamPlayer : IDisposable
 
         this.rate = queue.GetSampleRate();
         this.channels = queue.GetChannels();
-        this.source = new WorkItem(queue, this.rate, this.channels, 16, new Action<AudioBuffer>(this.Read));
+        this.source = new MediaSource(queue, this.rate, this.channels, 16, new Action<AudioBuffer>(this.Read));
     }
 
-    public WorkItem GetSource()
+    public MediaSource GetSource()
     {
         return this.source;
     }
@@ -142,6 +142,6 @@ internal sealed class StreamPlayer : IDisposable
             this.finished = true;
         }
 
-        ThreadPool.QueueUserWorkItem(state => EventRaiser2.RaiseEvent(this.completed, this, EventArgs.Empty));
+        ThreadPool.QueueUserWorkItem(state => EventRaiser.RaiseEvent(this.completed, this, EventArgs.Empty));
     }
 }

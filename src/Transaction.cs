@@ -11,7 +11,7 @@ public abstract class Transaction
     private readonly SipRequest request;
     private readonly Connection connection;
     private readonly IPEndPoint remoteEndPoint;
-    private EventHandler<StateChangedEventArgs> stateChanged;
+    private EventHandler<TransactionFailedEventArgs> stateChanged;
     private bool failed;
 
     protected Transaction(SipRequest request, Connection connection, IPEndPoint remoteEndPoint)
@@ -43,7 +43,7 @@ public abstract class Transaction
     /// Raised when the transaction ends by itself, with the error (a timeout or a failed send) that
     /// ended it.
     /// </summary>
-    public void AddStateChangedHandler(EventHandler<StateChangedEventArgs> handler)
+    public void AddStateChangedHandler(EventHandler<TransactionFailedEventArgs> handler)
     {
         this.stateChanged += handler;
     }
@@ -60,7 +60,7 @@ public abstract class Transaction
         }
         this.failed = true;
         this.OnStop();
-        EventRaiser2.RaiseEvent(this.stateChanged, this, new StateChangedEventArgs(this, error));
+        EventRaiser.RaiseEvent(this.stateChanged, this, new TransactionFailedEventArgs(this, error));
     }
 
     protected void SendMessage(ISipMessage message)

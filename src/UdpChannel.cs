@@ -6,7 +6,7 @@ public sealed class UdpChannel : MediaChannelBase {
     
     private System.Net.Sockets.UdpClient client;
     
-    private WorkResult sender;
+    private MediaSink sender;
     
     private int primingCount;
     
@@ -22,12 +22,12 @@ public sealed class UdpChannel : MediaChannelBase {
     
     private int payloadType = MediaFormat.Pcmu.GetNumber();
     
-    public UdpChannel(DispatchQueue queue, SocketPair sockets) {
+    public UdpChannel(AudioRouter queue, SocketPair sockets) {
         ArgumentGuard.RequireNotNull(queue, StringTable.Get(995268183));
         ArgumentGuard.RequireNotNull(sockets, StringTable.Get(995279204));
         ArgumentGuard.RequireNotNull(sockets.PrimaryClient(), StringTable.Get(995281624));
-        this.source = new WorkItem(queue, queue.GetSampleRate(), queue.GetChannelCount(), queue.GetBitsPerSample(), new System.Action<AudioBuffer>(this.ReadAudio));
-        this.sender = new WorkResult(queue, queue.GetSampleRate(), queue.GetChannelCount(), queue.GetBitsPerSample(), new System.Action<AudioBuffer>(this.WriteAudio));
+        this.source = new MediaSource(queue, queue.GetSampleRate(), queue.GetChannelCount(), queue.GetBitsPerSample(), new System.Action<AudioBuffer>(this.ReadAudio));
+        this.sender = new MediaSink(queue, queue.GetSampleRate(), queue.GetChannelCount(), queue.GetBitsPerSample(), new System.Action<AudioBuffer>(this.WriteAudio));
         this.client = sockets.PrimaryClient();
         byte[] inValue = new byte[4];
         byte[] outValue = new byte[4];
@@ -54,11 +54,11 @@ public sealed class UdpChannel : MediaChannelBase {
         return;
     }
     
-    public WorkItem Outbound() {
-        return ((WorkItem)(this.source));
+    public MediaSource Outbound() {
+        return ((MediaSource)(this.source));
     }
     
-    public WorkResult SecondarySender() {
+    public MediaSink SecondarySender() {
         return this.sender;
     }
     
@@ -85,7 +85,7 @@ public sealed class UdpChannel : MediaChannelBase {
     }
     
     protected void OnDataReceived(KeyPressedEventArgs args) {
-        EventRaiser2.RaiseEvent(this.keyPressed, this, args);
+        EventRaiser.RaiseEvent(this.keyPressed, this, args);
     }
     
     protected override void ReleaseResources() {
@@ -94,7 +94,7 @@ public sealed class UdpChannel : MediaChannelBase {
         if ((null != oldTimer)) {
             oldTimer.Dispose();
         }
-        WorkResult oldSender = System.Threading.Interlocked.Exchange(ref this.sender, null);
+        MediaSink oldSender = System.Threading.Interlocked.Exchange(ref this.sender, null);
         if ((null != oldSender)) {
             oldSender.Dispose();
         }

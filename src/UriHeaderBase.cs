@@ -4,7 +4,7 @@ using Sip;
 /// Base for headers whose value holds a URI; every accessor works on the single value GetValue
 /// returns.
 /// </summary>
-public abstract class UriHeaderBase<TValue> : HeaderBase<TValue> where TValue : HeaderValue2
+public abstract class UriHeaderBase<TValue> : HeaderBase<TValue> where TValue : AddressValue
 {
     internal UriHeaderBase(string name) : base(name)
     {

@@ -1,6 +1,5 @@
 using System;
 using System.Runtime.InteropServices;
-using SpeechLib;
 
 /// <summary>
 /// Sequential layout keeps fields in declared order for native code. Do not reorder them.
@@ -12,7 +11,7 @@ struct WaveHeader
   public int BufferLength;
   public int BytesRecorded;
   public IntPtr ReservedPointer1;
-  public NativeFlags Flags;
+  public WaveHeaderFlags Flags;
   public int ReservedInt2;
   public IntPtr ReservedPointer2;
   public int ReservedInt3;
@@ -25,7 +24,7 @@ struct WaveHeader
     BufferLength     = bufferLength;
     BytesRecorded    = 0;
     ReservedPointer1 = IntPtr.Zero;
-    Flags            = default(NativeFlags);
+    Flags            = default(WaveHeaderFlags);
     ReservedInt2     = 0;
     ReservedPointer2 = IntPtr.Zero;
     ReservedInt3     = 0;

@@ -1,10 +1,11 @@
-using SpeechLib;
+using System;
 
 /// <summary>
-/// The wave header flags the devices test.
+/// Flags of a wave header (WHDR_*) that the devices test.
 /// </summary>
-internal static class WaveHeaderFlags
+[Flags]
+internal enum WaveHeaderFlags
 {
-    public const NativeFlags Done = NativeFlags.Done;
-    public const NativeFlags InQueue = NativeFlags.InQueue;
+    Done = 0x00000001,
+    InQueue = 0x00000010
 }

@@ -32,14 +32,14 @@ internal static class WaveInterop
         return caps;
     }
 
-    public static IntPtr OpenWaveIn(int deviceId, WaveCallback format, WaveFormat callback)
+    public static IntPtr OpenWaveIn(int deviceId, WaveFormatEx format, WaveInProc callback)
     {
         IntPtr device;
         Check(waveInOpen(out device, deviceId, ref format, callback, IntPtr.Zero, CallbackFunction));
         return device;
     }
 
-    public static IntPtr OpenWaveOut(int deviceId, WaveCallback format)
+    public static IntPtr OpenWaveOut(int deviceId, WaveFormatEx format)
     {
         IntPtr device;
         Check(waveOutOpen(out device, deviceId, ref format, IntPtr.Zero, IntPtr.Zero, 0));
@@ -122,10 +122,10 @@ internal static class WaveInterop
     private static extern int waveOutGetDevCaps(UIntPtr deviceId, ref WaveDeviceCaps caps, int size);
 
     [DllImport("winmm.dll")]
-    private static extern int waveInOpen(out IntPtr device, int deviceId, ref WaveCallback format, WaveFormat callback, IntPtr instance, int flags);
+    private static extern int waveInOpen(out IntPtr device, int deviceId, ref WaveFormatEx format, WaveInProc callback, IntPtr instance, int flags);
 
     [DllImport("winmm.dll")]
-    private static extern int waveOutOpen(out IntPtr device, int deviceId, ref WaveCallback format, IntPtr callback, IntPtr instance, int flags);
+    private static extern int waveOutOpen(out IntPtr device, int deviceId, ref WaveFormatEx format, IntPtr callback, IntPtr instance, int flags);
 
     [DllImport("winmm.dll")]
     private static extern int waveInStart(IntPtr device);

@@ -55,7 +55,7 @@ internal sealed class WorkQueueDispatcher {
     }
 
     protected void OnError(ErrorEventArgs e) {
-        EventRaiser2.RaiseEvent<ErrorEventArgs>(this.errorHandlers, this, e);
+        EventRaiser.RaiseEvent<ErrorEventArgs>(this.errorHandlers, this, e);
     }
 
     private void Enqueue(Queue<QueuedInvocation> queue, Delegate method, Object[] args) {

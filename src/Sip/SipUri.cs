@@ -93,7 +93,7 @@ namespace Sip
             int at = rest.LastIndexOf('@');
             uri.user = at < 0 ? string.Empty : rest.Substring(0, at);
             uri.SetHostPort(rest.Substring(at + 1));
-            if (!TokenValidator.IsValid(uri.host))
+            if (!HostNameValidator.IsValid(uri.host))
                 throw new ArgumentException(text);
             return uri;
         }

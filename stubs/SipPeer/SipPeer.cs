@@ -281,7 +281,7 @@ public sealed class SipPeer : IDisposable
         private void Answer()
         {
             this.rtp = new UdpClient(new IPEndPoint(IPAddress.Loopback, 0));
-            this.Reply(StatusCode.Ok, new ConfigFile((IPEndPoint)this.rtp.Client.LocalEndPoint).ToString(),
+            this.Reply(StatusCode.Ok, new SessionDescription((IPEndPoint)this.rtp.Client.LocalEndPoint).ToString(),
                 new ContactHeader(new Sip.SipUri(this.invite.Uri().User, new IPEndPoint(IPAddress.Loopback, this.peer.GetPort()).ToString())),
                 new StringHeader(SipContext.ContentType, SipContext.SessionType));
             this.rtp.BeginReceive(this.OnRtp, null);

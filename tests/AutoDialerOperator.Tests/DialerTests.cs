@@ -30,7 +30,7 @@ public class DialerTests : IDisposable
     public void StartGivesEachNumberItsDispositionInItsRowAndTheLogAndCompletesOnce()
     {
         string csv = List("200,Ann\n300,Bob\n400,Cid\n");
-        MainPresenter2 page = ListPageTests.Open(csv);
+        CallListPresenter page = ListPageTests.Open(csv);
         Settings(1, 0, 1);
         LoggingEntity logging = ContactData.Default.GetLoggingEntity();
         logging.AcceptChanges = true;
@@ -80,7 +80,7 @@ public class DialerTests : IDisposable
     public void StartWithoutSessionShowsTheErrorAndDialsNothing()
     {
         string csv = List("200,Ann\n");
-        MainPresenter2 page = ListPageTests.Open(csv);
+        CallListPresenter page = ListPageTests.Open(csv);
         SessionManager.SetCurrentSession(null);
 
         using (AnswerOk())
@@ -152,7 +152,7 @@ public class DialerTests : IDisposable
     public void PlannerTakesTheRowsWithANumberThatAreNotOnTheDoNotCallList()
     {
         string csv = List("200,Ann\n,Nobody\n300,Bob\n400,Cid\n");
-        MainPresenter2 page = ListPageTests.Open(csv);
+        CallListPresenter page = ListPageTests.Open(csv);
         Settings(2, 5, 20);
         DoNotCallEntity doNotCall = ContactData.Default.GetDoNotCallEntity();
         doNotCall.Enabled = true;

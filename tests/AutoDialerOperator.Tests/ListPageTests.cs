@@ -18,7 +18,7 @@ public class ListPageTests
     [Fact]
     public void ImportAddsTheUsableRowsOnceEachAndEnablesStart()
     {
-        MainPresenter2 page = Open(Csv(",Nobody\n"));
+        CallListPresenter page = Open(Csv(",Nobody\n"));
         Assert.False(View(page).ApplyEnabled);
 
         Answer(FileName(Csv("Number,Name\n555 0101,Ann\n5550102,Bob\n,Nobody\n555-0101,Ann again\n5550103,Cid\n5550104,Dee\n")), Preview(2, true, true));
@@ -31,7 +31,7 @@ public class ListPageTests
     [Fact]
     public void CancelInEitherDialogLeavesTheList()
     {
-        MainPresenter2 page = Open(Csv("1,A\n2,B\n"));
+        CallListPresenter page = Open(Csv("1,A\n2,B\n"));
         string file = Csv("3,C\n");
 
         Answer(Cancel);
@@ -46,7 +46,7 @@ public class ListPageTests
     public void ImportSkipsNumbersAlreadyInTheListWhenAsked()
     {
         string file = Csv("1,A\n2,B\n");
-        MainPresenter2 page = Open(file);
+        CallListPresenter page = Open(file);
 
         Answer(FileName(file), Preview(1, true, true));
         page.ImportFromFile();
@@ -60,7 +60,7 @@ public class ListPageTests
     [Fact]
     public void SavedListImportsBack()
     {
-        MainPresenter2 page = Open(Csv("1,\"Doe, \"\"J\"\"\"\n2,B\n"));
+        CallListPresenter page = Open(Csv("1,\"Doe, \"\"J\"\"\"\n2,B\n"));
         string saved = Path.Combine(dir, "saved.csv");
 
         Answer(FileName(saved));
@@ -86,7 +86,7 @@ public class ListPageTests
     [InlineData(DataGridViewSelectionMode.FullRowSelect)]
     public void DeleteKeyRemovesTheSelectedRows(DataGridViewSelectionMode mode)
     {
-        MainPresenter2 page = Open(Csv("1,A\n2,B\n3,C\n4,D\n"));
+        CallListPresenter page = Open(Csv("1,A\n2,B\n3,C\n4,D\n"));
         ContactGrid grid = View(page).Controls.OfType<ContactGrid>().Single();
 
         grid.SelectionMode = mode;
@@ -102,7 +102,7 @@ public class ListPageTests
     [Fact]
     public void PreviewWithNoHeadersShowsNoRows()
     {
-        using (SettingsForm preview = new SettingsForm())
+        using (CsvImportForm preview = new CsvImportForm())
         {
             preview.ResetGrid(3, null);
 
@@ -113,7 +113,7 @@ public class ListPageTests
     [Fact]
     public void EditingANumberEnablesStartAlsoOnANewDocument()
     {
-        MainPresenter2 page = Open(Csv(""));
+        CallListPresenter page = Open(Csv(""));
         ContactData.SetAudioFile(Path.Combine(dir, "greeting.wav"));
         ContactRow row = ContactData.Default.NewTaskRow();
         ContactData.Default.Rows.Add(row);
@@ -195,12 +195,12 @@ public class ListPageTests
         return ContactData.Default.Select(r => r.HeaderPhoneNumber + "|" + r.HeaderName).ToArray();
     }
 
-    static EntryListView View(MainPresenter2 page)
+    static EntryListView View(CallListPresenter page)
     {
         return page.GetView();
     }
 
-    internal static MainPresenter2 Open(string path)
+    internal static CallListPresenter Open(string path)
     {
         if (main == null || main.GetView() != Program.GetMainForm())
         {
@@ -212,7 +212,7 @@ public class ListPageTests
             Program.GetMainForm().Show();
         }
         main.LoadPageData(path, false);
-        return (MainPresenter2)Program.GetMainForm().GetContentPanel().Controls.OfType<EntryListView>().Single().GetPresenter();
+        return (CallListPresenter)Program.GetMainForm().GetContentPanel().Controls.OfType<EntryListView>().Single().GetPresenter();
     }
 
     static void Cancel(Form dialog)

@@ -41,7 +41,7 @@ public class MediaTests
     [Fact]
     public void UdpChannelPairCarriesAudioBothWaysAndReportsEachKeyPressOnce()
     {
-        DispatchQueue queue = new DispatchQueue();
+        AudioRouter queue = new AudioRouter();
         SocketPair socketsA = SocketFactory.Create(IPAddress.Loopback);
         SocketPair socketsB = SocketFactory.Create(IPAddress.Loopback);
         UdpChannel a = new UdpChannel(queue, socketsA);
@@ -83,9 +83,9 @@ public class MediaTests
     [Fact]
     public void DispatchQueueMixesTheSourcesOfOneSinkIntoOneBufferAPeriod()
     {
-        DispatchQueue queue = new DispatchQueue();
+        AudioRouter queue = new AudioRouter();
         List<short> heard = Capture(queue, null);
-        WorkResult sink = Sink(queue, heard);
+        MediaSink sink = Sink(queue, heard);
         queue.Connect(Tone(queue, 1000), new[] { sink });
         queue.Connect(Tone(queue, -3000), new[] { sink });
         Thread.Sleep(300);
@@ -120,7 +120,7 @@ public class MediaTests
     [Fact]
     public void StreamPlayerPlaysAWaveInTheQueuesFormatAndCompletesAtItsEnd()
     {
-        DispatchQueue queue = new DispatchQueue();
+        AudioRouter queue = new AudioRouter();
         byte[] stereo = new byte[4 * 16000 / 5];
         for (int i = 0; i < stereo.Length; i += 2)
         {
@@ -143,7 +143,7 @@ public class MediaTests
     [Fact]
     public void SoundDevicesOpenThroughWinmmAndCarryRecordedBuffersToPlayback()
     {
-        DispatchQueue queue = new DispatchQueue();
+        AudioRouter queue = new AudioRouter();
         Assert.Contains(RecordingDevice.CreateDevices(), device => device.GetDeviceName().Length > 0);
         Assert.Contains(PlaybackDevice.CreateAll(), device => device.GetDeviceName().Length > 0);
         RecordingDevice recording = RecordingDevice.Create(queue);
@@ -208,7 +208,7 @@ public class MediaTests
         return stream.ToArray();
     }
 
-    internal static long TimeToComplete(AudioSource source, DispatchQueue queue, SipContext context)
+    internal static long TimeToComplete(AudioSource source, AudioRouter queue, SipContext context)
     {
         ManualResetEvent completed = new ManualResetEvent(false);
         source.AddCompleted((sender, e) => completed.Set());
@@ -227,9 +227,9 @@ public class MediaTests
         }
     }
 
-    private static WorkResult Sink(DispatchQueue queue, List<short> samples)
+    private static MediaSink Sink(AudioRouter queue, List<short> samples)
     {
-        return new WorkResult(queue, 8000, 1, 16, buffer =>
+        return new MediaSink(queue, 8000, 1, 16, buffer =>
         {
             lock (samples)
             {
@@ -241,7 +241,7 @@ public class MediaTests
         });
     }
 
-    private static List<short> Capture(DispatchQueue queue, WorkItem source)
+    private static List<short> Capture(AudioRouter queue, MediaSource source)
     {
         List<short> samples = new List<short>();
         if (source != null)
@@ -252,9 +252,9 @@ public class MediaTests
         return samples;
     }
 
-    private static WorkItem Tone(DispatchQueue queue, short level)
+    private static MediaSource Tone(AudioRouter queue, short level)
     {
-        return new WorkItem(queue, 8000, 1, 16, buffer =>
+        return new MediaSource(queue, 8000, 1, 16, buffer =>
         {
             for (int i = 0; i < buffer.GetData().Length; i += 2)
             {

@@ -11,7 +11,7 @@ public sealed class SipPeerFixture : IDisposable
     public readonly SipPeer Peer = new SipPeer(0, new[] { "100=answer", "200=ring", "201=ring:1:480", "300=reject:486", "400=silent", "500=auth:ring" });
     public readonly SessionHost Host = new SessionHost();
 
-    public SipContext Call(string number, object line, AuthChallenge[] credentials = null)
+    public SipContext Call(string number, object line, SipCredential[] credentials = null)
     {
         SipContact from = new SipContact(new Sip.SipUri("operator", "127.0.0.1"));
         SipContact to = new SipContact(new Sip.SipUri(number, "127.0.0.1:" + this.Peer.GetPort()));
@@ -68,8 +68,8 @@ public class SipCallTests : IClassFixture<SipPeerFixture>
         Assert.Equal(new[] { CallState.Ringing, CallState.Disconnected }, seen.ToArray());
         Assert.Equal(1, this.f.Received(SipContext.AckMethod + " 300"));
 
-        // The answer's session description, written by ConfigFile with the string table's names,
-        // is refused by ConfigFile when read back: the call ends there, acknowledged and hung up.
+        // The answer's session description, written by SessionDescription with the string table's names,
+        // is refused by SessionDescription when read back: the call ends there, acknowledged and hung up.
         SipPeerFixture.Wait(() => answerError != null);
         Assert.IsType<ArgumentException>(answerError);
         Assert.Equal(CallState.Disconnected, answered.GetState());
@@ -80,7 +80,7 @@ public class SipCallTests : IClassFixture<SipPeerFixture>
     [Fact]
     public void AChallengeIsAnsweredWithTheCallsCredentials()
     {
-        SipContext call = this.f.Call("500", null, new[] { new AuthChallenge("operator", "secret") });
+        SipContext call = this.f.Call("500", null, new[] { new SipCredential("operator", "secret") });
         SipPeerFixture.Wait(() => call.State == SipContextState.Ringing);
         Assert.Equal(2, this.f.Received(SipContext.InviteMethod + " 500"));
         call.Terminate();

@@ -6,8 +6,8 @@ using Xunit;
 
 public class SipMessageTests
 {
-    // Method keywords as TextMatcher, RoutePlan and SessionHost take them: one TextMatcher accepts,
-    // the one RoutePlan keeps the sequence number for, the one SessionHost hands to the calls.
+    // Method keywords as TextMatcher, SipDialog and SessionHost take them: one TextMatcher accepts,
+    // the one SipDialog keeps the sequence number for, the one SessionHost hands to the calls.
     private static readonly string Invite = StringTable.GetString(995279964);
     private static readonly string Ack = StringTable.GetString(995279968);
     private static readonly string Bye = StringTable.GetString(995280779);
@@ -23,7 +23,7 @@ public class SipMessageTests
             new StringHeader(StringTable.Get(995279829), "call-1"),
             new CSeqHeader(7, Invite),
             new ContactHeader(new SipUri("alice", "127.0.0.1:5060")) });
-        request.Body(new ConfigFile(new IPEndPoint(IPAddress.Loopback, 40000)).ToString());
+        request.Body(new SessionDescription(new IPEndPoint(IPAddress.Loopback, 40000)).ToString());
         return request;
     }
 
@@ -104,14 +104,14 @@ public class SipMessageTests
         SipRequest request = NewInvite();
         SipResponse challenge = NewChallenge(request, true);
 
-        SipRequest answered = DigestAuthenticator.AddAuthorization(request, challenge, new[] { new AuthChallenge("alice", "secret", "example.org") });
+        SipRequest answered = DigestAuthenticator.AddAuthorization(request, challenge, new[] { new SipCredential("alice", "secret", "example.org") });
 
         ProxyAuthenticateHeader header = new SipRequest(answered.ToString()).Headers().ProxyAuthorization();
         Assert.Equal("example.org", header.SecondParameter);
         Assert.Equal(request.CSeq().Number + 1, answered.CSeq().Number);
         Assert.NotEqual(request.Via().GetValue().Branch, ((ISipMessage)answered).TopVia.Branch);
         Assert.Null(request.Headers().ProxyAuthorization());
-        Assert.Null(DigestAuthenticator.AddAuthorization(request, challenge, new[] { new AuthChallenge("alice", "secret", "other.org") }));
+        Assert.Null(DigestAuthenticator.AddAuthorization(request, challenge, new[] { new SipCredential("alice", "secret", "other.org") }));
     }
 
     [Fact]
@@ -119,7 +119,7 @@ public class SipMessageTests
     {
         SipRequest request = NewInvite();
 
-        Assert.False(DigestAuthenticator.TryAddAuthorization(ref request, NewChallenge(request, false), new[] { new AuthChallenge("alice", "secret", "example.org") }));
+        Assert.False(DigestAuthenticator.TryAddAuthorization(ref request, NewChallenge(request, false), new[] { new SipCredential("alice", "secret", "example.org") }));
         Assert.Null(request.Headers().ProxyAuthorization());
     }
 
@@ -130,9 +130,9 @@ public class SipMessageTests
         SipUri contact = new SipUri("100", "127.0.0.1:5080");
         SipResponse ok = invite.CreateResponse(StatusCode.Ok);
         ok.Headers().Add(new Header[] {
-            new HeaderEntry(StringTable.Get(995279772), SipUri.Parse("sip:127.0.0.1:5070;" + StringTable.Get(995279787))),
+            new RouteHeader(StringTable.Get(995279772), SipUri.Parse("sip:127.0.0.1:5070;" + StringTable.Get(995279787))),
             new ContactHeader(contact) });
-        RoutePlan plan = new RoutePlan(invite, new SipResponse(ok.ToString()));
+        SipDialog plan = new SipDialog(invite, new SipResponse(ok.ToString()));
 
         SipRequest ack = plan.BuildRequest(Ack);
         SipRequest bye = plan.BuildRequest(Bye);
@@ -150,18 +150,18 @@ public class SipMessageTests
     {
         SipRequest invite = NewInvite();
         SipResponse ringing = invite.CreateResponse(StatusCode.Ringing);
-        RoutePlan plan = new RoutePlan(invite, ringing);
-        Assert.Equal(SecurityMode.Early, plan.SecurityMode());
+        SipDialog plan = new SipDialog(invite, ringing);
+        Assert.Equal(DialogState.Early, plan.DialogState());
 
         SipResponse ok = invite.CreateResponse(StatusCode.Ok);
         ok.Headers().Add(new Header[] { new ContactHeader(new SipUri("100", "127.0.0.1:5090")) });
         plan.ApplyResponse(ok);
 
         Assert.True(plan.IsMatch(ok));
-        Assert.Equal(SecurityMode.Confirmed, plan.SecurityMode());
+        Assert.Equal(DialogState.Confirmed, plan.DialogState());
         Assert.Equal(new IPEndPoint(IPAddress.Loopback, 5090), EndPointResolver.GetEndPoint(plan.BuildRequest(Bye)));
         Assert.False(plan.IsMatch(new SipResponse(ok.ToString().Replace("call-1", "call-2"))));
-        Assert.Throws<ArgumentException>(() => new RoutePlan(invite, invite.CreateResponse(StatusCode.FromCode(486))));
+        Assert.Throws<ArgumentException>(() => new SipDialog(invite, invite.CreateResponse(StatusCode.FromCode(486))));
     }
 
     [Fact]
@@ -177,7 +177,7 @@ public class SipMessageTests
     {
         IPEndPoint endPoint = new IPEndPoint(IPAddress.Loopback, 40000);
 
-        Section[] sections = new ConfigFile(endPoint).SplitSections();
+        MediaDescription[] sections = new SessionDescription(endPoint).SplitSections();
 
         Assert.Single(sections);
         Assert.Equal(endPoint.Address.ToString(), sections[0].GetAddress());
@@ -188,12 +188,12 @@ public class SipMessageTests
     [Fact]
     public void SessionDescriptionLinesReadBackAsTheSameEntries()
     {
-        foreach (Attribute entry in new ConfigFile(new IPEndPoint(IPAddress.Loopback, 40000)).GetEntries())
+        foreach (SdpField entry in new SessionDescription(new IPEndPoint(IPAddress.Loopback, 40000)).GetEntries())
         {
-            Attribute read = Attribute.Create(entry.GetName(), entry.BuildDisplayName());
+            SdpField read = SdpField.Create(entry.GetName(), entry.BuildDisplayName());
 
             Assert.Equal(entry.ToString(), read.ToString());
-            if (entry is PositionedEntry || entry is ParsedRecord || entry is ResourceEntry)
+            if (entry is RtpMapAttribute || entry is MediaField || entry is ConnectionField)
                 Assert.IsType(entry.GetType(), read);
         }
     }

@@ -3,7 +3,7 @@ namespace Sip.Messaging
 	/// <summary>
 	/// Summary description for ValueContact.
 	/// </summary>
-	public class ValueContact : HeaderValue2
+	public class ValueContact : AddressValue
 	{
 		/// <summary>
 		/// Expires and Q read and write the "expires" and "q" entries of the parameter list.

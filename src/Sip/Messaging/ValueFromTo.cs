@@ -1,6 +1,6 @@
 namespace Sip.Messaging
 {
-	public class ValueFromTo : HeaderValue2
+	public class ValueFromTo : AddressValue
 	{
 		public ValueFromTo(string data) : base(data)
 		{

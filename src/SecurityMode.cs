@@ -1,8 +1,0 @@
-/// <summary>
-/// State of the dialog a route plan belongs to.
-/// </summary>
-public enum SecurityMode
-{
-    Early = 0,
-    Confirmed = 1
-}

@@ -1,0 +1,43 @@
+using System;
+using System.IO;
+
+/// <summary>
+/// Plays a sound file into the dispatch queue.
+/// </summary>
+internal sealed class SoundFilePlayer : IDisposable
+{
+    private readonly StreamPlayer player;
+
+    public SoundFilePlayer(AudioRouter queue, string path)
+    {
+        using (Stream stream = File.OpenRead(path))
+        {
+            this.player = new StreamPlayer(queue, stream);
+        }
+    }
+
+    public MediaSource GetSource()
+    {
+        return this.player.GetSource();
+    }
+
+    public MediaSource GetWorkItem()
+    {
+        return this.player.GetSource();
+    }
+
+    public void AddCompleted(EventHandler<EventArgs> handler)
+    {
+        this.player.AddCompleted(handler);
+    }
+
+    public void Subscribe(EventHandler<EventArgs> handler)
+    {
+        this.player.AddCompleted(handler);
+    }
+
+    public void Dispose()
+    {
+        this.player.Dispose();
+    }
+}
