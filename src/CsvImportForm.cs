@@ -26,9 +26,9 @@ public sealed partial class CsvImportForm : Form, IView {
     orderCodeRepeatNumericUpDown.ValueChanged += OrderCodeRepeatNumericUpDownValueChanged;
     verificationCodeCheckBox.CheckedChanged += VerificationCodeCheckBoxCheckedChanged;
     mandatoryOrderCodeCheckBox.CheckedChanged += MandatoryOrderCodeCheckBoxCheckedChanged;
-    // The mandatory order code box has two handlers, and both call OnValidating, so one click
+    // The format numbers box has two handlers, and both call OnValidating, so one click
     // repaints the grid twice.
-    mandatoryOrderCodeCheckBox.CheckedChanged += OrderCodeRequiredChanged;
+    mandatoryOrderCodeCheckBox.CheckedChanged += FormatNumbersChanged;
     // The grid runs in VirtualMode and stores no cell values; every value shown is supplied
     // through cellValueRequested subscribers.
     orderNumbersDataGridView.CellValueNeeded += OrderNumbersDataGridViewCellValueNeeded;
@@ -68,188 +68,188 @@ public sealed partial class CsvImportForm : Form, IView {
   }
 
   /// <summary>
-  /// Returns value indicating whether the columns range enabled.
+  /// Returns value indicating whether duplicate numbers are skipped.
   /// </summary>
   /// <returns>
-  /// True, if columns range enabled; otherwise, false.
+  /// True, if duplicate numbers are skipped; otherwise, false.
   /// </returns>
-  public bool GetColumnsEnabled() {
+  public bool GetSkipDuplicates() {
     return columnsRangeCheckBox.Checked;
   }
 
   /// <summary>
-  /// Returns value indicating whether the order code needed.
+  /// Returns value indicating whether phone numbers are formatted.
   /// </summary>
   /// <returns>
-  /// True, if order code needed; otherwise, false.
+  /// True, if phone numbers are formatted; otherwise, false.
   /// </returns>
-  public bool GetOrderCodeRequired() {
+  public bool GetFormatNumbers() {
     return mandatoryOrderCodeCheckBox.Checked;
   }
 
   /// <summary>
-  /// Returns value indicating whether the verification code needed.
+  /// Returns value indicating whether names are imported.
   /// </summary>
   /// <returns>
-  /// True, if verification code needed; otherwise, false.
+  /// True, if names are imported; otherwise, false.
   /// </returns>
-  public bool GetVerificationRequired() {
+  public bool GetImportNames() {
     return verificationCodeCheckBox.Checked;
   }
 
   /// <summary>
-  /// Sets the range for order code repeat count.
+  /// Sets the range for the start row.
   /// </summary>
   /// <param name="minValue">The minimum value.</param>
   /// <param name="maxValue">The maximum value.</param>
   /// <param name="increment">The increment.</param>
-  public void SetFirstRange(int minValue, int maxValue, int increment) {
+  public void SetStartRowRange(int minValue, int maxValue, int increment) {
     UIHelper.SetRange(orderCodeRepeatNumericUpDown, minValue, maxValue, increment);
   }
 
   /// <summary>
-  /// Sets the range for columns limit and columns count.
+  /// Sets the range for the phone column and the name column.
   /// </summary>
   /// <param name="minValue">The minimum value.</param>
   /// <param name="maxValue">The maximum value.</param>
   /// <param name="increment">The increment.</param>
-  public void SetSecondAndThirdRanges(int minValue, int maxValue, int increment) {
-    // The columns limit and the columns count always share one range, so a value valid for one is
+  public void SetColumnRanges(int minValue, int maxValue, int increment) {
+    // The phone column and the name column always share one range, so a value valid for one is
     // in range for the other.
     UIHelper.SetRange(columnX10NumericUpDown, minValue, maxValue, increment);
     UIHelper.SetRange(columnsNumericUpDown, minValue, maxValue, increment);
   }
 
   /// <summary>
-  /// Returns current columns limit.
+  /// Returns current phone column.
   /// </summary>
   /// <returns>
-  /// Current columns limit.
+  /// Current phone column.
   /// </returns>
-  public decimal GetColumnsLimit() {
+  public decimal GetPhoneColumn() {
     return columnX10NumericUpDown.Value;
   }
 
   /// <summary>
-  /// Sets the columns limit.
+  /// Sets the phone column.
   /// </summary>
-  /// <param name="value">New columns limit value.</param>
-  public void SecondValue(decimal value) {
+  /// <param name="value">New phone column value.</param>
+  public void SetPhoneColumn(decimal value) {
     // NumericUpDown throws ArgumentOutOfRangeException when the value is outside the range set by
-    // SetSecondAndThirdRanges, so set the range first. A successful change raises ValueChanged and
+    // SetColumnRanges, so set the range first. A successful change raises ValueChanged and
     // repaints the grid.
     columnX10NumericUpDown.Value = value;
   }
 
   /// <summary>
-  /// Returns current columns count.
+  /// Returns current name column.
   /// </summary>
   /// <returns>
-  /// Current columns count.
+  /// Current name column.
   /// </returns>
-  public decimal GetColumnsCount() {
+  public decimal GetNameColumn() {
     return columnsNumericUpDown.Value;
   }
 
   /// <summary>
-  /// Sets the current columns count.
+  /// Sets the current name column.
   /// </summary>
-  /// <param name="value">New columns count value.</param>
-  public void ThirdValue(decimal value) {
-    // Same range rule as SecondValue: the value must lie within the range set by
-    // SetSecondAndThirdRanges.
+  /// <param name="value">New name column value.</param>
+  public void SetNameColumn(decimal value) {
+    // Same range rule as SetPhoneColumn: the value must lie within the range set by
+    // SetColumnRanges.
     columnsNumericUpDown.Value = value;
   }
 
   /// <summary>
-  /// Returns current columns order repeat count.
+  /// Returns current start row.
   /// </summary>
   /// <returns>
-  /// Current columns order repeat count.
+  /// Current start row.
   /// </returns>
-  public decimal GetOrderCodeRepeatCount() {
+  public decimal GetStartRow() {
     return orderCodeRepeatNumericUpDown.Value;
   }
 
   /// <summary>
-  /// Sets the order code repeat count.
+  /// Sets the start row.
   /// </summary>
   /// <param name="value">The value.</param>
-  public void FirstValue(decimal value) {
-    // The value must lie within the range set by SetFirstRange; it also sets which row header is
+  public void SetStartRow(decimal value) {
+    // The value must lie within the range set by SetStartRowRange; it also sets which row header is
     // highlighted.
     orderCodeRepeatNumericUpDown.Value = value;
   }
 
   /// <summary>
-  /// Returns the status text.
+  /// Returns the file name.
   /// </summary>
   /// <returns>
-  /// Current status text.
+  /// Current file name.
   /// </returns>
-  public string GetStatusText() {
+  public string GetFileName() {
     return soundDirectoryTextBox.Text;
   }
 
   /// <summary>
-  /// Sets the status text.
+  /// Sets the file name.
   /// </summary>
-  /// <param name="value">The status text.</param>
-  public void StatusText(string value) {
+  /// <param name="value">The file name.</param>
+  public void SetFileName(string value) {
     soundDirectoryTextBox.Text = value;
   }
 
   /// <summary>
-  /// Returns value indicating whether the columns limit can be changed.
+  /// Returns value indicating whether the phone column can be changed.
   /// </summary>
   /// <returns>
-  /// True, if columns limit can be changed; otherwise, false.
+  /// True, if phone column can be changed; otherwise, false.
   /// </returns>
-  public bool GetSecondEnabled() {
+  public bool GetPhoneColumnEnabled() {
     return columnX10NumericUpDown.Enabled;
   }
 
   /// <summary>
-  /// Allows change number of columns limit.
+  /// Allows change of the phone column.
   /// </summary>
-  /// <param name="enable">If set to <c>true</c>, columns limit can be changed.</param>
-  public void SecondEnabled(bool enable) {
+  /// <param name="enable">If set to <c>true</c>, phone column can be changed.</param>
+  public void PhoneColumnEnabled(bool enable) {
     columnX10NumericUpDown.Enabled = enable;
   }
 
   /// <summary>
-  /// Returns value indicating whether the column count can be changed.
+  /// Returns value indicating whether the name column can be changed.
   /// </summary>
   /// <returns>
-  /// True, if column count can be changed; otherwise, false.
+  /// True, if name column can be changed; otherwise, false.
   /// </returns>
-  public bool GetThirdEnabled() {
+  public bool GetNameColumnEnabled() {
     return columnsNumericUpDown.Enabled;
   }
 
   /// <summary>
-  /// Allows change number of column count.
+  /// Allows change of the name column.
   /// </summary>
-  /// <param name="enable">If set to <c>true</c>, column count can be changed.</param>
-  public void ThirdEnabled(bool enable) {
+  /// <param name="enable">If set to <c>true</c>, name column can be changed.</param>
+  public void NameColumnEnabled(bool enable) {
     columnsNumericUpDown.Enabled = enable;
   }
 
   /// <summary>
-  /// Returns value indicating whether the orders repeat count can be changed.
+  /// Returns value indicating whether the start row can be changed.
   /// </summary>
   /// <returns>
-  /// True, if orders repeat count can be changed; otherwise, false.
+  /// True, if start row can be changed; otherwise, false.
   /// </returns>
-  public bool GetFirstEnabled() {
+  public bool GetStartRowEnabled() {
     return orderCodeRepeatNumericUpDown.Enabled;
   }
 
   /// <summary>
-  /// Allows change number of orders repeat count.
+  /// Allows change of the start row.
   /// </summary>
-  /// <param name="enable">If set to <c>true</c>, orders repeat count can be changed.</param>
-  public void FirstEnabled(bool enable) {
+  /// <param name="enable">If set to <c>true</c>, start row can be changed.</param>
+  public void StartRowEnabled(bool enable) {
     orderCodeRepeatNumericUpDown.Enabled = enable;
   }
 
@@ -353,18 +353,18 @@ public sealed partial class CsvImportForm : Form, IView {
       var text = (e.RowIndex + 1).ToString();
       var paddingX = orderNumbersDataGridView.Font.Height / 3;
       var paddingY = paddingX;
-      // Row numbers start at 1, so the row whose number equals the repeat count is shown in bold
-      // blue; a repeat count of 3 highlights row header "3" (index 2).
-      var font = e.RowIndex + 1 == GetOrderCodeRepeatCount() ? boldFont : orderNumbersDataGridView.Font;
-      var brush = e.RowIndex + 1 == GetOrderCodeRepeatCount() ? blueBrush : blackBrush;
+      // Row numbers start at 1, so the row whose number equals the start row is shown in bold
+      // blue; a start row of 3 highlights row header "3" (index 2).
+      var font = e.RowIndex + 1 == GetStartRow() ? boldFont : orderNumbersDataGridView.Font;
+      var brush = e.RowIndex + 1 == GetStartRow() ? blueBrush : blackBrush;
       e.Graphics.DrawString(text, font, brush, new Point(paddingX, e.CellBounds.Location.Y + paddingY));
       e.Handled = true;
       return; // Row headers
     }
-    // Data cells are greyed when they lie above the repeat row, are blank or whitespace, or are
+    // Data cells are greyed when they lie above the start row, are blank or whitespace, or are
     // outside the highlighted columns. Other cells fall through to default painting because
     // Handled stays false.
-    if (e.RowIndex + 1 < GetOrderCodeRepeatCount() || IsEmpty(e.Value) || !IsBoldColumn(e.ColumnIndex)) {
+    if (e.RowIndex + 1 < GetStartRow() || IsEmpty(e.Value) || !IsBoldColumn(e.ColumnIndex)) {
       e.Graphics.FillRectangle(disabledBrush, e.CellBounds);
       // The grey fill replaces only the background; content and borders are still drawn by the
       // grid.
@@ -381,9 +381,9 @@ public sealed partial class CsvImportForm : Form, IView {
   ///   <c>true</c> if the specified column index is active; otherwise, <c>false</c>.
   /// </returns>
   private bool IsBoldColumn(int columnIndex) {
-    // The limit and count are 1-based, so a limit of 2 highlights column index 1. The count column
-    // is highlighted only while verification is checked, and && binds tighter than ||.
-    return columnIndex + 1 == GetColumnsLimit() || GetVerificationRequired() && columnIndex + 1 == GetColumnsCount();
+    // The phone and name columns are 1-based, so a phone column of 2 highlights column index 1. The
+    // name column is highlighted only while import names is checked, and && binds tighter than ||.
+    return columnIndex + 1 == GetPhoneColumn() || GetImportNames() && columnIndex + 1 == GetNameColumn();
   }
 
   /// <summary>
@@ -474,7 +474,7 @@ public sealed partial class CsvImportForm : Form, IView {
   /// </summary>
   /// <param name="sender">The source of the event.</param>
   /// <param name="e">The <see cref="System.EventArgs"/> instance containing the event data.</param>
-  private void OrderCodeRequiredChanged(object sender, EventArgs e) {
+  private void FormatNumbersChanged(object sender, EventArgs e) {
     OnValidating(new CancelEventArgs());
   }
 

@@ -30,7 +30,7 @@ sealed class CsvImportPresenter : ViewPresenter<CsvImportForm>
 		LoadPreview();
 		LoadPreviewCount();
 
-		GetView().StatusText(file);
+		GetView().SetFileName(file);
 
 		// Runs validation once before the dialog opens, so OK starts enabled only if some row from
 		// the start row has a non-blank phone number.
@@ -46,26 +46,26 @@ sealed class CsvImportPresenter : ViewPresenter<CsvImportForm>
 		return GetData();
 	}
 
-	public bool HasValidSelection()
+	public bool SkipsDuplicates()
 	{
-		return GetView().GetColumnsEnabled();
+		return GetView().GetSkipDuplicates();
 	}
 
 	private int GetPhoneColumnIndex()
 	{
 		// The view uses 1-based column numbers; a value of 1 maps to index 0, and anything below 1
 		// is clamped to 0.
-		return Math.Max(0, (int)GetView().GetColumnsLimit() - 1);
+		return Math.Max(0, (int)GetView().GetPhoneColumn() - 1);
 	}
 
 	private int GetNameColumnIndex()
 	{
-		return Math.Max(0, (int)GetView().GetColumnsCount() - 1);
+		return Math.Max(0, (int)GetView().GetNameColumn() - 1);
 	}
 
 	private int GetDataStartRow()
 	{
-		return Math.Max(0, (int)GetView().GetOrderCodeRepeatCount() - 1);
+		return Math.Max(0, (int)GetView().GetStartRow() - 1);
 	}
 
 	private string GetColumnText(int column)
@@ -90,7 +90,7 @@ sealed class CsvImportPresenter : ViewPresenter<CsvImportForm>
 		if (rowdata.Length - 1 >= e.ColumnIndex) // CELL
 		{
 			string displayText = rowdata[e.ColumnIndex] == null ? string.Empty : rowdata[e.ColumnIndex].Trim();
-			e.Value = GetView().GetOrderCodeRequired() && !string.IsNullOrEmpty(displayText) ? SessionManager.FormatPhoneNumber(displayText) : displayText;
+			e.Value = GetView().GetFormatNumbers() && !string.IsNullOrEmpty(displayText) ? SessionManager.FormatPhoneNumber(displayText) : displayText;
 		}
 	}
 
@@ -123,17 +123,17 @@ sealed class CsvImportPresenter : ViewPresenter<CsvImportForm>
 		// control always has a valid range.
 		int dataRows = data == null ? 1 : Math.Max(1, data.Length);
 
-		GetView().SetFirstRange(1, dataRows, 1);
-		GetView().FirstValue(1);
-		GetView().FirstEnabled(dataRows > 1);
+		GetView().SetStartRowRange(1, dataRows, 1);
+		GetView().SetStartRow(1);
+		GetView().StartRowEnabled(dataRows > 1);
 
 		int columns = Math.Max(1, GetMaxColumnCount());
 
-		GetView().SetSecondAndThirdRanges(1, columns, 1);
-		GetView().SecondValue(1);
-		GetView().ThirdValue(1);
-		GetView().SecondEnabled(columns > 1);
-		GetView().ThirdEnabled(columns > 1 && GetView().GetVerificationRequired());
+		GetView().SetColumnRanges(1, columns, 1);
+		GetView().SetPhoneColumn(1);
+		GetView().SetNameColumn(1);
+		GetView().PhoneColumnEnabled(columns > 1);
+		GetView().NameColumnEnabled(columns > 1 && GetView().GetImportNames());
 
 		loading = false;
 	}
@@ -186,13 +186,13 @@ sealed class CsvImportPresenter : ViewPresenter<CsvImportForm>
 			if (string.IsNullOrEmpty(phonenumber))
 				continue;
 
-			if (GetView().GetOrderCodeRequired())
+			if (GetView().GetFormatNumbers())
 				phonenumber = SessionManager.FormatPhoneNumber(phonenumber);
 
 			// The duplicate check compares the value after trimming, lowercasing and optional
 			// formatting, so numbers written differently that format the same count as duplicates.
 			// Each check scans the whole result list.
-			if (GetView().GetColumnsEnabled() && rdata.Find(e => e[0] == phonenumber) != null)
+			if (GetView().GetSkipDuplicates() && rdata.Find(e => e[0] == phonenumber) != null)
 				continue; // Phone number already exists and duplicates should be skipped.
 
 			string[] dr = new string[]
@@ -203,7 +203,7 @@ sealed class CsvImportPresenter : ViewPresenter<CsvImportForm>
 
 			// The name cell is used only when that row is long enough; otherwise the name stays
 			// empty.
-			if (GetView().GetVerificationRequired() && s.Length > GetNameColumnIndex())
+			if (GetView().GetImportNames() && s.Length > GetNameColumnIndex())
 			{
 				dr[1] = s[GetNameColumnIndex()] ?? string.Empty;
 			}
@@ -224,7 +224,7 @@ sealed class CsvImportPresenter : ViewPresenter<CsvImportForm>
 
 		// Column management
 		int columnMax = Math.Max(1, GetMaxColumnCount());
-		GetView().ThirdEnabled(columnMax > 1 && GetView().GetVerificationRequired());
+		GetView().NameColumnEnabled(columnMax > 1 && GetView().GetImportNames());
 
 		if (data == null)
 			return;
