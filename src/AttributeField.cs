@@ -15,9 +15,9 @@ public class AttributeField : SdpField
     /// </summary>
     static AttributeField()
     {
-        Dictionary.Add(
+        AttributeParsers.Add(
             StringTable.Get(995286877), CreatePositionedEntry);
-        Dictionary.Add(
+        AttributeParsers.Add(
             StringTable.Get(995286894), CreateQuantityItemSpec);
     }
 
@@ -40,7 +40,7 @@ public class AttributeField : SdpField
     /// With no argument the display name is the type name alone; otherwise a separator and the
     /// argument are appended.
     /// </summary>
-    public override string BuildDisplayName()
+    public override string GetValue()
     {
         string text = GetTypeName();
         if (!string.IsNullOrEmpty(GetArgument()))
@@ -90,9 +90,9 @@ public class AttributeField : SdpField
 
             // Registered names match case-insensitively; other names become a plain AttributeField with
             // the argument kept.
-            if (Dictionary.ContainsKey(nameText.ToLower()))
+            if (AttributeParsers.ContainsKey(nameText.ToLower()))
             {
-                return Dictionary[nameText.ToLower()].Invoke(argumentText);
+                return AttributeParsers[nameText.ToLower()].Invoke(argumentText);
             }
             else
             {

@@ -10,7 +10,7 @@ public sealed class ConnectionField : SdpField
         this.address = address;
     }
 
-    public ConnectionAddress Target()
+    public ConnectionAddress GetAddress()
     {
         return this.address;
     }

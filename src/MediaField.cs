@@ -30,7 +30,7 @@ public sealed class MediaField : SdpField
     /// <summary>
     /// The port.
     /// </summary>
-    public int Code()
+    public int GetPort()
     {
         return this.port;
     }
@@ -38,7 +38,7 @@ public sealed class MediaField : SdpField
     /// <summary>
     /// The payload type numbers, in order of preference.
     /// </summary>
-    public List<int> Values()
+    public List<int> GetPayloadTypes()
     {
         return this.payloadTypes;
     }

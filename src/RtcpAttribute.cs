@@ -4,21 +4,21 @@ using System;
 public sealed class RtcpAttribute : AttributeField
 {
     #region Fields
-    private int quantity;
-    private ConnectionAddress dimensions;
+    private int port;
+    private ConnectionAddress address;
     #endregion
 
     #region Constructors
-    public RtcpAttribute(int quantity,
-        ConnectionAddress dimensions)
+    public RtcpAttribute(int port,
+        ConnectionAddress address)
             : base(StringTable.Get(995286894))
     {
-        // Zero is allowed; only negative quantities are rejected.
-        Require.NotNegative(quantity, StringTable.Get(995286909));
-        ArgumentGuard.RequireNotNull(dimensions, "link");
+        // Zero is allowed; only negative ports are rejected.
+        Require.NotNegative(port, StringTable.Get(995286909));
+        ArgumentGuard.RequireNotNull(address, "link");
 
-        SetQuantity(quantity);
-        SetDimensions(dimensions);
+        SetPort(port);
+        SetAddress(address);
     }
 
     internal RtcpAttribute(string text)
@@ -26,8 +26,8 @@ public sealed class RtcpAttribute : AttributeField
     {
         ArgumentGuard.RequireNotEmpty(text, StringTable.Get(995286657));
 
-        // Needs exactly four space-separated terms: a quantity and three dimensions, e.g. "2 10 20
-        // 30". Repeated spaces are ignored.
+        // Needs exactly four space-separated terms: a port and the three terms of a connection
+        // address, e.g. "9 IN IP4 host". Repeated spaces are ignored.
         string[] terms = text.Split(new char[] { ' ' },
             StringSplitOptions.RemoveEmptyEntries);
         if (terms == null || terms.Length != 4)
@@ -37,41 +37,41 @@ public sealed class RtcpAttribute : AttributeField
 
         // int.Parse throws FormatException or OverflowException for non-numeric or out-of-range
         // text; negatives are rejected as in the public constructor.
-        int quantity = int.Parse(terms[0].Trim());
-        Require.NotNegative(quantity, StringTable.Get(995286909));
-        SetQuantity(quantity);
-        SetDimensions(new ConnectionAddress(
+        int port = int.Parse(terms[0].Trim());
+        Require.NotNegative(port, StringTable.Get(995286909));
+        SetPort(port);
+        SetAddress(new ConnectionAddress(
             terms[1].Trim(), terms[2].Trim(), terms[3].Trim()));
     }
     #endregion
 
     #region Public methods
-    public int GetQuantity()
+    public int GetPort()
     {
-        return quantity;
+        return port;
     }
 
-    private void SetQuantity(int quantity)
+    private void SetPort(int port)
     {
-        this.quantity = quantity;
+        this.port = port;
     }
 
-    public ConnectionAddress GetDimensions()
+    public ConnectionAddress GetAddress()
     {
-        return dimensions;
+        return address;
     }
 
-    private void SetDimensions(ConnectionAddress dimensions)
+    private void SetAddress(ConnectionAddress address)
     {
-        this.dimensions = dimensions;
+        this.address = address;
     }
 
-    public override string BuildDisplayName()
+    public override string GetValue()
     {
-        // Formats the type name, quantity and dimensions; how the dimensions appear depends on
-        // their ToString.
+        // Formats the type name, port and address; how the address appears depends on
+        // its ToString.
         return string.Format(StringTable.Get(995286703),
-            GetTypeName(), GetQuantity(), GetDimensions());
+            GetTypeName(), GetPort(), GetAddress());
     }
     #endregion
 }

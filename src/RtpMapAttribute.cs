@@ -20,7 +20,7 @@ public sealed class RtpMapAttribute : SdpField
     {
     }
 
-    public MediaFormat Detail()
+    public MediaFormat GetFormat()
     {
         return this.format;
     }

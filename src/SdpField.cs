@@ -6,7 +6,7 @@ using System.Collections.Generic;
 /// </summary>
 public class SdpField
 {
-    protected static readonly Dictionary<string, Func<string, SdpField>> Dictionary = new Dictionary<string, Func<string, SdpField>>();
+    protected static readonly Dictionary<string, Func<string, SdpField>> AttributeParsers = new Dictionary<string, Func<string, SdpField>>();
 
     private readonly string name;
     private readonly string value;
@@ -40,13 +40,13 @@ public class SdpField
     /// <summary>
     /// The text after the "=".
     /// </summary>
-    public virtual string BuildDisplayName()
+    public virtual string GetValue()
     {
         return this.value;
     }
 
     public override string ToString()
     {
-        return this.name + "=" + this.BuildDisplayName();
+        return this.name + "=" + this.GetValue();
     }
 }
