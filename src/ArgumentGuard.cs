@@ -26,14 +26,14 @@ internal static class ArgumentGuard
 		}
 	}
 
-	public static void RequireValidTransport(StatusCode state)
+	public static void RequireValidStatusCode(StatusCode state)
 	{
 		if( !StatusCode.IsValid(state) ) {
 			throw new ArgumentException(string.Format(StatusCodeMessages.StateErrorMessage(), state));
 		}
 	}
 
-	public static void RequireValidToken(string tag)
+	public static void RequireValidMethod(string tag)
 	{
 		if( !TextMatcher.MatchesAnyKeyword( tag ) ) {
 			throw new ArgumentException(StringTable.Get(995279796));
@@ -42,8 +42,8 @@ internal static class ArgumentGuard
 
 	public static void RequireEqual(string tag1, string tag2)
 	{
-		RequireValidToken( tag1 );
-		RequireValidToken( tag2 );
+		RequireValidMethod( tag1 );
+		RequireValidMethod( tag2 );
 		if( tag1.Trim().ToLower() != tag2.Trim().ToLower() ) {
 			throw new ArgumentException(StringTable.Get(995279796));
 		}
@@ -51,8 +51,8 @@ internal static class ArgumentGuard
 
 	public static void RequireNotEqual(string tag1, string tag2)
 	{
-		RequireValidToken( tag1 );
-		RequireValidToken( tag2 );
+		RequireValidMethod( tag1 );
+		RequireValidMethod( tag2 );
 		if( tag1.Trim().ToLower() == tag2.Trim().ToLower() ) {
 			throw new ArgumentException(StringTable.Get(995279796));
 		}
@@ -75,7 +75,7 @@ internal static class ArgumentGuard
 	public static void RequireValidRequest(SipRequest request) {
 		RequireNotNull(request, StringTable.Get(995269359));
 		string ish = string.Empty;
-		if (!request.TryParse(ref ish)) {
+		if (!request.Validate(ref ish)) {
 			throw string.IsNullOrEmpty(ish) ? new ArgumentException() :
 				new ArgumentException(ish);
 		}
@@ -84,7 +84,7 @@ internal static class ArgumentGuard
 	public static void RequireValidResponse(SipResponse response) {
 		RequireNotNull(response, StringTable.Get(995278894));
 		string ish = string.Empty;
-		if (!response.TryParse(ref ish)) {
+		if (!response.Validate(ref ish)) {
 			throw string.IsNullOrEmpty(ish) ? new ArgumentException() :
 				new ArgumentException(ish);
 		}

@@ -12,7 +12,7 @@ public sealed class CSeqHeader : HeaderBase<ValueCSeq>
         if (number < 0)
             throw new ArgumentException(StringTable.Get(995267827));
 
-        ArgumentGuard.RequireValidToken(method);
+        ArgumentGuard.RequireValidMethod(method);
 
         this.GetValues().Add(new ValueCSeq(number, method));
     }

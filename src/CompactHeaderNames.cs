@@ -9,7 +9,7 @@ public static class CompactHeaderNames
     /// exactly as the table gives it. Returns null when nothing matches; an empty name is rejected
     /// by the guard.
     /// </summary>
-    public static string ExpandCompactName(string name)
+    public static string ToCompactName(string name)
     {
         ArgumentGuard.RequireNotEmpty(name, StringTable.Get(995280277));
 
@@ -81,10 +81,10 @@ public static class CompactHeaderNames
     }
 
     /// <summary>
-    /// Unlike ExpandCompactName, this compares with exact case and without trimming, so "to " or a
+    /// Unlike ToCompactName, this compares with exact case and without trimming, so "to " or a
     /// differently cased name returns null.
     /// </summary>
-    public static string CompactName(string name)
+    public static string ToFullName(string name)
     {
         ArgumentGuard.RequireNotEmpty(name, StringTable.Get(995279753));
 

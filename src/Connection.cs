@@ -1,14 +1,12 @@
 using System;
 using System.Net;
 using System.Text;
-using PlainMessageEventArgs = RequestEventArgs;
-using PrefixedMessageEventArgs = ResponseEventArgs;
 public abstract class Connection
 {
 	private EventHandler<Packet> sending;
-	private EventHandler<Packet> sent;
-	private EventHandler<PlainMessageEventArgs> receivedPlain;
-	private EventHandler<PrefixedMessageEventArgs> receivedPrefixed;
+	private EventHandler<Packet> received;
+	private EventHandler<RequestEventArgs> requestReceived;
+	private EventHandler<ResponseEventArgs> responseReceived;
 	/// <summary>
 	/// Sending is raised before any bytes are produced, so handlers can cancel. Returns null
 	/// without transmitting when cancelled or when the message text is null or empty.
@@ -56,77 +54,77 @@ public abstract class Connection
         } while ((eventHandler != eventHandler2));
     }
 
-	public void AddSent(EventHandler<Packet> value)
+	public void AddReceived(EventHandler<Packet> value)
 	{
 		// Each subscribe and unsubscribe method below repeats this compare-and-swap loop on its
 		// own field.
-		EventHandler<Packet> eventHandler = sent;
+		EventHandler<Packet> eventHandler = received;
 		EventHandler<Packet> eventHandler2;
 		do
 		{
 			eventHandler2 = eventHandler;
 			var value2 = (EventHandler<Packet>)Delegate.Combine(eventHandler2, value);
-            eventHandler = System.Threading.Interlocked.CompareExchange(ref this.sent, value2, eventHandler2);
+            eventHandler = System.Threading.Interlocked.CompareExchange(ref this.received, value2, eventHandler2);
         } while ((eventHandler != eventHandler2));
 	}
 
-	public void RemoveSent(EventHandler<Packet> value)
+	public void RemoveReceived(EventHandler<Packet> value)
 	{
-        EventHandler<Packet> eventHandler = sent;
+        EventHandler<Packet> eventHandler = received;
         EventHandler<Packet> eventHandler2;
         do
         {
             eventHandler2 = eventHandler;
             var value2 = (EventHandler<Packet>)Delegate.Remove(eventHandler2, value);
-            eventHandler = System.Threading.Interlocked.CompareExchange(ref this.sent, value2, eventHandler2);
+            eventHandler = System.Threading.Interlocked.CompareExchange(ref this.received, value2, eventHandler2);
         } while ((eventHandler != eventHandler2));
     }
 
-	public void AddReceivedPlain(EventHandler<PlainMessageEventArgs> value)
+	public void AddRequestReceived(EventHandler<RequestEventArgs> value)
 	{
-        EventHandler<PlainMessageEventArgs> eventHandler = receivedPlain;
-        EventHandler<PlainMessageEventArgs> eventHandler2;
+        EventHandler<RequestEventArgs> eventHandler = requestReceived;
+        EventHandler<RequestEventArgs> eventHandler2;
         do
         {
             eventHandler2 = eventHandler;
-            var value2 = (EventHandler<PlainMessageEventArgs>)Delegate.Combine(eventHandler2, value);
-            eventHandler = System.Threading.Interlocked.CompareExchange(ref this.receivedPlain, value2, eventHandler2);
+            var value2 = (EventHandler<RequestEventArgs>)Delegate.Combine(eventHandler2, value);
+            eventHandler = System.Threading.Interlocked.CompareExchange(ref this.requestReceived, value2, eventHandler2);
         } while ((eventHandler != eventHandler2));
     }
 
-	public void RemoveReceivedPlain(EventHandler<PlainMessageEventArgs> value)
+	public void RemoveRequestReceived(EventHandler<RequestEventArgs> value)
 	{
-        EventHandler<PlainMessageEventArgs> eventHandler = receivedPlain;
-        EventHandler<PlainMessageEventArgs> eventHandler2;
+        EventHandler<RequestEventArgs> eventHandler = requestReceived;
+        EventHandler<RequestEventArgs> eventHandler2;
         do
         {
             eventHandler2 = eventHandler;
-            var value2 = (EventHandler<PlainMessageEventArgs>)Delegate.Remove(eventHandler2, value);
-            eventHandler = System.Threading.Interlocked.CompareExchange(ref this.receivedPlain, value2, eventHandler2);
+            var value2 = (EventHandler<RequestEventArgs>)Delegate.Remove(eventHandler2, value);
+            eventHandler = System.Threading.Interlocked.CompareExchange(ref this.requestReceived, value2, eventHandler2);
         } while ((eventHandler != eventHandler2));
     }
 
-	public void AddReceivedPrefixed(EventHandler<PrefixedMessageEventArgs> value)
+	public void AddResponseReceived(EventHandler<ResponseEventArgs> value)
 	{
-		EventHandler<PrefixedMessageEventArgs> eventHandler = receivedPrefixed;
-		EventHandler<PrefixedMessageEventArgs> eventHandler2;
+		EventHandler<ResponseEventArgs> eventHandler = responseReceived;
+		EventHandler<ResponseEventArgs> eventHandler2;
 		do
 		{
 			eventHandler2 = eventHandler;
-			var value2 = (EventHandler<PrefixedMessageEventArgs>)Delegate.Combine(eventHandler2, value);
-            eventHandler = System.Threading.Interlocked.CompareExchange(ref this.receivedPrefixed, value2, eventHandler2);
+			var value2 = (EventHandler<ResponseEventArgs>)Delegate.Combine(eventHandler2, value);
+            eventHandler = System.Threading.Interlocked.CompareExchange(ref this.responseReceived, value2, eventHandler2);
         } while ((eventHandler != eventHandler2));
 	}
 
-	public void RemoveReceivedPrefixed(EventHandler<PrefixedMessageEventArgs> value)
+	public void RemoveResponseReceived(EventHandler<ResponseEventArgs> value)
 	{
-        EventHandler<PrefixedMessageEventArgs> eventHandler = receivedPrefixed;
-        EventHandler<PrefixedMessageEventArgs> eventHandler2;
+        EventHandler<ResponseEventArgs> eventHandler = responseReceived;
+        EventHandler<ResponseEventArgs> eventHandler2;
         do
         {
             eventHandler2 = eventHandler;
-            var value2 = (EventHandler<PrefixedMessageEventArgs>)Delegate.Remove(eventHandler2, value);
-            eventHandler = System.Threading.Interlocked.CompareExchange(ref this.receivedPrefixed, value2, eventHandler2);
+            var value2 = (EventHandler<ResponseEventArgs>)Delegate.Remove(eventHandler2, value);
+            eventHandler = System.Threading.Interlocked.CompareExchange(ref this.responseReceived, value2, eventHandler2);
         } while ((eventHandler != eventHandler2));
     }
 
@@ -135,29 +133,29 @@ public abstract class Connection
 		EventRaiser.RaiseEvent(sending, this, e);
 	}
 
-	protected virtual void OnSent(Packet e)
+	protected virtual void OnReceived(Packet e)
 	{
-		EventRaiser.RaiseEvent(sent, this, e);
+		EventRaiser.RaiseEvent(received, this, e);
 	}
 
-	protected virtual void OnReceivedPlain(PlainMessageEventArgs e)
+	protected virtual void OnRequestReceived(RequestEventArgs e)
 	{
-		EventRaiser.RaiseEvent(receivedPlain, this, e);
+		EventRaiser.RaiseEvent(requestReceived, this, e);
 	}
 
-	protected virtual void OnReceivedPrefixed(PrefixedMessageEventArgs e)
+	protected virtual void OnResponseReceived(ResponseEventArgs e)
 	{
-		EventRaiser.RaiseEvent(receivedPrefixed, this, e);
+		EventRaiser.RaiseEvent(responseReceived, this, e);
 	}
 
 	public void AddHandler(EventHandler<RequestEventArgs> value)
 	{
-		AddReceivedPlain(value);
+		AddRequestReceived(value);
 	}
 
 	public void AddHandler(EventHandler<ResponseEventArgs> value)
 	{
-		AddReceivedPrefixed(value);
+		AddResponseReceived(value);
 	}
 
 	public abstract bool IsReliable();
@@ -170,7 +168,7 @@ public abstract class Connection
 		// and then nothing else runs.
 		if (exception != null)
 		{
-			OnSent(new Packet(buffer, endPoint, exception));
+			OnReceived(new Packet(buffer, endPoint, exception));
 			return;
 		}
 
@@ -179,7 +177,7 @@ public abstract class Connection
 			return;
 
 		var x = new Packet(buffer, endPoint, exception);
-		OnSent(x);
+		OnReceived(x);
 
 		// If a handler cancels the packet, it reaches neither received event.
 		if (x.IsCancelled() || exception != null)
@@ -189,15 +187,15 @@ public abstract class Connection
 		if (IdGenerator.IsIgnorable(x.GetText()))
 			return;
 
-		// Text starting with the table prefix raises ReceivedPrefixed. All other text raises
-		// ReceivedPlain, so each message raises exactly one of the two.
+		// Text starting with the table prefix raises ResponseReceived. All other text raises
+		// RequestReceived, so each message raises exactly one of the two.
 		if (x.GetText().StartsWith(StringTable.GetString(995279926)))
 		{
-			OnReceivedPrefixed(new PrefixedMessageEventArgs(x.GetText(), endPoint));
+			OnResponseReceived(new ResponseEventArgs(x.GetText(), endPoint));
 		}
 		else
 		{
-			OnReceivedPlain(new PlainMessageEventArgs(x.GetText(), endPoint));
+			OnRequestReceived(new RequestEventArgs(x.GetText(), endPoint));
 		}
 	}
 }

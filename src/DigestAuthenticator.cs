@@ -39,8 +39,8 @@ public static class DigestAuthenticator
 			}
 		} 
 
-		string nonce = preferredProofChallenge.ThirdParameter;
-		string realm = preferredProofChallenge.SecondParameter;
+		string nonce = preferredProofChallenge.Nonce;
+		string realm = preferredProofChallenge.Realm;
 		if (string.IsNullOrEmpty( nonce ) ||
 			string.IsNullOrEmpty( realm )) {
 			return false;
@@ -53,7 +53,7 @@ public static class DigestAuthenticator
 			return false;
 		}
 
-		string algorithm = preferredProofChallenge.FirstParameter;
+		string algorithm = preferredProofChallenge.Algorithm;
 		if (!IdGenerator.IsBlank(algorithm) && !string.Equals(algorithm, StringTable.Get(995279100), StringComparison.InvariantCultureIgnoreCase)) {
 			return false;
 		}
@@ -68,7 +68,7 @@ public static class DigestAuthenticator
 		Guid cnonceValue = Guid.NewGuid();
 		string cnonce = cnonceValue.ToString().Replace(StringTable.Get(995270543), string.Empty).ToLower();
 
-		string qop = preferredProofChallenge.FifthParameter;
+		string qop = preferredProofChallenge.Qop;
 
 		string response2 = ComputeResponse(credential, nonce, request.Method(),
 			request.Uri(), realm, qop, cnonce);
@@ -78,7 +78,7 @@ public static class DigestAuthenticator
 
 		// Now we need to attach the header to the request.
 		ProxyAuthenticateHeader hdr = new ProxyAuthenticateHeader( httpHeader );
-		hdr.Values().Add(new Sip.Messaging.ValueProxyAuthenticate(StringTable.Get(995270519), string.Format(StringTable.Get(995279090), credential.Realm()), true));
+		hdr.Values().Add(new Sip.Messaging.ValueProxyAuthenticate(StringTable.Get(995270519), string.Format(StringTable.Get(995279090), credential.UserName()), true));
 		hdr.Values().Add(new Sip.Messaging.ValueProxyAuthenticate(StringTable.Get(995278854), realm));
 		hdr.Values().Add(new Sip.Messaging.ValueProxyAuthenticate(StringTable.Get(995278874), nonce));
 		hdr.Values().Add(new Sip.Messaging.ValueProxyAuthenticate(StringTable.Get(995269481), string.Format(StringTable.Get(995279090), request.Uri().ToString())));
@@ -117,10 +117,10 @@ public static class DigestAuthenticator
 		SipCredential realmMatch = null;
 		foreach (SipCredential credential in credentials) {
 			if (credential != null) {
-				if (credential.Scheme() == StringTable.Get(995266786)) {
+				if (credential.Realm() == StringTable.Get(995266786)) {
 					return credential;
 				}
-				if (realmMatch == null && credential.Scheme() == realmValue) {
+				if (realmMatch == null && credential.Realm() == realmValue) {
 					realmMatch = credential;
 				}
 			}
@@ -137,8 +137,8 @@ public static class DigestAuthenticator
 			return string.Empty;
 
 		// The string to hash for the first part.
-		string credential_user = credential.Realm();
-		string credential_pass = credential.Nonce();
+		string credential_user = credential.UserName();
+		string credential_pass = credential.Password();
 		if (credential_user == null || credential_pass == null) {
 			return string.Empty;
 		}
@@ -149,8 +149,8 @@ public static class DigestAuthenticator
 
 		MD5CryptoServiceProvider md5 = new MD5CryptoServiceProvider();
 
-		string toHash = credential.Realm() + StringTable.Get(995286885) +
-			realm2 + StringTable.Get(995286885) + credential.Nonce();
+		string toHash = credential.UserName() + StringTable.Get(995286885) +
+			realm2 + StringTable.Get(995286885) + credential.Password();
 		byte[] credentialHash = md5.ComputeHash(Encoding.UTF8.GetBytes(toHash));
 		string credentialHashHex = BitConverter.ToString(credentialHash).ToLower().Replace(StringTable.Get(995270543), string.Empty);
 

@@ -219,8 +219,8 @@ public sealed class HeaderCollection
     internal static bool NamesMatch(string name, string other)
     {
         return string.Equals(name.Trim(), other, StringComparison.OrdinalIgnoreCase) ||
-            string.Equals(CompactHeaderNames.ExpandCompactName(name), other, StringComparison.OrdinalIgnoreCase) ||
-            string.Equals(CompactHeaderNames.ExpandCompactName(other), name.Trim(), StringComparison.OrdinalIgnoreCase);
+            string.Equals(CompactHeaderNames.ToCompactName(name), other, StringComparison.OrdinalIgnoreCase) ||
+            string.Equals(CompactHeaderNames.ToCompactName(other), name.Trim(), StringComparison.OrdinalIgnoreCase);
     }
 
     /// <summary>

@@ -15,7 +15,7 @@ internal sealed class InviteTransaction : OutgoingTransaction
     public InviteTransaction(SipRequest request, Connection connection, IPEndPoint remoteEndPoint)
         : base(request, connection, remoteEndPoint)
     {
-        this.interval = this.InitialDelay;
+        this.interval = this.RetransmitInterval;
     }
 
     /// <summary>
@@ -26,7 +26,7 @@ internal sealed class InviteTransaction : OutgoingTransaction
         lock (this.lockObject)
         {
             this.answered = true;
-            DisposeAndNull(ref this.PrimaryTimer);
+            DisposeAndNull(ref this.RetransmitTimer);
             if (StatusCode.IsFailure(response))
             {
                 bool first = this.ack == null;
@@ -57,18 +57,18 @@ internal sealed class InviteTransaction : OutgoingTransaction
         return request;
     }
 
-    protected override void RunPrimaryCheck()
+    protected override void Retransmit()
     {
-        if (this.PrimaryTimer == null)
+        if (this.RetransmitTimer == null)
         {
             return;
         }
         this.SendMessage(this.Request);
         this.interval *= 2;
-        this.PrimaryTimer.Change(this.interval, Timeout.Infinite);
+        this.RetransmitTimer.Change(this.interval, Timeout.Infinite);
     }
 
-    protected override void RunKeepAlive()
+    protected override void OnTimeout()
     {
         if (!this.answered)
         {

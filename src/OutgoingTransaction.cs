@@ -4,13 +4,13 @@ using System.Threading;
 
 public abstract class OutgoingTransaction: Transaction
 {
-    protected System.Threading.Timer PrimaryTimer;
+    protected System.Threading.Timer RetransmitTimer;
 
-    protected System.Threading.Timer KeepAliveTimer;
+    protected System.Threading.Timer TimeoutTimer;
 
     protected System.Threading.Timer RetryTimer;
 
-    protected int InitialDelay = 500;
+    protected int RetransmitInterval = 500;
 
     public OutgoingTransaction( SipRequest request, Connection connection, IPEndPoint remoteEndPoint): 
         base( request, connection, remoteEndPoint)
@@ -31,22 +31,22 @@ public abstract class OutgoingTransaction: Transaction
 
         // Only unreliable links need retransmission. The null checks keep a repeated start from
         // creating second timers.
-        if (!Connection.IsReliable() && PrimaryTimer == null)
+        if (!Connection.IsReliable() && RetransmitTimer == null)
         {
-            PrimaryTimer = new Timer(PrimaryTimerCallback, this, InitialDelay, Timeout.Infinite);
+            RetransmitTimer = new Timer(PrimaryTimerCallback, this, RetransmitInterval, Timeout.Infinite);
         }
 
-        if (KeepAliveTimer == null)
+        if (TimeoutTimer == null)
         {
             // One-shot 32-second limit for the whole transaction.
-            KeepAliveTimer = new Timer(KeepAliveTimerCallback, this, 32000, Timeout.Infinite);
+            TimeoutTimer = new Timer(KeepAliveTimerCallback, this, 32000, Timeout.Infinite);
         }
     }
 
     protected override void OnStop()
     {
-        DisposeAndNull(ref PrimaryTimer);    
-        DisposeAndNull(ref KeepAliveTimer);    
+        DisposeAndNull(ref RetransmitTimer);    
+        DisposeAndNull(ref TimeoutTimer);    
         DisposeAndNull(ref RetryTimer); 
     }
 
@@ -56,7 +56,7 @@ public abstract class OutgoingTransaction: Transaction
         Monitor.Enter(lockObject);
         try
         {
-            RunPrimaryCheck();
+            Retransmit();
         }
         finally
         {
@@ -64,14 +64,14 @@ public abstract class OutgoingTransaction: Transaction
         }
     }
 
-    protected abstract void RunPrimaryCheck();
+    protected abstract void Retransmit();
 
     private void KeepAliveTimerCallback(Object state)
     {
         Monitor.Enter(lockObject);
         try
         {
-            RunKeepAlive();
+            OnTimeout();
         }
         finally
         {
@@ -79,5 +79,5 @@ public abstract class OutgoingTransaction: Transaction
         }
     }
 
-    protected abstract void RunKeepAlive();
+    protected abstract void OnTimeout();
 }

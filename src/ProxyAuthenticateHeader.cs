@@ -6,7 +6,7 @@ public sealed class ProxyAuthenticateHeader : HeaderBase<ValueProxyAuthenticate>
     {
     }
 
-    public string FirstParameter
+    public string Algorithm
     {
         get
         {
@@ -14,7 +14,7 @@ public sealed class ProxyAuthenticateHeader : HeaderBase<ValueProxyAuthenticate>
         }
     }
 
-    public string SecondParameter
+    public string Realm
     {
         get
         {
@@ -22,7 +22,7 @@ public sealed class ProxyAuthenticateHeader : HeaderBase<ValueProxyAuthenticate>
         }
     }
 
-    public string ThirdParameter
+    public string Nonce
     {
         get
         {
@@ -38,7 +38,7 @@ public sealed class ProxyAuthenticateHeader : HeaderBase<ValueProxyAuthenticate>
         }
     }
 
-    public string FifthParameter
+    public string Qop
     {
         get
         {

@@ -15,7 +15,7 @@ internal sealed class RequestTransaction : OutgoingTransaction
     public RequestTransaction(SipRequest request, Connection connection, IPEndPoint remoteEndPoint)
         : base(request, connection, remoteEndPoint)
     {
-        this.interval = this.InitialDelay;
+        this.interval = this.RetransmitInterval;
     }
 
     /// <summary>
@@ -42,18 +42,18 @@ internal sealed class RequestTransaction : OutgoingTransaction
         }
     }
 
-    protected override void RunPrimaryCheck()
+    protected override void Retransmit()
     {
-        if (this.PrimaryTimer == null)
+        if (this.RetransmitTimer == null)
         {
             return;
         }
         this.SendMessage(this.Request);
         this.interval = Math.Min(this.interval * 2, MaxInterval);
-        this.PrimaryTimer.Change(this.interval, Timeout.Infinite);
+        this.RetransmitTimer.Change(this.interval, Timeout.Infinite);
     }
 
-    protected override void RunKeepAlive()
+    protected override void OnTimeout()
     {
         if (!this.completed)
         {

@@ -35,32 +35,32 @@ public sealed class SipCredential
 		ArgumentGuard.RequireNotEmpty(username, StringTable.Get(995279753));
 		ArgumentGuard.RequireNotEmpty(realm, StringTable.Get(995278854));
 
-		Realm(username);
-		Nonce(password ?? string.Empty);
-		Scheme(realm);
+		UserName(username);
+		Password(password ?? string.Empty);
+		Realm(realm);
 	}
 
-	public string Realm() {
+	public string UserName() {
 		return username;
 	}
 
-	private void Realm(string value) {
+	private void UserName(string value) {
 		username = value;
 	}
 
-	public string Nonce() {
+	public string Password() {
 		return password;
 	}
 
-	private void Nonce(string value) {
+	private void Password(string value) {
 		password = value;
 	}
 
-	public string Scheme() {
+	public string Realm() {
 		return realm;
 	}
 
-	private void Scheme(string value) {
+	private void Realm(string value) {
 		realm = value;
 	}
 }

@@ -139,7 +139,7 @@ public sealed class SipDialog
 	}
 
 	public SipRequest BuildRequest(string method) {
-		ArgumentGuard.RequireValidToken(method);
+		ArgumentGuard.RequireValidMethod(method);
 
 		SipRequest request = null;
 		if (Routes() == null ||

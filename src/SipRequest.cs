@@ -20,7 +20,7 @@ public sealed class SipRequest : ISipMessage
     }
 
     /// <summary>
-    /// Reads a request; text that is no request makes a message that TryParse and IsValid refuse.
+    /// Reads a request; text that is no request makes a message that Validate and IsValid refuse.
     /// </summary>
     public SipRequest(string text)
     {
@@ -101,14 +101,14 @@ public sealed class SipRequest : ISipMessage
     public bool IsValid()
     {
         string ignored = null;
-        return this.TryParse(ref ignored);
+        return this.Validate(ref ignored);
     }
 
     /// <summary>
     /// False, with the reason in error, when the text could not be read or a header every request
     /// carries (Via, From, To, Call-ID, CSeq) is missing.
     /// </summary>
-    public bool TryParse(ref string error)
+    public bool Validate(ref string error)
     {
         string missing = this.headers.FindMissing();
         if (this.error != null || missing != null)

@@ -16,7 +16,7 @@ public sealed class SipResponse : ISipMessage
     }
 
     /// <summary>
-    /// Reads a response; text that is no response makes a message that TryParse and IsValid refuse.
+    /// Reads a response; text that is no response makes a message that Validate and IsValid refuse.
     /// </summary>
     public SipResponse(string text)
     {
@@ -90,14 +90,14 @@ public sealed class SipResponse : ISipMessage
     public bool IsValid()
     {
         string ignored = null;
-        return this.TryParse(ref ignored);
+        return this.Validate(ref ignored);
     }
 
     /// <summary>
     /// False, with the reason in error, when the text could not be read, the code lies outside
     /// 100-699 or a header every response carries (Via, From, To, Call-ID, CSeq) is missing.
     /// </summary>
-    public bool TryParse(ref string error)
+    public bool Validate(ref string error)
     {
         string missing = this.headers.FindMissing();
         if (this.error != null)

@@ -43,7 +43,7 @@ public abstract class Transaction
     /// Raised when the transaction ends by itself, with the error (a timeout or a failed send) that
     /// ended it.
     /// </summary>
-    public void AddStateChangedHandler(EventHandler<TransactionFailedEventArgs> handler)
+    public void AddFailedHandler(EventHandler<TransactionFailedEventArgs> handler)
     {
         this.stateChanged += handler;
     }

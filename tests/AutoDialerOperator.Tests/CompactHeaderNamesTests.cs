@@ -14,10 +14,10 @@ public class CompactHeaderNamesTests
         foreach (int id in fullNameIds)
         {
             string fullName = StringTable.Get(id);
-            string compact = CompactHeaderNames.CompactName(fullName);
+            string compact = CompactHeaderNames.ToFullName(fullName);
 
             Assert.NotEqual(fullName, compact);
-            Assert.Equal(fullName, CompactHeaderNames.ExpandCompactName(" " + compact.ToUpper() + " "));
+            Assert.Equal(fullName, CompactHeaderNames.ToCompactName(" " + compact.ToUpper() + " "));
         }
     }
 }

@@ -72,7 +72,7 @@ public class SipMessageTests
     [Fact]
     public void HeaderUnderItsCompactPartnerNameIsFound()
     {
-        string partner = CompactHeaderNames.ExpandCompactName(FromName);
+        string partner = CompactHeaderNames.ToCompactName(FromName);
 
         SipRequest parsed = new SipRequest(NewInvite().ToString().Replace("\r\n" + FromName + ":", "\r\n" + partner + ":"));
 
@@ -84,7 +84,7 @@ public class SipMessageTests
     public void MalformedTextIsRefusedWithAReason()
     {
         string error = null;
-        Assert.False(new SipRequest("not a request").TryParse(ref error));
+        Assert.False(new SipRequest("not a request").Validate(ref error));
         Assert.False(string.IsNullOrEmpty(error));
 
         string text = NewInvite().ToString();
@@ -107,7 +107,7 @@ public class SipMessageTests
         SipRequest answered = DigestAuthenticator.AddAuthorization(request, challenge, new[] { new SipCredential("alice", "secret", "example.org") });
 
         ProxyAuthenticateHeader header = new SipRequest(answered.ToString()).Headers().ProxyAuthorization();
-        Assert.Equal("example.org", header.SecondParameter);
+        Assert.Equal("example.org", header.Realm);
         Assert.Equal(request.CSeq().Number + 1, answered.CSeq().Number);
         Assert.NotEqual(request.Via().GetValue().Branch, ((ISipMessage)answered).TopVia.Branch);
         Assert.Null(request.Headers().ProxyAuthorization());
@@ -181,8 +181,8 @@ public class SipMessageTests
 
         Assert.Single(sections);
         Assert.Equal(endPoint.Address.ToString(), sections[0].GetAddress());
-        Assert.Equal(endPoint.Port, sections[0].FirstValue());
-        Assert.Equal(MediaFormat.ToNumbers(new[] { MediaFormat.Pcmu, MediaFormat.Pcma, MediaFormat.TelephoneEvent }), sections[0].GetIdentityValues());
+        Assert.Equal(endPoint.Port, sections[0].GetPort());
+        Assert.Equal(MediaFormat.ToNumbers(new[] { MediaFormat.Pcmu, MediaFormat.Pcma, MediaFormat.TelephoneEvent }), sections[0].GetPayloadTypes());
     }
 
     [Fact]
@@ -190,7 +190,7 @@ public class SipMessageTests
     {
         foreach (SdpField entry in new SessionDescription(new IPEndPoint(IPAddress.Loopback, 40000)).GetEntries())
         {
-            SdpField read = SdpField.Create(entry.GetName(), entry.BuildDisplayName());
+            SdpField read = SdpField.Create(entry.GetName(), entry.GetValue());
 
             Assert.Equal(entry.ToString(), read.ToString());
             if (entry is RtpMapAttribute || entry is MediaField || entry is ConnectionField)

@@ -5,7 +5,7 @@ namespace Sip.Messaging
     /// </summary>
     public abstract class HeaderValue
     {
-        protected string headerName;
+        protected string text;
         private ParameterList parameters = new ParameterList(null);
 
         protected HeaderValue()
@@ -13,11 +13,11 @@ namespace Sip.Messaging
         }
 
         /// <summary>
-        /// Keeps the text as it is; subclasses read it from headerName.
+        /// Keeps the text as it is; subclasses read it from the text field.
         /// </summary>
         protected HeaderValue(string data)
         {
-            this.headerName = data;
+            this.text = data;
         }
 
         public ParameterList GetParameters()
@@ -32,7 +32,7 @@ namespace Sip.Messaging
 
         public override string ToString()
         {
-            return this.headerName;
+            return this.text;
         }
     }
 }

@@ -25,13 +25,13 @@ namespace Sip.Messaging
 		{
 			get
 			{
-				// The number is kept as text in headerName, so reading throws when that text is
+				// The number is kept as text, so reading throws when that text is
 				// not an integer.
-				return int.Parse(headerName);
+				return int.Parse(text);
 			}
 			set
 			{
-				headerName = value.ToString();
+				text = value.ToString();
 			}
 		}
 	}

@@ -19,7 +19,7 @@ namespace Sip.Messaging
 
 		public const string ResponseTag = "response";
 
-		public const string DigetsTag = "Digest";
+		public const string DigestTag = "Digest";
 
 		public const string Md5Tag = "MD5";
 
@@ -73,7 +73,7 @@ namespace Sip.Messaging
 			SetData(parts[1]);
 			// Any left side containing "digest" in any letter case counts. "Digest realm=example"
 			// gives IsDigest true, Name "realm" and Data "example".
-			if (parts[0].ToLower().Contains(DigetsTag.ToLower()))
+			if (parts[0].ToLower().Contains(DigestTag.ToLower()))
 			{
 				SetIsDigest(true);
 				
@@ -134,7 +134,7 @@ namespace Sip.Messaging
 		{
 			// For that example the output is Digest realm="example"; Data is wrapped in quotes
 			// exactly as stored.
-			string digest = IsDigest ? DigetsTag + " " : string.Empty;
+			string digest = IsDigest ? DigestTag + " " : string.Empty;
 			return digest + string.Format("{0}=\"{1}\"", Name, Data);
 		}
 

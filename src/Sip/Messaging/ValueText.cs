@@ -20,12 +20,12 @@ namespace Sip.Messaging
 		{
 			get
 			{
-				// The text is kept in the headerName field, which HeaderValue provides.
-				return headerName;
+				// The text is kept in the field that HeaderValue provides.
+				return text;
 			}
 			set
 			{
-				headerName = value;
+				text = value;
 			}
 		}
 	}
