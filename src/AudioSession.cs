@@ -185,7 +185,7 @@ internal sealed class AudioSession
             throw new InvalidOperationException(StringTable.GetString(995268296));
         }
 
-        AudioRouter queue = host.Registry();
+        AudioRouter queue = host.Router();
         if (queue == null)
         {
             throw new InvalidOperationException(StringTable.GetString(995268329));

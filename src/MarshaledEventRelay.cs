@@ -24,7 +24,7 @@ internal sealed class MarshaledEventRelay : IDisposable {
         this.eventChannel.Subscribe(new EventHandler<EventArgs>(this.OnSoundPlayed));
     }
 
-    public void OnSourceRaised(ViewCommand command) {
+    public void Play(ViewCommand command) {
         if (Interlocked.CompareExchange(ref this.pendingCommand, command, null) != null) {
             throw new InvalidOperationException("An application state change event is already being processed.");
         }

@@ -31,7 +31,7 @@ public sealed class MediaFormat
     }
 
     /// <summary>
-    /// MediaDescription.BuildIdentities reads an rtpmap line's format both as its number and as its detail.
+    /// MediaDescription.GetFormats reads an rtpmap line's format both as its number and as its detail.
     /// </summary>
     public static explicit operator int(MediaFormat format)
     {

@@ -34,7 +34,7 @@ public sealed class SessionHost {
             this.dispatcher = new SipContextManager(this);
         }
         catch {
-            AudioRouter queue = this.Registry();
+            AudioRouter queue = this.Router();
             if ((null != queue)) {
                 queue.Shutdown();
             }
@@ -46,7 +46,7 @@ public sealed class SessionHost {
         return this.transport;
     }
     
-    public AudioRouter Registry() {
+    public AudioRouter Router() {
         return this.registry;
     }
     

@@ -78,9 +78,9 @@ public sealed class SipContext
             try
             {
                 this.sockets = SocketFactory.Create();
-                this.channel = new UdpChannel(this.host.Registry(), this.sockets);
-                this.channel.AddDataReceivedHandler(this.OnKeyPressed);
-                this.localEndPoint = new IPEndPoint(this.sockets.PrimaryEndPoint().Address, this.connection.GetLocalEndPoint().Port);
+                this.channel = new UdpChannel(this.host.Router(), this.sockets);
+                this.channel.AddKeyPressedHandler(this.OnKeyPressed);
+                this.localEndPoint = new IPEndPoint(this.sockets.RtpEndPoint().Address, this.connection.GetLocalEndPoint().Port);
                 SipRequest request = new SipRequest(InviteMethod, (this.target ?? this.to.Uri()).Clone());
                 request.Headers().Add(new Header[] {
                     this.NewVia(),
@@ -91,7 +91,7 @@ public sealed class SipContext
                     new ContactHeader(new Sip.SipUri(this.from.Uri().User, this.localEndPoint.ToString())),
                     new MaxForwardsHeader(MaxForwards, 70),
                     new StringHeader(ContentType, SessionType) });
-                request.Body(new SessionDescription(this.sockets.PrimaryEndPoint()).ToString());
+                request.Body(new SessionDescription(this.sockets.RtpEndPoint()).ToString());
                 this.remoteEndPoint = EndPointResolver.GetEndPoint(request);
                 this.Update(SipContextState.Calling, CallState.Idle, null);
                 this.SendInvite(request);
@@ -232,12 +232,12 @@ public sealed class SipContext
 
     public MediaSource GetReceiveSource()
     {
-        return this.channel.Outbound();
+        return this.channel.GetReceiveSource();
     }
 
     public MediaSink GetSendSink()
     {
-        return this.channel.SecondarySender();
+        return this.channel.GetSendSink();
     }
 
     private bool IsProvisional(SipResponse response)
@@ -264,8 +264,8 @@ public sealed class SipContext
             return;
         }
         MediaDescription media = new SessionDescription(response.Body()).SplitSections()[0];
-        this.channel.SelectCodec(media.GetIdentityValues());
-        this.channel.Connect(new IPEndPoint(IPAddress.Parse(media.GetAddress()), media.FirstValue()));
+        this.channel.SelectCodec(media.GetPayloadTypes());
+        this.channel.Connect(new IPEndPoint(IPAddress.Parse(media.GetAddress()), media.GetPort()));
         this.Update(SipContextState.Connected, CallState.Connected, response.Status().ToString());
     }
 
@@ -286,7 +286,7 @@ public sealed class SipContext
     {
         this.invite = request;
         this.inviteTransaction = new InviteTransaction(request, this.connection, this.remoteEndPoint);
-        this.inviteTransaction.AddStateChangedHandler(this.OnTransactionFailed);
+        this.inviteTransaction.AddFailedHandler(this.OnTransactionFailed);
         this.inviteTransaction.Start();
     }
 
@@ -308,7 +308,7 @@ public sealed class SipContext
     private void StartEndTransaction(SipRequest request, IPEndPoint endPoint)
     {
         this.endTransaction = new RequestTransaction(request, this.connection, endPoint);
-        this.endTransaction.AddStateChangedHandler(this.OnTransactionFailed);
+        this.endTransaction.AddFailedHandler(this.OnTransactionFailed);
         this.endTransaction.Start();
     }
 
@@ -352,7 +352,7 @@ public sealed class SipContext
         if (this.channel != null)
         {
             this.channel.Dispose();
-            this.sockets.SecondaryClient().Close();
+            this.sockets.RtcpClient().Close();
         }
         this.Update(SipContextState.Terminated, CallState.Disconnected, null);
     }

@@ -1,51 +1,51 @@
 public sealed class SocketPair {
     
-    private System.Net.Sockets.UdpClient primaryClient;
+    private System.Net.Sockets.UdpClient rtpClient;
     
-    private System.Net.Sockets.UdpClient secondaryClient;
+    private System.Net.Sockets.UdpClient rtcpClient;
     
-    private System.Net.IPEndPoint primaryEndPoint;
+    private System.Net.IPEndPoint rtpEndPoint;
     
-    private System.Net.IPEndPoint secondaryEndPoint;
+    private System.Net.IPEndPoint rtcpEndPoint;
     
     public SocketPair(System.Net.IPEndPoint primary, System.Net.IPEndPoint secondary) {
         ArgumentGuard.RequireNotNull(primary, StringTable.Get(995281583));
         ArgumentGuard.RequireNotNull(secondary, StringTable.Get(995281597));
-        this.SetPrimaryClient(new System.Net.Sockets.UdpClient(primary));
-        this.SetSecondaryClient(new System.Net.Sockets.UdpClient(secondary));
-        this.SetPrimaryEndPoint(primary);
-        this.SetSecondaryEndPoint(secondary);
+        this.SetRtpClient(new System.Net.Sockets.UdpClient(primary));
+        this.SetRtcpClient(new System.Net.Sockets.UdpClient(secondary));
+        this.SetRtpEndPoint(primary);
+        this.SetRtcpEndPoint(secondary);
     }
     
-    public System.Net.Sockets.UdpClient PrimaryClient() {
-        return this.primaryClient;
+    public System.Net.Sockets.UdpClient RtpClient() {
+        return this.rtpClient;
     }
     
-    private void SetPrimaryClient(System.Net.Sockets.UdpClient client) {
-        this.primaryClient = client;
+    private void SetRtpClient(System.Net.Sockets.UdpClient client) {
+        this.rtpClient = client;
     }
     
-    public System.Net.Sockets.UdpClient SecondaryClient() {
-        return this.secondaryClient;
+    public System.Net.Sockets.UdpClient RtcpClient() {
+        return this.rtcpClient;
     }
     
-    private void SetSecondaryClient(System.Net.Sockets.UdpClient client) {
-        this.secondaryClient = client;
+    private void SetRtcpClient(System.Net.Sockets.UdpClient client) {
+        this.rtcpClient = client;
     }
     
-    public System.Net.IPEndPoint PrimaryEndPoint() {
-        return this.primaryEndPoint;
+    public System.Net.IPEndPoint RtpEndPoint() {
+        return this.rtpEndPoint;
     }
     
-    private void SetPrimaryEndPoint(System.Net.IPEndPoint endPoint) {
-        this.primaryEndPoint = endPoint;
+    private void SetRtpEndPoint(System.Net.IPEndPoint endPoint) {
+        this.rtpEndPoint = endPoint;
     }
     
-    public System.Net.IPEndPoint SecondaryEndPoint() {
-        return this.secondaryEndPoint;
+    public System.Net.IPEndPoint RtcpEndPoint() {
+        return this.rtcpEndPoint;
     }
     
-    private void SetSecondaryEndPoint(System.Net.IPEndPoint endPoint) {
-        this.secondaryEndPoint = endPoint;
+    private void SetRtcpEndPoint(System.Net.IPEndPoint endPoint) {
+        this.rtcpEndPoint = endPoint;
     }
 }

@@ -25,10 +25,10 @@ public sealed class UdpChannel : MediaChannelBase {
     public UdpChannel(AudioRouter queue, SocketPair sockets) {
         ArgumentGuard.RequireNotNull(queue, StringTable.Get(995268183));
         ArgumentGuard.RequireNotNull(sockets, StringTable.Get(995279204));
-        ArgumentGuard.RequireNotNull(sockets.PrimaryClient(), StringTable.Get(995281624));
+        ArgumentGuard.RequireNotNull(sockets.RtpClient(), StringTable.Get(995281624));
         this.source = new MediaSource(queue, queue.GetSampleRate(), queue.GetChannelCount(), queue.GetBitsPerSample(), new System.Action<AudioBuffer>(this.ReadAudio));
         this.sender = new MediaSink(queue, queue.GetSampleRate(), queue.GetChannelCount(), queue.GetBitsPerSample(), new System.Action<AudioBuffer>(this.WriteAudio));
-        this.client = sockets.PrimaryClient();
+        this.client = sockets.RtpClient();
         byte[] inValue = new byte[4];
         byte[] outValue = new byte[4];
         if ((System.Environment.OSVersion.Platform == System.PlatformID.Win32NT)) {
@@ -54,15 +54,15 @@ public sealed class UdpChannel : MediaChannelBase {
         return;
     }
     
-    public MediaSource Outbound() {
+    public MediaSource GetReceiveSource() {
         return ((MediaSource)(this.source));
     }
     
-    public MediaSink SecondarySender() {
+    public MediaSink GetSendSink() {
         return this.sender;
     }
     
-    public void AddDataReceivedHandler(System.EventHandler<KeyPressedEventArgs> handler) {
+    public void AddKeyPressedHandler(System.EventHandler<KeyPressedEventArgs> handler) {
         System.EventHandler<KeyPressedEventArgs> current = this.keyPressed;
         System.EventHandler<KeyPressedEventArgs> previous;
         do {
@@ -73,7 +73,7 @@ public sealed class UdpChannel : MediaChannelBase {
         while ((current != previous));
     }
     
-    public void RemoveDataReceivedHandler(System.EventHandler<KeyPressedEventArgs> handler) {
+    public void RemoveKeyPressedHandler(System.EventHandler<KeyPressedEventArgs> handler) {
         System.EventHandler<KeyPressedEventArgs> current = this.keyPressed;
         System.EventHandler<KeyPressedEventArgs> previous;
         do {
@@ -84,7 +84,7 @@ public sealed class UdpChannel : MediaChannelBase {
         while ((current != previous));
     }
     
-    protected void OnDataReceived(KeyPressedEventArgs args) {
+    protected void OnKeyPressed(KeyPressedEventArgs args) {
         EventRaiser.RaiseEvent(this.keyPressed, this, args);
     }
     
@@ -249,6 +249,6 @@ public sealed class UdpChannel : MediaChannelBase {
         this.lastDtmf = dtmf;
         this.lastDtmfDuration = dtmf.GetDuration();
         KeyPressedEventArgs args = new KeyPressedEventArgs(dtmf.GetDigit());
-        this.OnDataReceived(args);
+        this.OnKeyPressed(args);
     }
 }

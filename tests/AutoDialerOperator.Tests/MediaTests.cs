@@ -48,22 +48,22 @@ public class MediaTests
         UdpChannel b = new UdpChannel(queue, socketsB);
         try
         {
-            a.Connect(socketsB.PrimaryEndPoint());
-            b.Connect(socketsA.PrimaryEndPoint());
+            a.Connect(socketsB.RtpEndPoint());
+            b.Connect(socketsA.RtpEndPoint());
             b.SelectCodec(new[] { MediaFormat.TelephoneEvent.GetNumber(), MediaFormat.Pcma.GetNumber() });
-            List<short> heardByB = Capture(queue, b.Outbound());
-            List<short> heardByA = Capture(queue, a.Outbound());
-            queue.Connect(Tone(queue, 1000), new[] { a.SecondarySender() });
-            queue.Connect(Tone(queue, -2000), new[] { b.SecondarySender() });
+            List<short> heardByB = Capture(queue, b.GetReceiveSource());
+            List<short> heardByA = Capture(queue, a.GetReceiveSource());
+            queue.Connect(Tone(queue, 1000), new[] { a.GetSendSink() });
+            queue.Connect(Tone(queue, -2000), new[] { b.GetSendSink() });
 
             List<char> digits = new List<char>();
-            b.AddDataReceivedHandler((sender, e) => { lock (digits) { digits.Add(e.GetDigit()); } });
+            b.AddKeyPressedHandler((sender, e) => { lock (digits) { digits.Add(e.GetDigit()); } });
             RtpCodec codec = new RtpCodec();
             foreach (int[] packet in new[] { new[] { 160, 0 }, new[] { 320, 0 }, new[] { 480, 1 }, new[] { 480, 1 }, new[] { 480, 1 }, new[] { 160, 0 }, new[] { 320, 1 }, new[] { 320, 1 } })
             {
                 byte[] payload = { 5, (byte)(packet[1] == 1 ? 0x8A : 0x0A), (byte)(packet[0] >> 8), (byte)packet[0] };
                 byte[] data = codec.BuildPacket(payload, (uint)MediaFormat.TelephoneEvent.GetNumber()).ToBytes();
-                socketsA.PrimaryClient().Send(data, data.Length, socketsB.PrimaryEndPoint());
+                socketsA.RtpClient().Send(data, data.Length, socketsB.RtpEndPoint());
                 Thread.Sleep(20);
             }
 
@@ -109,7 +109,7 @@ public class MediaTests
         using (SipPeer peer = new SipPeer(0, new[] { "200=ring" }))
         {
             SipContext call = host.Dispatcher().CreateContext(new SipContact(new Sip.SipUri("operator", "127.0.0.1")), new SipContact(new Sip.SipUri("200", "127.0.0.1:" + peer.GetPort())));
-            Assert.InRange(TimeToComplete(new FileAudioSource(path), host.Registry(), call), 350, 1500);
+            Assert.InRange(TimeToComplete(new FileAudioSource(path), host.Router(), call), 350, 1500);
             AudioSession.GetInstance().Configure(string.Empty, string.Empty);
             AudioSession.GetInstance().RouteCall(call);
             call.Terminate();
@@ -167,7 +167,7 @@ public class MediaTests
         using (MarshaledEventRelay relay = new MarshaledEventRelay(path, new DirectInvoke()))
         {
             Stopwatch watch = Stopwatch.StartNew();
-            relay.OnSourceRaised(() => ran.Set());
+            relay.Play(() => ran.Set());
             Assert.True(ran.WaitOne(3000));
             Assert.InRange(watch.ElapsedMilliseconds, 150, 1500);
         }
