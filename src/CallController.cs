@@ -192,7 +192,7 @@ internal sealed class CallController
 
             try
             {
-                StateArgs args = new StateArgs(GetBearer(), host, session, null, 0);
+                StateArgs args = new StateArgs(GetLine(), host, session, null, 0);
                 current.Start(args);
             }
             catch (Exception ex)
@@ -218,7 +218,7 @@ internal sealed class CallController
     /// 架電する回線を返す。
     /// </summary>
     /// <returns>回線。</returns>
-    public DialerLine GetBearer()
+    public DialerLine GetLine()
     {
         return line;
     }
@@ -275,7 +275,7 @@ internal sealed class CallController
         }
 
         SipContext context = e.GetContext();
-        if (context == null || !ReferenceEquals(context.GetLine(), GetBearer()))
+        if (context == null || !ReferenceEquals(context.GetLine(), GetLine()))
         {
             return;
         }
@@ -311,7 +311,7 @@ internal sealed class CallController
         }
 
         SipContext context = e.GetContext();
-        if (context == null || !ReferenceEquals(context.GetLine(), GetBearer()))
+        if (context == null || !ReferenceEquals(context.GetLine(), GetLine()))
         {
             return;
         }
@@ -355,7 +355,7 @@ internal sealed class CallController
         }
 
         SipContext context = e.GetContext();
-        if (context == null || !ReferenceEquals(context.GetLine(), GetBearer()))
+        if (context == null || !ReferenceEquals(context.GetLine(), GetLine()))
         {
             return;
         }
@@ -432,7 +432,7 @@ internal sealed class CallController
                     OnStateChanged(EventArgs.Empty);
                 }
 
-                StateArgs args = new StateArgs(GetBearer(), host, session, e.GetContext(), e.GetAttempt());
+                StateArgs args = new StateArgs(GetLine(), host, session, e.GetContext(), e.GetAttempt());
                 state.AddTransition(new EventHandler<TransitionEventArgs>(OnStateTransition));
                 state.AddFinished(new EventHandler<EventArgs>(OnStateFinished));
                 state.Start(args);

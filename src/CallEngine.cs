@@ -79,7 +79,7 @@ internal sealed class CallEngine
         return this.device;
     }
 
-    public void RunBackgroundThreadOperation(DialerLine[] requests, Session session)
+    public void StartRun(DialerLine[] requests, Session session)
     {
         Guard.ArgumentNotNull(requests, "requests");
         Guard.ArgumentNotNull(session, "session");
@@ -120,7 +120,7 @@ internal sealed class CallEngine
     /// <summary>
     /// Moves on from the answered call: it is hung up and the run goes to the next line.
     /// </summary>
-    public void RequestRefresh()
+    public void MoveToNextLine()
     {
         lock (this.syncRoot)
         {
@@ -145,7 +145,7 @@ internal sealed class CallEngine
 
         foreach (SipContext call in this.GetHost().Dispatcher().GetActiveContexts())
         {
-            if (ReferenceEquals(call.GetLine(), controller.GetBearer()))
+            if (ReferenceEquals(call.GetLine(), controller.GetLine()))
             {
                 AudioSession.GetInstance().Configure(string.Empty, string.Empty);
                 AudioSession.GetInstance().RouteCall(call);

@@ -68,7 +68,7 @@ internal sealed class CallListPresenter : PresenterBase<EntryListView>
 
         // The view's closing hook is used to delete the selected rows; OnAdd always cancels the
         // event so the grid never removes rows itself.
-        GetView().Closing += new EventHandler<CancelEventArgs>(OnRowsDeleting);
+        GetView().RowsDeleting += new EventHandler<CancelEventArgs>(OnRowsDeleting);
 
         ContactData.Default.ColumnChanged += new DataColumnChangeEventHandler(OnColumnChanged);
 
@@ -117,7 +117,7 @@ internal sealed class CallListPresenter : PresenterBase<EntryListView>
         e.Cancel = true;
 
         // Start stays enabled while a run is active so it can be used to stop it.
-        GetView().ApplyEnabled = CallEngine.Instance.IsRunning || ContainsNumberInList();
+        GetView().StartEnabled = CallEngine.Instance.IsRunning || ContainsNumberInList();
     }
 
     /// <summary>
@@ -127,13 +127,13 @@ internal sealed class CallListPresenter : PresenterBase<EntryListView>
     /// <param name="e">The <see cref="System.EventArgs"/> instance containing the event data.</param>
     private void OnBackgroundThreadOperationComplete(object sender, EventArgs e)
     {
-        if (Program.IsStartupComplete())
+        if (Program.IsExitAfterRun())
         {
             Process process = Process.GetCurrentProcess();
             if (process != null)
             {
                 DateTime start = DateTime.Now;
-                // While the application has finished starting, events keep being pumped for about
+                // When the program is to exit after the run, events keep being pumped for about
                 // one second in 15 ms steps so the window stays responsive before the current
                 // process is killed; nothing after the kill runs in that case.
                 while ((DateTime.Now - start) < TimeSpan.FromMilliseconds(1000d))
@@ -151,7 +151,7 @@ internal sealed class CallListPresenter : PresenterBase<EntryListView>
         CallEngine.Instance.RemoveCompleted(new EventHandler<EventArgs>(OnBackgroundThreadOperationComplete));
 
         // Make the voice processing server screen reflect its having been stopped
-        GetView().ControllerActive = false;
+        GetView().PopupRequested = false;
 
         // Update the buttons
         UpdateButtons();
@@ -163,7 +163,7 @@ internal sealed class CallListPresenter : PresenterBase<EntryListView>
 
         // Do any application-level notification
         MessageBox.Show(GetView(), ImageResources.ServerStoppedToast, ImageResources.DialerToastCaption, MessageBoxButtons.OK, MessageBoxIcon.Information);
-        GetView().RemoveEnabled = true;
+        GetView().HelpEnabled = true;
     }
 
     /// <summary>
@@ -173,7 +173,7 @@ internal sealed class CallListPresenter : PresenterBase<EntryListView>
     /// <param name="e"></param>
     private void OnStatusChange(object sender, ProgressEventArgs e)
     {
-        ContactRow statusRow = e.Item.Status as ContactRow;
+        ContactRow statusRow = e.Item.Row as ContactRow;
         if (statusRow == null)
             return;
 
@@ -240,7 +240,7 @@ internal sealed class CallListPresenter : PresenterBase<EntryListView>
         }
 
         // Move the rows onto the Q for processing for the worker thread
-        DialerLine[] requests = m_callPlanner.GenerateSynthesisRequests(GetView());
+        DialerLine[] requests = m_callPlanner.CreateLines(GetView());
         // Handlers are attached only when there is work; with no requests the log file is closed
         // again and the view is not marked active.
         bool hasRequests = requests != null && requests.Length > 0;
@@ -251,7 +251,7 @@ internal sealed class CallListPresenter : PresenterBase<EntryListView>
             CallEngine.Instance.AddCompleted(new EventHandler<EventArgs>(OnBackgroundThreadOperationComplete));
 
             // Spin a worker thread to process the messages
-            CallEngine.Instance.RunBackgroundThreadOperation(requests, session);
+            CallEngine.Instance.StartRun(requests, session);
         }
         else
         {
@@ -259,7 +259,7 @@ internal sealed class CallListPresenter : PresenterBase<EntryListView>
         }
 
         // The asynchronous is running now
-        GetView().ControllerActive = hasRequests;
+        GetView().PopupRequested = hasRequests;
 
         UpdateButtons();
     }
@@ -278,7 +278,7 @@ internal sealed class CallListPresenter : PresenterBase<EntryListView>
         }
         // ProposedValue is checked because the new value is not in the row yet when ColumnChanged
         // is raised.
-        GetView().ApplyEnabled = (CallEngine.Instance.IsRunning || !Guard.IsNullOrWhiteString(e.ProposedValue as string) || ContainsNumberInList());
+        GetView().StartEnabled = (CallEngine.Instance.IsRunning || !Guard.IsNullOrWhiteString(e.ProposedValue as string) || ContainsNumberInList());
     }
 
     /// <summary>
@@ -309,7 +309,7 @@ internal sealed class CallListPresenter : PresenterBase<EntryListView>
                 throw new OperationCanceledException();
             }
 
-            ContactData.CreateFilesFromDataRows(dialog.FileName);
+            ContactData.SaveCsv(dialog.FileName);
         }
         finally
         {
@@ -387,7 +387,7 @@ internal sealed class CallListPresenter : PresenterBase<EntryListView>
                     string name = value.Length > 1 ? value[1] : string.Empty;
 
                     // Dont permit Duplicates
-                    if (!m_phoneList.HasValidSelection() || !ContactData.Default.ContainsUri(number))
+                    if (!m_phoneList.SkipsDuplicates() || !ContactData.Default.ContainsUri(number))
                     {
                         ContactRow dataRow = ContactData.Default.NewRow() as ContactRow;
                         dataRow.HeaderPhoneNumber = number;
@@ -407,7 +407,7 @@ internal sealed class CallListPresenter : PresenterBase<EntryListView>
         ContactData.Default.AcceptChanges();
 
         // update toolbar
-        GetView().ApplyEnabled = (CallEngine.Instance.IsRunning || ContainsNumberInList());
+        GetView().StartEnabled = (CallEngine.Instance.IsRunning || ContainsNumberInList());
 
         // reset binding
         GetView().DataSource = ContactData.Default;
@@ -430,15 +430,15 @@ internal sealed class CallListPresenter : PresenterBase<EntryListView>
     /// </summary>
     private void UpdateButtons()
     {
-        GetView().ApplyText = CallEngine.Instance.IsRunning ? ImageResources.SaveBtnToolTip : ImageResources.DialerBtnToolTip;
+        GetView().StartText = CallEngine.Instance.IsRunning ? ImageResources.SaveBtnToolTip : ImageResources.DialerBtnToolTip;
 
         // While running, the grid is read-only and the progress count and busy image are shown.
         GetView().ReadOnly = GetView().CountVisible = GetView().BusyImageVisible = CallEngine.Instance.IsRunning;
 
         // The edit controls are enabled exactly when no run is active.
-        IsEditable = GetView().RemoveEnabled = GetView().AddEnabled = GetView().EditEnabled = !CallEngine.Instance.IsRunning;
+        IsEditable = GetView().HelpEnabled = GetView().ImportEnabled = GetView().SaveEnabled = !CallEngine.Instance.IsRunning;
 
-        GetView().ApplyEnabled = CallEngine.Instance.IsRunning || ContainsNumberInList();
+        GetView().StartEnabled = CallEngine.Instance.IsRunning || ContainsNumberInList();
     }
 
     /// <summary>

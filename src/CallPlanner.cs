@@ -15,7 +15,7 @@ internal sealed class CallPlanner
     /// The task settings give the attempts per number (RepeatCount), the seconds between attempts
     /// (RetryCount) and the seconds a call may ring (Interval).
     /// </summary>
-    public DialerLine[] GenerateSynthesisRequests(EntryListView view)
+    public DialerLine[] CreateLines(EntryListView view)
     {
         Guard.ArgumentNotNull(view, "view");
         TaskData data = ContactData.Default;

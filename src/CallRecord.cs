@@ -23,7 +23,7 @@ internal sealed class CallRecord
         this._line = line;
     }
 
-    public DialerLine Session()
+    public DialerLine Line()
     {
         return this._line;
     }

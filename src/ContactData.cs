@@ -75,7 +75,7 @@ internal static class ContactData
     /// <summary>
     /// Writes the list as comma-separated rows of phone number, name and result.
     /// </summary>
-    public static void CreateFilesFromDataRows(string path)
+    public static void SaveCsv(string path)
     {
         using (StreamWriter writer = new StreamWriter(path, false, Encoding.UTF8))
         {

@@ -11,7 +11,7 @@ internal class DialerSettingsPresenter : PresenterBase<DialerSettingsView>
 {
     private const string RequiredMessage = "A value is required here.";
 
-    public void TryRestoreAssignedSettings()
+    public void BrowseForFile()
     {
         using (OpenFileDialog dialog = new OpenFileDialog())
         {

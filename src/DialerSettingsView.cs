@@ -179,7 +179,7 @@ sealed partial class DialerSettingsView : DialerViewBase
         base.BindPresenter<TView>(presenter);
 
         var ui = (DialerSettingsPresenter)this.GetPresenter();
-        ui.RegisterClickHandler(this.btn_Add, new ViewCommand(ui.TryRestoreAssignedSettings));
+        ui.RegisterClickHandler(this.btn_Add, new ViewCommand(ui.BrowseForFile));
     }
 
     #endregion

@@ -11,7 +11,7 @@ using Voice2Phone.Library.Helpers;
 /// </summary>
 internal sealed class EntryListView : DialerViewBase
 {
-    private EventHandler<CancelEventArgs> _Closing;
+    private EventHandler<CancelEventArgs> _RowsDeleting;
     private readonly RowPopupPositioner _Positioner;
     private CallListPresenter _Presenter;
 
@@ -40,8 +40,8 @@ internal sealed class EntryListView : DialerViewBase
     public EntryListView()
     {
         this.InitializeComponent();
-        // The grid's cancel notification is passed on as this view's Closing event, so subscribers
-        // of Closing can veto it through the CancelEventArgs.
+        // The grid's cancel notification is passed on as this view's RowsDeleting event, so subscribers
+        // of RowsDeleting can veto it through the CancelEventArgs.
         _DataGridView.AddRowDeleting(new EventHandler<CancelEventArgs>(DataGridView_RowDeleting));
         // Created after InitializeComponent because it needs the grid to already exist.
         _Positioner = new RowPopupPositioner(_DataGridView, Program.GetMainForm());
@@ -77,19 +77,19 @@ internal sealed class EntryListView : DialerViewBase
         set { _BindingSource.DataSource = value; }
     }
 
-    public bool ApplyEnabled
+    public bool StartEnabled
     {
         get { return _ApplyButton.Enabled; }
         set { _ApplyButton.Enabled = value; }
     }
 
-    public bool EditEnabled
+    public bool SaveEnabled
     {
         get { return _SaveButton.Enabled; }
         set { _SaveButton.Enabled = value; }
     }
 
-    public bool AddEnabled
+    public bool ImportEnabled
     {
         get { return _ImportButton.Enabled; }
         set { _ImportButton.Enabled = value; }
@@ -98,7 +98,7 @@ internal sealed class EntryListView : DialerViewBase
     /// <summary>
     /// Despite its name, this property switches the help button.
     /// </summary>
-    public bool RemoveEnabled
+    public bool HelpEnabled
     {
         get { return _HelpButton.Enabled; }
         set { _HelpButton.Enabled = value; }
@@ -122,7 +122,7 @@ internal sealed class EntryListView : DialerViewBase
         }
     }
 
-    public string ApplyText
+    public string StartText
     {
         get { return _ApplyButton.Text; }
         set { _ApplyButton.Text = value; }
@@ -170,16 +170,16 @@ internal sealed class EntryListView : DialerViewBase
 
     #region ViewEvents
 
-    public event EventHandler<CancelEventArgs> Closing
+    public event EventHandler<CancelEventArgs> RowsDeleting
     {
-        add { _Closing += value; }
-        remove { _Closing -= value; }
+        add { _RowsDeleting += value; }
+        remove { _RowsDeleting -= value; }
     }
 
     /// <summary>
     /// Forwards to the popup positioner that is attached to the grid and the main form.
     /// </summary>
-    public bool ControllerActive
+    public bool PopupRequested
     {
         get { return _Positioner.IsRequested(); }
         set { _Positioner.SetRequested(value); }
@@ -193,9 +193,9 @@ internal sealed class EntryListView : DialerViewBase
     /// Raised only from the grid's cancel notification; the caller reads e.Cancel after the
     /// handlers have run.
     /// </summary>
-    protected void OnClosing(CancelEventArgs e)
+    protected void OnRowsDeleting(CancelEventArgs e)
     {
-        EventHelper.Fire<CancelEventArgs>(_Closing, this, e);
+        EventHelper.Fire<CancelEventArgs>(_RowsDeleting, this, e);
     }
 
     protected override void Dispose(bool disposing)
@@ -487,11 +487,11 @@ internal sealed class EntryListView : DialerViewBase
     }
 
     /// <summary>
-    /// The same CancelEventArgs instance is passed through, so a Cancel set by a Closing handler
+    /// The same CancelEventArgs instance is passed through, so a Cancel set by a RowsDeleting handler
     /// reaches the grid.
     /// </summary>
     private void DataGridView_RowDeleting(object sender, CancelEventArgs e)
     {
-        OnClosing(e);
+        OnRowsDeleting(e);
     }
 }

@@ -2,7 +2,7 @@ internal sealed class MainPresenter : ViewPresenter<MainForm> {
     
     private readonly System.Collections.Generic.List<IPagePresenter> pages = new System.Collections.Generic.List<IPagePresenter>();
     
-    private readonly AboutPresenter inputPresenter = new AboutPresenter();
+    private readonly SerialNumberPresenter serialNumberPresenter = new SerialNumberPresenter();
     
     public MainPresenter() {
         foreach (IPagePresenter page in CreatePages()) {
@@ -45,7 +45,7 @@ internal sealed class MainPresenter : ViewPresenter<MainForm> {
     }
     
     public void ShowHelp() {
-        this.inputPresenter.ConfirmAndSave(this.GetView());
+        this.serialNumberPresenter.Show(this.GetView());
     }
     
     public void ShowOptions() {

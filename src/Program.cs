@@ -9,7 +9,7 @@ internal static class Program
 {
     private static TrayController trayController;
     private static MainForm mainForm;
-    private static bool startupComplete;
+    private static bool exitAfterRun;
 
     /// <summary>
     /// Access the main form from within the same app domain
@@ -24,14 +24,14 @@ internal static class Program
         mainForm = value;
     }
 
-    public static bool IsStartupComplete()
+    public static bool IsExitAfterRun()
     {
-        return startupComplete;
+        return exitAfterRun;
     }
 
-    private static void SetStartupComplete(bool value)
+    private static void SetExitAfterRun(bool value)
     {
-        startupComplete = value;
+        exitAfterRun = value;
     }
 
     /// <summary>
@@ -69,7 +69,7 @@ internal static class Program
                 ContactData.SetServerKey(passedArgs[Constants.ServerKey]);
 
                 var disableSettings = IsTrue(passedArgs, Constants.DisableCredentialProvider);
-                SetStartupComplete(IsTrue(passedArgs, Constants.DisableUpdatesCheck));
+                SetExitAfterRun(IsTrue(passedArgs, Constants.DisableUpdatesCheck));
 
                 if(passedArgs.ContainsKey(Constants.DisableCredentialProvider) || passedArgs.ContainsKey(Constants.EntryTrialKey))
                 {

@@ -17,7 +17,7 @@ internal sealed class ProgressItem
     /// <summary>
     /// The list row of the line.
     /// </summary>
-    public object Status
+    public object Row
     {
         get { return this.line.CurrentRow(); }
     }

@@ -82,8 +82,7 @@ public sealed partial class PromptControl : UserControl, IView {
   /// <returns>
   /// True, if close button enabled; otherwise, false.
   /// </returns>
-  public bool GetCancelButtonEnabled() {
-    // Despite the Cancel name, this reports the closeButton state, not cancelButton.
+  public bool GetCloseButtonEnabled() {
     return closeButton.Enabled;
   }
 
@@ -91,8 +90,7 @@ public sealed partial class PromptControl : UserControl, IView {
   /// Enables or disables the close button.
   /// </summary>
   /// <param name="enable">If set to <c>true</c>, close button enabled, otherwise disabled.</param>
-  public void CancelEnabled(bool enable) {
-    // Enables the closeButton; the button named cancelButton is never changed here.
+  public void CloseEnabled(bool enable) {
     closeButton.Enabled = enable;
   }
 
@@ -108,10 +106,10 @@ public sealed partial class PromptControl : UserControl, IView {
     // argument.
     this.presenter = presenter as RowPopupPositioner;
     Guard.ArgumentNotNull(this.presenter, "presenter");
-    // cancelButton, labelled Kitas, calls RequestRefresh; closeButton calls OnIdle. Calling
+    // cancelButton, labelled Kitas, calls MoveToNextLine; closeButton calls AcceptCall. Calling
     // BindPresenter again registers the handlers again.
-    this.presenter.RegisterClickHandler(cancelButton, this.presenter.RequestRefresh);
-    this.presenter.RegisterClickHandler(closeButton, this.presenter.OnIdle);
+    this.presenter.RegisterClickHandler(cancelButton, this.presenter.MoveToNextLine);
+    this.presenter.RegisterClickHandler(closeButton, this.presenter.AcceptCall);
   }
 
   #endregion

@@ -62,15 +62,15 @@ sealed class RowPopupPositioner : ViewPresenter<PromptControl>
 		RefreshPopup(); // refresh
 	}
 
-	public void RequestRefresh()
+	public void MoveToNextLine()
 	{
-		CallEngine.GetInstance().RequestRefresh();
+		CallEngine.GetInstance().MoveToNextLine();
 	}
 
-	public void OnIdle()
+	public void AcceptCall()
 	{
 		CallEngine.GetInstance().Accept();
-		GetView().CancelEnabled(false);
+		GetView().CloseEnabled(false);
 		// Accepting the call starts the elapsed clock; before this, RefreshPopup shows the idle
 		// text.
 		connect = DateTime.Now;
@@ -110,7 +110,7 @@ sealed class RowPopupPositioner : ViewPresenter<PromptControl>
 		connect = DateTime.MinValue;
 		RefreshPopup();
 
-		GetView().CancelEnabled(centerVisible);
+		GetView().CloseEnabled(centerVisible);
 		GetView().TitleText(centerVisible ? call.DisplayName() : string.Empty);
 		GetView().FirstLineText(call == null || Guard.IsNullOrWhiteString(call.AgentName()) ? ImageResources.DefaultAgentName() : call.AgentName());
 

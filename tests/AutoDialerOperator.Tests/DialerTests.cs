@@ -44,7 +44,7 @@ public class DialerTests : IDisposable
         {
             page.StartCalls();
             Assert.True(CallEngine.Instance.IsRunning);
-            Assert.True(SpinWait.SpinUntil(() => { Application.DoEvents(); return completions > 0 && !page.GetView().ControllerActive; }, 30000));
+            Assert.True(SpinWait.SpinUntil(() => { Application.DoEvents(); return completions > 0 && !page.GetView().PopupRequested; }, 30000));
         }
 
         Assert.Equal(new[] { "CompletedUnAnswered", "CompletedRejected", "CompletedUnDelivered" }, ContactData.Default.Select(r => r.HeaderDisposition).ToArray());
@@ -158,7 +158,7 @@ public class DialerTests : IDisposable
         doNotCall.Enabled = true;
         doNotCall.Items = new[] { "300" };
 
-        DialerLine[] lines = new CallPlanner().GenerateSynthesisRequests(page.GetView());
+        DialerLine[] lines = new CallPlanner().CreateLines(page.GetView());
         doNotCall.Enabled = false;
 
         Assert.Equal(new[] { "200", "400" }, lines.Select(l => l.GetNumber()).ToArray());
@@ -185,7 +185,7 @@ public class DialerTests : IDisposable
         CallEngine.Instance.AddCompleted(completed);
         SynchronizationContext.SetSynchronizationContext(null);
 
-        CallEngine.Instance.RunBackgroundThreadOperation(lines, SessionManager.GetCurrentSession());
+        CallEngine.Instance.StartRun(lines, SessionManager.GetCurrentSession());
         whileRunning();
         Assert.True(done.WaitOne(5000));
         CallEngine.Instance.RemoveStatusChanged(final);

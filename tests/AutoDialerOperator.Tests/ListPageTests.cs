@@ -19,13 +19,13 @@ public class ListPageTests
     public void ImportAddsTheUsableRowsOnceEachAndEnablesStart()
     {
         CallListPresenter page = Open(Csv(",Nobody\n"));
-        Assert.False(View(page).ApplyEnabled);
+        Assert.False(View(page).StartEnabled);
 
         Answer(FileName(Csv("Number,Name\n555 0101,Ann\n5550102,Bob\n,Nobody\n555-0101,Ann again\n5550103,Cid\n5550104,Dee\n")), Preview(2, true, true));
         page.ImportFromFile();
 
         Assert.Equal(new[] { "|Nobody", "5550101|Ann", "5550102|Bob", "5550103|Cid", "5550104|Dee" }, Rows());
-        Assert.True(View(page).ApplyEnabled);
+        Assert.True(View(page).StartEnabled);
     }
 
     [Fact]
@@ -118,11 +118,11 @@ public class ListPageTests
         ContactRow row = ContactData.Default.NewTaskRow();
         ContactData.Default.Rows.Add(row);
         row.HeaderPhoneNumber = " ";
-        Assert.False(View(page).ApplyEnabled);
+        Assert.False(View(page).StartEnabled);
 
         row.HeaderPhoneNumber = "555";
 
-        Assert.True(View(page).ApplyEnabled);
+        Assert.True(View(page).StartEnabled);
     }
 
     [Fact]

@@ -117,7 +117,7 @@ public class UiTests
         MessagePresenter.ShowMessage(DialogKind.Error, "failure", null);
         Assert.Equal(new string[] { ImageResources.GetAboutAddTrainingTitle(), "failure", bool.TrueString }, seen);
 
-        new AboutPresenter().ConfirmAndSave(null);
+        new SerialNumberPresenter().Show(null);
         Assert.Equal(new string[] { ImageResources.GetAboutSnProductTitle(), Program.GetVersionTitle(), bool.FalseString }, seen);
         view.VisibleChanged -= record;
     }
