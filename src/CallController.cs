@@ -77,9 +77,9 @@ internal sealed class CallController
         this.line = line;
         this.session = session;
         this.host = host;
-        this.host.Dispatcher().AddHandler(new EventHandler<CallEventArgs>(OnCallStateChanged));
-        this.host.Dispatcher().AddStatusHandler(new EventHandler<CallEventArgs>(OnCallStatusChanged));
-        this.host.Dispatcher().AddHandler(new EventHandler<CallErrorEventArgs>(OnCallError));
+        this.host.ContextManager().AddHandler(new EventHandler<CallEventArgs>(OnCallStateChanged));
+        this.host.ContextManager().AddStatusHandler(new EventHandler<CallEventArgs>(OnCallStatusChanged));
+        this.host.ContextManager().AddHandler(new EventHandler<CallErrorEventArgs>(OnCallError));
     }
 
     /// <summary>
@@ -422,9 +422,9 @@ internal sealed class CallController
             {
                 if (state is CompletedState)
                 {
-                    host.Dispatcher().RemoveHandler(new EventHandler<CallEventArgs>(OnCallStateChanged));
-                    host.Dispatcher().RemoveStatusHandler(new EventHandler<CallEventArgs>(OnCallStatusChanged));
-                    host.Dispatcher().RemoveHandler(new EventHandler<CallErrorEventArgs>(OnCallError));
+                    host.ContextManager().RemoveHandler(new EventHandler<CallEventArgs>(OnCallStateChanged));
+                    host.ContextManager().RemoveStatusHandler(new EventHandler<CallEventArgs>(OnCallStatusChanged));
+                    host.ContextManager().RemoveHandler(new EventHandler<CallErrorEventArgs>(OnCallError));
                 }
 
                 if (previous == null || previousStatus != state.GetStatus())

@@ -143,7 +143,7 @@ internal sealed class CallEngine
             return;
         }
 
-        foreach (SipContext call in this.GetHost().Dispatcher().GetActiveContexts())
+        foreach (SipContext call in this.GetHost().ContextManager().GetActiveContexts())
         {
             if (ReferenceEquals(call.GetLine(), controller.GetLine()))
             {

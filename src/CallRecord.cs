@@ -19,7 +19,7 @@ internal sealed class CallRecord
 
     public CallRecord(DialerLine line)
     {
-        Voice2Phone.Library.Helpers.Guard.ArgumentNotNull(line, StringTable.bdf(995268882));
+        Voice2Phone.Library.Helpers.Guard.ArgumentNotNull(line, StringTable.Get(995268882));
         this._line = line;
     }
 
@@ -120,35 +120,35 @@ internal sealed class CallRecord
             // the summary to its per-segment entries.
             recordId = System.Guid.NewGuid().ToString();
 
-            result.AppendFormat(StringTable.bdf(995264517), this.Transferred() ? StringTable.bdf(995264557) : string.Empty, recordId);
+            result.AppendFormat(StringTable.Get(995264517), this.Transferred() ? StringTable.Get(995264557) : string.Empty, recordId);
 
             // Spans first start to last end with gaps included, so 10:00–10:02 and 10:05–10:06
             // give 6 minutes.
             System.TimeSpan duration = this.Segments()[this.Segments().Count - 1].EndTime() - this.Segments()[0].StartTime();
 
-            result.Append(StringTable.bdf(995264571));
+            result.Append(StringTable.Get(995264571));
 
             // Uses the same condition as the per-segment loop below, so these lines appear only
             // when those entries are written.
             if (this.Segments().Count > 1)
             {
-                result.AppendFormat(StringTable.bdf(995264576), recordId);
-                result.AppendFormat(StringTable.bdf(995265434), recordId);
+                result.AppendFormat(StringTable.Get(995264576), recordId);
+                result.AppendFormat(StringTable.Get(995265434), recordId);
             }
 
-            result.Append(StringTable.bdf(995265533));
-            result.AppendFormat(StringTable.bdf(995265521), this.Caller(), this.Callee());
+            result.Append(StringTable.Get(995265533));
+            result.AppendFormat(StringTable.Get(995265521), this.Caller(), this.Callee());
 
             // Takes the text from the last segment. The extension fragment stays blank when no
             // extension is set.
-            result.AppendFormat(StringTable.bdf(995265332),
-                this.Segments()[0].StartTime().ToString(StringTable.bdf(995265180)),
-                string.Format(StringTable.bdf(995265172), duration.Hours, duration.Minutes, duration.Seconds),
+            result.AppendFormat(StringTable.Get(995265332),
+                this.Segments()[0].StartTime().ToString(StringTable.Get(995265180)),
+                string.Format(StringTable.Get(995265172), duration.Hours, duration.Minutes, duration.Seconds),
                 this.Segments()[this.Segments().Count - 1].Text(),
-                string.IsNullOrEmpty(this.Extension()) ? string.Empty : string.Format(StringTable.bdf(995265186), this.Extension()),
+                string.IsNullOrEmpty(this.Extension()) ? string.Empty : string.Format(StringTable.Get(995265186), this.Extension()),
                 this.Reason());
 
-            result.Append(StringTable.bdf(995265233));
+            result.Append(StringTable.Get(995265233));
         }
 
         if (this.Segments().Count > 1)
@@ -159,14 +159,14 @@ internal sealed class CallRecord
             {
                 System.TimeSpan duration = segment.EndTime() - segment.StartTime();
 
-                result.AppendFormat(StringTable.bdf(995265253), recordId, segmentIndex, this.Transferred() ? StringTable.bdf(995264557) : string.Empty);
+                result.AppendFormat(StringTable.Get(995265253), recordId, segmentIndex, this.Transferred() ? StringTable.Get(995264557) : string.Empty);
 
-                result.AppendFormat(StringTable.bdf(995265042),
-                    segment.StartTime().ToString(StringTable.bdf(995265180)),
-                    string.Format(StringTable.bdf(995265172), duration.Hours, duration.Minutes, duration.Seconds),
+                result.AppendFormat(StringTable.Get(995265042),
+                    segment.StartTime().ToString(StringTable.Get(995265180)),
+                    string.Format(StringTable.Get(995265172), duration.Hours, duration.Minutes, duration.Seconds),
                     segment.Text());
 
-                result.Append(StringTable.bdf(995265233));
+                result.Append(StringTable.Get(995265233));
 
                 segmentIndex++;
             }

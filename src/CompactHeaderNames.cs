@@ -5,7 +5,7 @@
 public static class CompactHeaderNames
 {
     /// <summary>
-    /// Matching ignores case and surrounding whitespace on both sides; the full name returned comes
+    /// Matching ignores case and surrounding whitespace on both sides; the compact name returned comes
     /// exactly as the table gives it. Returns null when nothing matches; an empty name is rejected
     /// by the guard.
     /// </summary>

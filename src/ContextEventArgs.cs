@@ -7,7 +7,7 @@ public class ContextEventArgs : System.EventArgs
 
     internal ContextEventArgs(SipContext call)
     {
-        ArgumentGuard.RequireNotNull(call, StringTable.bdf(995268258));
+        ArgumentGuard.RequireNotNull(call, StringTable.Get(995268258));
         this._call = call;
     }
 

@@ -18,7 +18,7 @@ internal sealed class DialingState : StateBase
         Sip.SipUri target = number.StartsWith("sip:") || number.StartsWith("sips:")
             ? Sip.SipUri.Parse(number)
             : new Sip.SipUri(number, account.Port == 0 ? account.DestinationHost : account.DestinationHost + ":" + account.Port);
-        SipContext context = e.GetHost().Dispatcher().CreateContext(session.GetAccount(), new SipContact(target, line.DisplayName()), session.GetCredentials(), line);
+        SipContext context = e.GetHost().ContextManager().CreateContext(session.GetAccount(), new SipContact(target, line.DisplayName()), session.GetCredentials(), line);
         TransitionTo(new ProceedingState(), context, e.GetAttempt());
     }
 

@@ -50,7 +50,7 @@ public sealed class SessionHost {
         return this.registry;
     }
     
-    public SipContextManager Dispatcher() {
+    public SipContextManager ContextManager() {
         return this.dispatcher;
     }
     
@@ -172,7 +172,7 @@ public sealed class SessionHost {
             return;
         }
         if ((TextMatcher.MatchesQuaternaryKeyword(args.GetMessage()) 
-                    && this.Dispatcher().DispatchRequest(args.GetMessage(), connection, args.GetRemoteEndPoint()))) {
+                    && this.ContextManager().DispatchRequest(args.GetMessage(), connection, args.GetRemoteEndPoint()))) {
             return;
         }
         if (((false == TextMatcher.MatchesSecondaryKeyword(args.GetMessage())) 
@@ -194,7 +194,7 @@ public sealed class SessionHost {
             this.OnResponseReceived(args);
             return;
         }
-        if (this.Dispatcher().DispatchResponse(response)) {
+        if (this.ContextManager().DispatchResponse(response)) {
             return;
         }
         this.OnResponseSent(args);

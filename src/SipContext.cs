@@ -72,7 +72,7 @@ public sealed class SipContext
     /// </summary>
     public void Start()
     {
-        this.Post(delegate { this.host.Dispatcher().RaiseContextStarted(this); });
+        this.Post(delegate { this.host.ContextManager().RaiseContextStarted(this); });
         lock (this.sync)
         {
             try
@@ -374,7 +374,7 @@ public sealed class SipContext
     /// </summary>
     private void Deliver()
     {
-        SipContextManager manager = this.host.Dispatcher();
+        SipContextManager manager = this.host.ContextManager();
         bool statusChanged, stateChanged, failed, ended;
         lock (this.sync)
         {

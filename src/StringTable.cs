@@ -2,7 +2,7 @@ using System.Globalization;
 
 /// <summary>
 /// The program's string table. This is a stand-in that decodes nothing: every id gives back its own
-/// decimal digits, the same each time. Get, GetString and bdf are the one lookup under three names.
+/// decimal digits, the same each time. Get and GetString are the one lookup under two names.
 /// </summary>
 internal static class StringTable
 {
@@ -12,11 +12,6 @@ internal static class StringTable
     }
 
     public static string GetString(int id)
-    {
-        return Get(id);
-    }
-
-    public static string bdf(int id)
     {
         return Get(id);
     }

@@ -11,7 +11,7 @@ public abstract class Transaction
     private readonly SipRequest request;
     private readonly Connection connection;
     private readonly IPEndPoint remoteEndPoint;
-    private EventHandler<TransactionFailedEventArgs> stateChanged;
+    private EventHandler<TransactionFailedEventArgs> failedHandlers;
     private bool failed;
 
     protected Transaction(SipRequest request, Connection connection, IPEndPoint remoteEndPoint)
@@ -45,7 +45,7 @@ public abstract class Transaction
     /// </summary>
     public void AddFailedHandler(EventHandler<TransactionFailedEventArgs> handler)
     {
-        this.stateChanged += handler;
+        this.failedHandlers += handler;
     }
 
     protected abstract void OnStart();
@@ -60,7 +60,7 @@ public abstract class Transaction
         }
         this.failed = true;
         this.OnStop();
-        EventRaiser.RaiseEvent(this.stateChanged, this, new TransactionFailedEventArgs(this, error));
+        EventRaiser.RaiseEvent(this.failedHandlers, this, new TransactionFailedEventArgs(this, error));
     }
 
     protected void SendMessage(ISipMessage message)

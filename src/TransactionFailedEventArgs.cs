@@ -18,7 +18,7 @@ public sealed class TransactionFailedEventArgs : EventArgs
 		this.exception = exception;
 	}
 
-	public Transaction GetPayload()
+	public Transaction GetTransaction()
 	{
 		return transaction;
 	}

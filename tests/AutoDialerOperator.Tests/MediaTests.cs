@@ -108,7 +108,7 @@ public class MediaTests
         SessionHost host = CallEngine.Instance.GetHost();
         using (SipPeer peer = new SipPeer(0, new[] { "200=ring" }))
         {
-            SipContext call = host.Dispatcher().CreateContext(new SipContact(new Sip.SipUri("operator", "127.0.0.1")), new SipContact(new Sip.SipUri("200", "127.0.0.1:" + peer.GetPort())));
+            SipContext call = host.ContextManager().CreateContext(new SipContact(new Sip.SipUri("operator", "127.0.0.1")), new SipContact(new Sip.SipUri("200", "127.0.0.1:" + peer.GetPort())));
             Assert.InRange(TimeToComplete(new FileAudioSource(path), host.Router(), call), 350, 1500);
             AudioSession.GetInstance().Configure(string.Empty, string.Empty);
             AudioSession.GetInstance().RouteCall(call);

@@ -15,7 +15,7 @@ public sealed class SipPeerFixture : IDisposable
     {
         SipContact from = new SipContact(new Sip.SipUri("operator", "127.0.0.1"));
         SipContact to = new SipContact(new Sip.SipUri(number, "127.0.0.1:" + this.Peer.GetPort()));
-        return this.Host.Dispatcher().CreateContext(from, to, credentials, line);
+        return this.Host.ContextManager().CreateContext(from, to, credentials, line);
     }
 
     public int Received(string line)
@@ -49,10 +49,10 @@ public class SipCallTests : IClassFixture<SipPeerFixture>
         object line = new object();
         List<CallState> seen = new List<CallState>();
         Exception answerError = null;
-        this.f.Host.Dispatcher().AddHandler(new EventHandler<CallEventArgs>((s, e) => { if (e.GetContext().GetLine() == line) lock (seen) seen.Add(e.GetContext().GetState()); }));
+        this.f.Host.ContextManager().AddHandler(new EventHandler<CallEventArgs>((s, e) => { if (e.GetContext().GetLine() == line) lock (seen) seen.Add(e.GetContext().GetState()); }));
 
         object answerLine = new object();
-        this.f.Host.Dispatcher().AddHandler(new EventHandler<CallErrorEventArgs>((s, e) => { if (e.GetContext().GetLine() == answerLine) answerError = e.GetError(); }));
+        this.f.Host.ContextManager().AddHandler(new EventHandler<CallErrorEventArgs>((s, e) => { if (e.GetContext().GetLine() == answerLine) answerError = e.GetError(); }));
         SipContext answered = this.f.Call("100", answerLine);
         SipContext rejected = this.f.Call("300", new object());
         SipContext ringOut = this.f.Call("201", line);
@@ -60,8 +60,8 @@ public class SipCallTests : IClassFixture<SipPeerFixture>
         SipPeerFixture.Wait(() => rejected.State == SipContextState.Terminated && ringOut.State == SipContextState.Ringing);
         Assert.Equal(CallState.Disconnected, rejected.GetState());
         Assert.Contains("486", rejected.GetStatusText());
-        Assert.Contains(ringOut, this.f.Host.Dispatcher().GetActiveContexts());
-        Assert.DoesNotContain(rejected, this.f.Host.Dispatcher().GetActiveContexts());
+        Assert.Contains(ringOut, this.f.Host.ContextManager().GetActiveContexts());
+        Assert.DoesNotContain(rejected, this.f.Host.ContextManager().GetActiveContexts());
         SipPeerFixture.Wait(() => ringOut.State == SipContextState.Terminated);
         Assert.Contains("480", ringOut.GetStatusText());
         SipPeerFixture.Wait(() => seen.Count == 2);
@@ -95,7 +95,7 @@ public class SipCallTests : IClassFixture<SipPeerFixture>
         Thread.Sleep(1200);
         Assert.Equal(invites, this.f.Received(SipContext.InviteMethod + " 200"));
 
-        this.f.Host.Dispatcher().TerminateAll();
+        this.f.Host.ContextManager().TerminateAll();
         SipPeerFixture.Wait(() => call.State == SipContextState.Terminated);
         Assert.Equal(1, this.f.Received(SipContext.CancelMethod + " 200"));
         Assert.Contains("487", call.GetStatusText());
@@ -167,7 +167,7 @@ public class SipTimeoutTests : IClassFixture<SipPeerFixture>
     {
         Exception error = null;
         SipContext call = this.f.Call("400", null);
-        this.f.Host.Dispatcher().AddHandler(new EventHandler<CallErrorEventArgs>((s, e) => { if (e.GetContext() == call) error = e.GetError(); }));
+        this.f.Host.ContextManager().AddHandler(new EventHandler<CallErrorEventArgs>((s, e) => { if (e.GetContext() == call) error = e.GetError(); }));
         Assert.True(SpinWait.SpinUntil(() => error != null, 40000));
         Assert.IsType<TimeoutException>(error);
         Assert.Equal(SipContextState.Terminated, call.State);
