@@ -25,8 +25,8 @@ internal sealed class ContactRow : DataRow
 
     public string HeaderDisposition
     {
-        get { return this[this.GetTable().PropertyColumn()] as string; }
-        set { this[this.GetTable().PropertyColumn()] = value; }
+        get { return this[this.GetTable().DispositionColumn()] as string; }
+        set { this[this.GetTable().DispositionColumn()] = value; }
     }
 
     public string GetUri()

@@ -10,11 +10,11 @@ struct WaveHeader
   public IntPtr Data;
   public int BufferLength;
   public int BytesRecorded;
-  public IntPtr ReservedPointer1;
+  public IntPtr User;
   public WaveHeaderFlags Flags;
-  public int ReservedInt2;
-  public IntPtr ReservedPointer2;
-  public int ReservedInt3;
+  public int Loops;
+  public IntPtr Next;
+  public int Reserved;
   /// <summary>
   /// Only the data pointer and buffer length are set. All other fields start at zero.
   /// </summary>
@@ -23,10 +23,10 @@ struct WaveHeader
     Data             = data;
     BufferLength     = bufferLength;
     BytesRecorded    = 0;
-    ReservedPointer1 = IntPtr.Zero;
+    User             = IntPtr.Zero;
     Flags            = default(WaveHeaderFlags);
-    ReservedInt2     = 0;
-    ReservedPointer2 = IntPtr.Zero;
-    ReservedInt3     = 0;
+    Loops            = 0;
+    Next             = IntPtr.Zero;
+    Reserved         = 0;
   }
 }

@@ -61,7 +61,7 @@ namespace AutoDialerOperator.Data
             this.Columns.AddRange(new DataColumn[] {
             this.ContactNameColumn(),
             this.UriColumn(),
-            this.PropertyColumn()});
+            this.DispositionColumn()});
             this.EndInit();
         }
 
@@ -121,7 +121,7 @@ namespace AutoDialerOperator.Data
             return this.columnUri;
         }
 
-        public DataColumn PropertyColumn()
+        public DataColumn DispositionColumn()
         {
             return this.columnProperty;
         }
