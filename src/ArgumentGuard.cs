@@ -33,9 +33,9 @@ internal static class ArgumentGuard
 		}
 	}
 
-	public static void RequireValidMethod(string tag)
+	public static void RequireValidMethod(string method)
 	{
-		if( !TextMatcher.MatchesAnyKeyword( tag ) ) {
+		if( !TextMatcher.MatchesAnyKeyword( method ) ) {
 			throw new ArgumentException(StringTable.Get(995279796));
 		}
 	}
@@ -74,19 +74,19 @@ internal static class ArgumentGuard
 
 	public static void RequireValidRequest(SipRequest request) {
 		RequireNotNull(request, StringTable.Get(995269359));
-		string ish = string.Empty;
-		if (!request.Validate(ref ish)) {
-			throw string.IsNullOrEmpty(ish) ? new ArgumentException() :
-				new ArgumentException(ish);
+		string error = string.Empty;
+		if (!request.Validate(ref error)) {
+			throw string.IsNullOrEmpty(error) ? new ArgumentException() :
+				new ArgumentException(error);
 		}
 	}
 
 	public static void RequireValidResponse(SipResponse response) {
 		RequireNotNull(response, StringTable.Get(995278894));
-		string ish = string.Empty;
-		if (!response.Validate(ref ish)) {
-			throw string.IsNullOrEmpty(ish) ? new ArgumentException() :
-				new ArgumentException(ish);
+		string error = string.Empty;
+		if (!response.Validate(ref error)) {
+			throw string.IsNullOrEmpty(error) ? new ArgumentException() :
+				new ArgumentException(error);
 		}
 	}
 

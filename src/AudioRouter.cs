@@ -95,7 +95,7 @@ public sealed class AudioRouter
     /// <summary>
     /// Connects the source unless it is connected already.
     /// </summary>
-    public void TryDispatch(MediaSource source, MediaSink[] sinks)
+    public void ConnectIfAbsent(MediaSource source, MediaSink[] sinks)
     {
         lock (this.routes)
         {

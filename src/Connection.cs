@@ -17,11 +17,11 @@ public abstract class Connection
 		ArgumentGuard.RequireNotNull(endPoint, StringTable.GetString(995280955));
 
 		string text = message.ToString();
-		var x = new Packet(text, endPoint, null);
+		var packet = new Packet(text, endPoint, null);
 
-		OnSending(x);
+		OnSending(packet);
 
-		if (!x.IsCancelled() && !string.IsNullOrEmpty(text))
+		if (!packet.IsCancelled() && !string.IsNullOrEmpty(text))
 			return BeginTransmit(Encoding.UTF8.GetBytes(text), endPoint, callback, asyncState);
 		return null;
 	}
@@ -176,26 +176,26 @@ public abstract class Connection
 		if (buffer == null || buffer.Length == 0)
 			return;
 
-		var x = new Packet(buffer, endPoint, exception);
-		OnReceived(x);
+		var packet = new Packet(buffer, endPoint, exception);
+		OnReceived(packet);
 
 		// If a handler cancels the packet, it reaches neither received event.
-		if (x.IsCancelled() || exception != null)
+		if (packet.IsCancelled() || exception != null)
 			return;
 
 		// Text that IdGenerator.IsIgnorable accepts is dropped before classification.
-		if (IdGenerator.IsIgnorable(x.GetText()))
+		if (IdGenerator.IsIgnorable(packet.GetText()))
 			return;
 
 		// Text starting with the table prefix raises ResponseReceived. All other text raises
 		// RequestReceived, so each message raises exactly one of the two.
-		if (x.GetText().StartsWith(StringTable.GetString(995279926)))
+		if (packet.GetText().StartsWith(StringTable.GetString(995279926)))
 		{
-			OnResponseReceived(new ResponseEventArgs(x.GetText(), endPoint));
+			OnResponseReceived(new ResponseEventArgs(packet.GetText(), endPoint));
 		}
 		else
 		{
-			OnRequestReceived(new RequestEventArgs(x.GetText(), endPoint));
+			OnRequestReceived(new RequestEventArgs(packet.GetText(), endPoint));
 		}
 	}
 }

@@ -29,7 +29,7 @@ internal sealed class MarshaledEventRelay : IDisposable {
             throw new InvalidOperationException("An application state change event is already being processed.");
         }
 
-        this.dispatchQueue.TryDispatch(this.eventChannel.GetWorkItem(), new MediaSink[] { this.playbackDevice.GetStream() });
+        this.dispatchQueue.ConnectIfAbsent(this.eventChannel.GetWorkItem(), new MediaSink[] { this.playbackDevice.GetStream() });
     }
 
     #region IDisposable Members

@@ -10,9 +10,9 @@ using System.Drawing;
 /// </summary>
 sealed class RowPopupPositioner : ViewPresenter<PromptControl>
 {
-	private bool centerForce;
-	private bool centerVisible;
-	private bool centering;
+	private bool popupRequested;
+	private bool lineConnected;
+	private bool positioned;
 	private DialerLine connectingLine;
 
 	private readonly DataGridView dg;
@@ -36,12 +36,12 @@ sealed class RowPopupPositioner : ViewPresenter<PromptControl>
 		// Clearing the flag lets the next idle pass reposition the popup. Scrolling, sorting and
 		// the one-second timer each allow one refresh, and the timer tick also updates the elapsed
 		// time.
-		dg.Scroll += (s, e) => { centering = false; };
-		dg.ColumnHeaderMouseClick += (s, e) => { centering = false; };
+		dg.Scroll += (s, e) => { positioned = false; };
+		dg.ColumnHeaderMouseClick += (s, e) => { positioned = false; };
 
 		timer = new System.Windows.Forms.Timer();
 		timer.Interval = 1000;
-		timer.Tick += (s, e) => { centering = false; };
+		timer.Tick += (s, e) => { positioned = false; };
 		timer.Start();
 
 		// Hook Orchestration
@@ -53,12 +53,12 @@ sealed class RowPopupPositioner : ViewPresenter<PromptControl>
 
 	public bool IsRequested()
 	{
-		return centerForce;
+		return popupRequested;
 	}
 
 	public void SetRequested(bool value)
 	{
-		centerForce = value;
+		popupRequested = value;
 		RefreshPopup(); // refresh
 	}
 
@@ -84,8 +84,8 @@ sealed class RowPopupPositioner : ViewPresenter<PromptControl>
 		if (e != null && e.Status() == ResultStatus.CompletedUnProcessed)
 			return;
 
-		centerVisible = e != null && connectingLine != null && ReferenceEquals(e.Line(), connectingLine) && e.Status() == ResultStatus.ExecutingConnect;
-		if (!centerVisible)
+		lineConnected = e != null && connectingLine != null && ReferenceEquals(e.Line(), connectingLine) && e.Status() == ResultStatus.ExecutingConnect;
+		if (!lineConnected)
 		{
 			connectingLine = null;
 			connect = DateTime.MinValue;
@@ -96,8 +96,8 @@ sealed class RowPopupPositioner : ViewPresenter<PromptControl>
 
 	private void CallEngine_Stopped(object sender, EventArgs e)
 	{
-		centerForce = false;
-		centerVisible = false;
+		popupRequested = false;
+		lineConnected = false;
 		connectingLine = null;
 		RefreshPopup();
 	}
@@ -105,13 +105,13 @@ sealed class RowPopupPositioner : ViewPresenter<PromptControl>
 	private void CallEngine_Connecting(object sender, ProgressEventArgs e)
 	{
 		DialerLine call = e == null ? null : e.Line();
-		centerVisible = call != null;
+		lineConnected = call != null;
 		connectingLine = call;
 		connect = DateTime.MinValue;
 		RefreshPopup();
 
-		GetView().CloseEnabled(centerVisible);
-		GetView().TitleText(centerVisible ? call.DisplayName() : string.Empty);
+		GetView().CloseEnabled(lineConnected);
+		GetView().TitleText(lineConnected ? call.DisplayName() : string.Empty);
 		GetView().FirstLineText(call == null || Guard.IsNullOrWhiteString(call.AgentName()) ? ImageResources.DefaultAgentName() : call.AgentName());
 
 		Program.GetMainForm().Visible = true;
@@ -123,7 +123,7 @@ sealed class RowPopupPositioner : ViewPresenter<PromptControl>
 	{
 		MarkRows();
 
-		bool visible = centerVisible && centerForce;
+		bool visible = lineConnected && popupRequested;
 		visible &= RelocateCenter();
 
 		GetView().Visible = visible;
@@ -250,10 +250,10 @@ sealed class RowPopupPositioner : ViewPresenter<PromptControl>
 
 	private void Application_Idle(object sender, EventArgs e)
 	{
-		if (!centering)
+		if (!positioned)
 		{
 			RefreshPopup();
-			centering = true;
+			positioned = true;
 		}
 	}
 

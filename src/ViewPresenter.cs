@@ -5,10 +5,10 @@ using Voice2Phone.Library.Helpers;
 using AutoDialerOperator.UI;
 
 #region ViewPresenter
-public abstract partial class ViewPresenter<T0> where T0 : Control, IView
+public abstract partial class ViewPresenter<TView> where TView : Control, IView
 {
     #region Fields
-    private T0 view;
+    private TView view;
     private Dictionary<Control, ViewCommand> clickHandlers =
         new Dictionary<Control, ViewCommand>();
     #endregion
@@ -20,7 +20,7 @@ public abstract partial class ViewPresenter<T0> where T0 : Control, IView
     #endregion
 
     #region Public methods
-    public T0 GetView()
+    public TView GetView()
     {
         return view;
     }
@@ -29,7 +29,7 @@ public abstract partial class ViewPresenter<T0> where T0 : Control, IView
     /// Binds the presenter and runs OnInitialized, so subclasses can rely on GetView being set when
     /// OnInitialized runs.
     /// </summary>
-    public void SetView(T0 view)
+    public void SetView(TView view)
     {
         this.view = view;
         this.view.BindPresenter(this);
