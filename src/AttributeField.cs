@@ -16,9 +16,9 @@ public class AttributeField : SdpField
     static AttributeField()
     {
         AttributeParsers.Add(
-            StringTable.Get(995286877), CreatePositionedEntry);
+            StringTable.Get(995286877), CreateRtpMapAttribute);
         AttributeParsers.Add(
-            StringTable.Get(995286894), CreateQuantityItemSpec);
+            StringTable.Get(995286894), CreateRtcpAttribute);
     }
 
     internal AttributeField(string typeName)
@@ -109,12 +109,12 @@ public class AttributeField : SdpField
     #endregion
 
     #region Private static methods
-    private static SdpField CreatePositionedEntry(string text)
+    private static SdpField CreateRtpMapAttribute(string text)
     {
         return new RtpMapAttribute(text);
     }
 
-    private static SdpField CreateQuantityItemSpec(string text)
+    private static SdpField CreateRtcpAttribute(string text)
     {
         return new RtcpAttribute(text);
     }

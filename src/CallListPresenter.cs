@@ -66,7 +66,7 @@ internal sealed class CallListPresenter : PresenterBase<EntryListView>
     {
         base.OnInitialize();
 
-        // The view's closing hook is used to delete the selected rows; OnAdd always cancels the
+        // The view's RowsDeleting event is used to delete the selected rows; OnRowsDeleting always cancels the
         // event so the grid never removes rows itself.
         GetView().RowsDeleting += new EventHandler<CancelEventArgs>(OnRowsDeleting);
 

@@ -4,7 +4,7 @@ using System.Drawing;
 using System.Windows.Forms;
 
 /// <summary>
-/// Generic settings form.
+/// The CSV import settings form.
 /// </summary>
 partial class CsvImportForm {
   #region Private methods

@@ -6,7 +6,7 @@ using AutoDialerOperator.UI;
 using global::Voice2Phone.Library.Helpers;
 
 /// <summary>
-/// Generic settings form.
+/// The CSV import settings form.
 /// </summary>
 public sealed partial class CsvImportForm : Form, IView {
   #region Constructors

@@ -1,5 +1,5 @@
 /// <summary>
-/// State of the dialog a route plan belongs to.
+/// State of a SipDialog.
 /// </summary>
 public enum DialogState
 {

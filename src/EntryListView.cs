@@ -95,9 +95,6 @@ internal sealed class EntryListView : DialerViewBase
         set { _ImportButton.Enabled = value; }
     }
 
-    /// <summary>
-    /// Despite its name, this property switches the help button.
-    /// </summary>
     public bool HelpEnabled
     {
         get { return _HelpButton.Enabled; }

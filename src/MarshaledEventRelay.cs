@@ -9,7 +9,7 @@ internal sealed class MarshaledEventRelay : IDisposable {
 
     private readonly AudioRouter dispatchQueue = new AudioRouter();
     private readonly PlaybackDevice playbackDevice;
-    private readonly SoundFilePlayer eventChannel;
+    private readonly SoundFilePlayer soundPlayer;
 
     private ViewCommand pendingCommand;
 
@@ -18,10 +18,10 @@ internal sealed class MarshaledEventRelay : IDisposable {
         Guard.ArgumentNotNull(synchronizingObject, "synchronizingObject");
 
         this.playbackDevice = PlaybackDevice.Create(this.dispatchQueue);
-        this.eventChannel = new SoundFilePlayer(this.dispatchQueue, operatorName);
+        this.soundPlayer = new SoundFilePlayer(this.dispatchQueue, operatorName);
         this.synchronizingObject = synchronizingObject;
 
-        this.eventChannel.Subscribe(new EventHandler<EventArgs>(this.OnSoundPlayed));
+        this.soundPlayer.Subscribe(new EventHandler<EventArgs>(this.OnSoundPlayed));
     }
 
     public void Play(ViewCommand command) {
@@ -29,7 +29,7 @@ internal sealed class MarshaledEventRelay : IDisposable {
             throw new InvalidOperationException("An application state change event is already being processed.");
         }
 
-        this.dispatchQueue.ConnectIfAbsent(this.eventChannel.GetWorkItem(), new MediaSink[] { this.playbackDevice.GetStream() });
+        this.dispatchQueue.ConnectIfAbsent(this.soundPlayer.GetWorkItem(), new MediaSink[] { this.playbackDevice.GetStream() });
     }
 
     #region IDisposable Members
@@ -50,7 +50,7 @@ internal sealed class MarshaledEventRelay : IDisposable {
         if (disposing) {
             this.dispatchQueue.Shutdown();
             this.playbackDevice.Dispose();
-            this.eventChannel.Dispose();
+            this.soundPlayer.Dispose();
         }
     }
 

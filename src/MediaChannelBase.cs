@@ -1,5 +1,5 @@
 /// <summary>
-/// A media channel: the audio source it feeds into the dispatch queue.
+/// A media channel: the audio source it feeds into the audio router.
 /// </summary>
 public abstract class MediaChannelBase : DisposableBase
 {

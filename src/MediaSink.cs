@@ -1,7 +1,7 @@
 using System;
 
 /// <summary>
-/// An audio sink of the dispatch queue: its callback takes a buffer each period.
+/// An audio sink of the audio router: its callback takes a buffer each period.
 /// </summary>
 public sealed class MediaSink : IDisposable
 {

@@ -1,7 +1,7 @@
 using System;
 
 /// <summary>
-/// An audio source of the dispatch queue: its callback fills a buffer each period.
+/// An audio source of the audio router: its callback fills a buffer each period.
 /// </summary>
 public sealed class MediaSource : IDisposable
 {

@@ -33,13 +33,13 @@ public abstract class OutgoingTransaction: Transaction
         // creating second timers.
         if (!Connection.IsReliable() && RetransmitTimer == null)
         {
-            RetransmitTimer = new Timer(PrimaryTimerCallback, this, RetransmitInterval, Timeout.Infinite);
+            RetransmitTimer = new Timer(RetransmitTimerCallback, this, RetransmitInterval, Timeout.Infinite);
         }
 
         if (TimeoutTimer == null)
         {
             // One-shot 32-second limit for the whole transaction.
-            TimeoutTimer = new Timer(KeepAliveTimerCallback, this, 32000, Timeout.Infinite);
+            TimeoutTimer = new Timer(TimeoutTimerCallback, this, 32000, Timeout.Infinite);
         }
     }
 
@@ -50,7 +50,7 @@ public abstract class OutgoingTransaction: Transaction
         DisposeAndNull(ref RetryTimer); 
     }
 
-    private void PrimaryTimerCallback(Object state)
+    private void RetransmitTimerCallback(Object state)
     {
         // Timer callbacks run on pool threads, so they take the transaction lock.
         Monitor.Enter(lockObject);
@@ -66,7 +66,7 @@ public abstract class OutgoingTransaction: Transaction
 
     protected abstract void Retransmit();
 
-    private void KeepAliveTimerCallback(Object state)
+    private void TimeoutTimerCallback(Object state)
     {
         Monitor.Enter(lockObject);
         try

@@ -12,7 +12,7 @@ public sealed class SipDialog
 	private SipUri toUri;
 	private SipUri fromUri;
 	private SipUri contactUri;
-	private DialogState securityMode;
+	private DialogState dialogState;
 	private bool isSecure;
 	
 	private List<SipUri> routes = new List<SipUri>();
@@ -119,11 +119,11 @@ public sealed class SipDialog
 	}
 
 	public DialogState DialogState() {
-		return securityMode;
+		return dialogState;
 	}
 
 	private void DialogState(DialogState value) {
-		securityMode = value;
+		dialogState = value;
 	}
 
 	public bool IsSecure() {

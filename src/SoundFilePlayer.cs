@@ -2,7 +2,7 @@ using System;
 using System.IO;
 
 /// <summary>
-/// Plays a sound file into the dispatch queue.
+/// Plays a sound file into the audio router.
 /// </summary>
 internal sealed class SoundFilePlayer : IDisposable
 {

@@ -4,7 +4,7 @@ using System.Text;
 using System.Threading;
 
 /// <summary>
-/// Plays a stream of sound (RIFF/WAVE PCM, 8 or 16 bits) into the dispatch queue in the queue's
+/// Plays a stream of sound (RIFF/WAVE PCM, 8 or 16 bits) into the audio router in the router's
 /// format, and tells when it has reached the end.
 /// </summary>
 internal sealed class StreamPlayer : IDisposable

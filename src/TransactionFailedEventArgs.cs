@@ -8,8 +8,8 @@ public sealed class TransactionFailedEventArgs : EventArgs
 	}
 
 	/// <summary>
-	/// The transaction is required. The exception stays null when the state change carries no
-	/// failure.
+	/// The transaction is required. The exception stays null when the failure
+	/// carries none.
 	/// </summary>
 	public TransactionFailedEventArgs(Transaction transaction, Exception exception)
 	{

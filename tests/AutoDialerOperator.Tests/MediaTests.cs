@@ -81,7 +81,7 @@ public class MediaTests
     }
 
     [Fact]
-    public void DispatchQueueMixesTheSourcesOfOneSinkIntoOneBufferAPeriod()
+    public void AudioRouterMixesTheSourcesOfOneSinkIntoOneBufferAPeriod()
     {
         AudioRouter queue = new AudioRouter();
         List<short> heard = Capture(queue, null);

@@ -124,7 +124,7 @@ public class SipMessageTests
     }
 
     [Fact]
-    public void RoutePlanSendsByeToTheFirstHopOfTheRouteSet()
+    public void SipDialogSendsByeToTheFirstHopOfTheRouteSet()
     {
         SipRequest invite = NewInvite();
         SipUri contact = new SipUri("100", "127.0.0.1:5080");
@@ -146,7 +146,7 @@ public class SipMessageTests
     }
 
     [Fact]
-    public void RoutePlanMatchesItsDialogAndFollowsANewTarget()
+    public void SipDialogMatchesItsDialogAndFollowsANewTarget()
     {
         SipRequest invite = NewInvite();
         SipResponse ringing = invite.CreateResponse(StatusCode.Ringing);
