@@ -21,7 +21,7 @@ internal sealed class MarshaledEventRelay : IDisposable {
         this.soundPlayer = new SoundFilePlayer(this.dispatchQueue, operatorName);
         this.synchronizingObject = synchronizingObject;
 
-        this.soundPlayer.Subscribe(new EventHandler<EventArgs>(this.OnSoundPlayed));
+        this.soundPlayer.AddCompleted(new EventHandler<EventArgs>(this.OnSoundPlayed));
     }
 
     public void Play(ViewCommand command) {
@@ -29,7 +29,7 @@ internal sealed class MarshaledEventRelay : IDisposable {
             throw new InvalidOperationException("An application state change event is already being processed.");
         }
 
-        this.dispatchQueue.ConnectIfAbsent(this.soundPlayer.GetWorkItem(), new MediaSink[] { this.playbackDevice.GetStream() });
+        this.dispatchQueue.ConnectIfAbsent(this.soundPlayer.GetSource(), new MediaSink[] { this.playbackDevice.GetStream() });
     }
 
     #region IDisposable Members

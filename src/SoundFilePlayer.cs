@@ -21,17 +21,7 @@ internal sealed class SoundFilePlayer : IDisposable
         return this.player.GetSource();
     }
 
-    public MediaSource GetWorkItem()
-    {
-        return this.player.GetSource();
-    }
-
     public void AddCompleted(EventHandler<EventArgs> handler)
-    {
-        this.player.AddCompleted(handler);
-    }
-
-    public void Subscribe(EventHandler<EventArgs> handler)
     {
         this.player.AddCompleted(handler);
     }
